@@ -1633,6 +1633,7 @@ namespace iWSN_Utility
                         si.DataStr.Add((data.PF5 / 10000.0).ToString("F4"));
                         if ((data.Status & 0x4000) == 0x4000)
                         {
+                            si.DataStr.Add((data.V0 / 100.0).ToString("F2"));
                             si.DataStr.Add((data.V1 / 100.0).ToString("F2"));
                             si.DataStr.Add((data.V2 / 100.0).ToString("F2"));
                             si.DataStr.Add((data.V3 / 100.0).ToString("F2"));
@@ -1641,6 +1642,7 @@ namespace iWSN_Utility
                         }
                         else
                         {
+                            si.DataStr.Add((data.V0 / 10.0).ToString("F1"));
                             si.DataStr.Add((data.V1 / 10.0).ToString("F1"));
                             si.DataStr.Add((data.V2 / 10.0).ToString("F1"));
                             si.DataStr.Add((data.V3 / 10.0).ToString("F1"));
@@ -1995,10 +1997,10 @@ namespace iWSN_Utility
                             si.DataStr.Add(((int)(DateTime[0]) + year).ToString() + "-" + DateTime[1].ToString("D2") + "-" + DateTime[2].ToString("D2"));
                             si.DataStr.Add(DateTime[3].ToString("D2") + ":" + DateTime[4].ToString("D2") + ":" + DateTime[5].ToString("D2"));
 
-                            DataLen = (byte)(SlaveDataStruct.IWSN_9603_EXT_NONE_M0_DATA_TITLE.Count());
+                            DataLen = (byte)(SlaveDataStruct.IWSN_9603_T_SERIES_V1_EXT_NONE_M0_DATA_TITLE.Count());
                             if (IsLogDataToDB)
                             {
-                                strDBData = " (" + string.Join(",", SlaveDataStruct.COMMON_DB_FIELD_NAME) + "," + string.Join(",", SlaveDataStruct.IWSN_9603_EXT_NONE_M0_DB_FIELD_NAME) + ")";
+                                strDBData = " (" + string.Join(",", SlaveDataStruct.COMMON_DB_FIELD_NAME) + "," + string.Join(",", SlaveDataStruct.IWSN_9603_T_SERIES_V1_EXT_NONE_M0_DB_FIELD_NAME) + ")";
                             }
                         }
                         else
@@ -2460,7 +2462,7 @@ namespace iWSN_Utility
                         si.DataTime = tmp_uint2;
                         si.DataStr.Clear();
                         if (IsLogDataToDB && ((si.IsWorkingModeDiff) || (si.IsNotDataLogWorkingMode))) si.DataStr.Add(data.Status.ToString("X4") + "h-C_V_PF (NoDB)");
-                        else if(IsLogDataToFile && (si.IsNotDataLogWorkingMode)) si.DataStr.Add(data.Status.ToString("X4") + "h-C_V_PF (NoDB)");
+                        else if(IsLogDataToFile && (si.IsNotDataLogWorkingMode)) si.DataStr.Add(data.Status.ToString("X4") + "h-C_V_PF (NoLog)");
                         else si.DataStr.Add(data.Status.ToString("X4") + "h-C_V_PF");
                         si.DataStr.Add(data.Status.ToString("D"));
                         if ((data.Status & 0x4000) == 0x4000)

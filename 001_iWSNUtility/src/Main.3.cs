@@ -122,41 +122,32 @@ namespace iWSN_Utility
 
             for (int i = 0; i < COMList.Count; i++)
             {
-                if (COMList[i].IsEnable == true)
+                // 0xFFFF marks an interface with no collector handle. Every initialised
+                // interface is reset, enabled or not, so the next start gets the same IDs.
+                if (COMList[i].InterfaceID != 0xFFFF)
                 {
-                    // 0xFFFF marks an interface with no collector handle, so only opened
-                    // interfaces are reset.
-                    if (COMList[i].InterfaceID != 0xFFFF)
-                    {
-                        iWSNDataCollector.iWSNDC_Reset(COMList[i].InterfaceID);
-                        // Resetting the ID to 0xFFFF keeps a second call from resetting the same
-                        // handle again.
-                        COMList[i].InterfaceID = 0xFFFF;
-                    }
+                    iWSNDataCollector.iWSNDC_Reset(COMList[i].InterfaceID);
+                    // Resetting the ID to 0xFFFF keeps a second call from resetting the same
+                    // handle again.
+                    COMList[i].InterfaceID = 0xFFFF;
                 }
             }
 
             for (int i = 0; i < EAPList.Count; i++)
             {
-                if (EAPList[i].IsEnable == true)
+                if (EAPList[i].InterfaceID != 0xFFFF)
                 {
-                    if (EAPList[i].InterfaceID != 0xFFFF)
-                    {
-                        iWSNDataCollector.iWSNDC_Reset(EAPList[i].InterfaceID);
-                        EAPList[i].InterfaceID = 0xFFFF;
-                    }
+                    iWSNDataCollector.iWSNDC_Reset(EAPList[i].InterfaceID);
+                    EAPList[i].InterfaceID = 0xFFFF;
                 }
             }
 
             for (int i = 0; i < MDCList.Count; i++)
             {
-                if (MDCList[i].IsEnable == true)
+                if (MDCList[i].InterfaceID != 0xFFFF)
                 {
-                    if (MDCList[i].InterfaceID != 0xFFFF)
-                    {
-                        iWSNDataCollector.iWSNDC_Reset(MDCList[i].InterfaceID);
-                        MDCList[i].InterfaceID = 0xFFFF;
-                    }
+                    iWSNDataCollector.iWSNDC_Reset(MDCList[i].InterfaceID);
+                    MDCList[i].InterfaceID = 0xFFFF;
                 }
             }
 

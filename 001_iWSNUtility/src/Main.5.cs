@@ -91,10 +91,6 @@ namespace iWSN_Utility
                             txRxDebugLogToolStripMenuItem.Checked = true;
                         else
                             txRxDebugLogToolStripMenuItem.Checked = false;
-                        // This increments LineCnt a second time with no matching read. Every line
-                        // number reported after this section is therefore one higher than the real
-                        // line.
-                        LineCnt++;
                     }
                     else if (split[0].Contains("SaveDataType"))                                                                      // 如果这一行包含SaveDataType
                     {
@@ -574,10 +570,9 @@ namespace iWSN_Utility
                         }
                         else
                         {
-                            // This exit returns without calling LoadParaInit, unlike the other
-                            // error exits, so the interfaces added before this point are kept.
                             if (ListCnt >= iWSNDataCollector.Limitation.MAX_TOTAL_INTERFACE_NUM)
                             {
+                                LoadParaInit();
                                 MessageBox.Show(String.Format("line{0}: The total number of interfaces exceeds the limitations", LineCnt), "Error");
                                 return false;
                             }
@@ -944,13 +939,11 @@ namespace iWSN_Utility
 
                                             String SlaveName;
                                             // Example: node 4 with main type "X" and extension "Y"
-                                            // gives "[04] X+Y". With an extension, Name is indexed
-                                            // by the type code itself, not by the mapping position
-                                            // used for plain slaves.
+                                            // gives "[04] X+Y".
                                             if (ExtMouldeIdx == 0xFF)
                                                 SlaveName = "[" + NodeID.ToString("00") + "] " + SlaveMainMouldeName;
                                             else
-                                                SlaveName = "[" + NodeID.ToString("00") + "] " + SlaveConfig.SlaveMainType.Name[(int)MainMouldeIdx].ToString() + "+" + SlaveExtMouldeName;
+                                                SlaveName = "[" + NodeID.ToString("00") + "] " + SlaveMainMouldeName + "+" + SlaveExtMouldeName;
 
                                             // The slave stores both its access point's name and
                                             // that access point's parent name, which is the COM
@@ -1204,6 +1197,7 @@ namespace iWSN_Utility
                         {
                             if (ListCnt >= iWSNDataCollector.Limitation.MAX_TOTAL_INTERFACE_NUM)
                             {
+                                LoadParaInit();
                                 MessageBox.Show(String.Format("line{0}: The total number of interfaces exceeds the limitations", LineCnt), "Error");
                                 return false;
                             }
@@ -1361,12 +1355,10 @@ namespace iWSN_Utility
                                     }
 
                                     String SlaveName;
-                                    // As in the UART path, the name with an extension indexes Name
-                                    // by the type code itself.
                                     if (SlaveExtType == 0xFF)
                                         SlaveName = "[" + NodeID.ToString("00") + "] " + SlaveMainMouldeName;
                                     else
-                                        SlaveName = "[" + NodeID.ToString("00") + "] " + SlaveConfig.SlaveMainType.Name[(int)SlaveType].ToString() + "+" + SlaveExtMouldeName;
+                                        SlaveName = "[" + NodeID.ToString("00") + "] " + SlaveMainMouldeName + "+" + SlaveExtMouldeName;
 
                                     // For a slave of an EAP, the grandparent name is the fixed
                                     // string "Computer", the root of the tree.
@@ -1534,9 +1526,9 @@ namespace iWSN_Utility
                         }
                         else
                         {
-                            // Like the COM and EAP limit checks, this exit skips LoadParaInit.
                             if (ListCnt >= iWSNDataCollector.Limitation.MAX_TOTAL_INTERFACE_NUM)
                             {
+                                LoadParaInit();
                                 MessageBox.Show(String.Format("line{0}: The total number of interfaces exceeds the limitations", LineCnt), "Error");
                                 return false;
                             }
@@ -1827,7 +1819,7 @@ namespace iWSN_Utility
                                             if (ExtMouldeIdx == 0xFF)
                                                 SlaveName = "[" + NodeID.ToString("00") + "] " + SlaveMainMouldeName;
                                             else
-                                                SlaveName = "[" + NodeID.ToString("00") + "] " + SlaveConfig.SlaveMainType.Name[(int)MainMouldeIdx].ToString() + "+" + SlaveExtMouldeName;
+                                                SlaveName = "[" + NodeID.ToString("00") + "] " + SlaveMainMouldeName + "+" + SlaveExtMouldeName;
 
                                             if (TmpUAP.AddChild(
                                                 new SlaveInfo(
@@ -1899,18 +1891,18 @@ namespace iWSN_Utility
             DevTree.BeginUpdate();
             for (int i = 0; i < COMList.Count; i++)
             {
-                TreeNode TmpUARTAPNode = RootNode.Nodes.Add(COMList[i].Name, COMList[i].Name, (int)IconBank.IconMenu.USB, (int)IconBank.IconMenu.USB);
+                TreeNode TmpUARTAPNode = RootNode.Nodes.Add(COMList[i].Name, COMList[i].Name, IconList.ImgCOM, IconList.ImgCOM);
                 if (TmpUARTAPNode != null)
                 {
                     for (int j = 0; j < COMList[i].ChildNode.Count; j++)
                     {
                         Int32 APImgIdx;
-                        // APType 0 gets the iWSN-200U icon, and any other value gets the iWSN-200R
+                        // APType 1 gets the iWSN-200U icon, and any other value gets the iWSN-200R
                         // icon.
-                        if (COMList[i].ChildNode[j].APType == 0x00)
-                            APImgIdx = (int)IconBank.IconMenu.iWSN200UOrder;
+                        if (COMList[i].ChildNode[j].APType == 0x01)
+                            APImgIdx = IconList.Img200U;
                         else
-                            APImgIdx = (int)IconBank.IconMenu.iWSN200ROrder;
+                            APImgIdx = IconList.Img200R;
 
                         TreeNode TmpSlaveNode = TmpUARTAPNode.Nodes.Add(COMList[i].ChildNode[j].Name, COMList[i].ChildNode[j].Name, APImgIdx, APImgIdx);
                         if (TmpSlaveNode != null)
@@ -1926,7 +1918,7 @@ namespace iWSN_Utility
                                     // and only the Computer page is shown. The parsed lists are
                                     // not cleared here.
                                     DevTree.Nodes.Clear();
-                                    DevTree.Nodes.Add("Computer", "Computer", (int)IconBank.IconMenu.Computer, (int)IconBank.IconMenu.Computer);
+                                    DevTree.Nodes.Add("Computer", "Computer", IconList.ImgComputer, IconList.ImgComputer);
                                     ComputerPage.Parent = DeviceContent;
                                     COMPage.Parent = null;
                                     MDC711DPage.Parent = null;
@@ -1943,7 +1935,7 @@ namespace iWSN_Utility
                         else
                         {
                             DevTree.Nodes.Clear();
-                            DevTree.Nodes.Add("Computer", "Computer", (int)IconBank.IconMenu.Computer, (int)IconBank.IconMenu.Computer);
+                            DevTree.Nodes.Add("Computer", "Computer", IconList.ImgComputer, IconList.ImgComputer);
                             ComputerPage.Parent = DeviceContent;
                             COMPage.Parent = null;
                             MDC711DPage.Parent = null;
@@ -1960,7 +1952,7 @@ namespace iWSN_Utility
                 else
                 {
                     DevTree.Nodes.Clear();
-                    DevTree.Nodes.Add("Computer", "Computer", (int)IconBank.IconMenu.Computer, (int)IconBank.IconMenu.Computer);
+                    DevTree.Nodes.Add("Computer", "Computer", IconList.ImgComputer, IconList.ImgComputer);
                     ComputerPage.Parent = DeviceContent;
                     COMPage.Parent = null;
                     MDC711DPage.Parent = null;
@@ -1976,7 +1968,7 @@ namespace iWSN_Utility
 
             for (int i = 0; i < EAPList.Count; i++)
             {
-                TreeNode TmpEthernetNode = RootNode.Nodes.Add(EAPList[i].Name, EAPList[i].Name, (int)IconBank.IconMenu.iWSN200EOrder, (int)IconBank.IconMenu.iWSN200EOrder);
+                TreeNode TmpEthernetNode = RootNode.Nodes.Add(EAPList[i].Name, EAPList[i].Name, IconList.Img200E, IconList.Img200E);
                 if (TmpEthernetNode != null)
                 {
                     for (int j = 0; j < EAPList[i].ChildNode.Count; j++)
@@ -1985,7 +1977,7 @@ namespace iWSN_Utility
                         if (TmpSlaveNode == null)
                         {
                             DevTree.Nodes.Clear();
-                            DevTree.Nodes.Add("Computer", "Computer", (int)IconBank.IconMenu.Computer, (int)IconBank.IconMenu.Computer);
+                            DevTree.Nodes.Add("Computer", "Computer", IconList.ImgComputer, IconList.ImgComputer);
                             ComputerPage.Parent = DeviceContent;
                             COMPage.Parent = null;
                             MDC711DPage.Parent = null;
@@ -2002,7 +1994,7 @@ namespace iWSN_Utility
                 else
                 {
                     DevTree.Nodes.Clear();
-                    DevTree.Nodes.Add("Computer", "Computer", (int)IconBank.IconMenu.Computer, (int)IconBank.IconMenu.Computer);
+                    DevTree.Nodes.Add("Computer", "Computer", IconList.ImgComputer, IconList.ImgComputer);
                     ComputerPage.Parent = DeviceContent;
                     COMPage.Parent = null;
                     MDC711DPage.Parent = null;
@@ -2018,16 +2010,16 @@ namespace iWSN_Utility
 
             for (int i = 0; i < MDCList.Count; i++)
             {
-                TreeNode TmpMDCNode = RootNode.Nodes.Add(MDCList[i].Name, MDCList[i].Name, (int)IconBank.IconMenu.MDC711DOrder, (int)IconBank.IconMenu.MDC711DOrder);
+                TreeNode TmpMDCNode = RootNode.Nodes.Add(MDCList[i].Name, MDCList[i].Name, IconList.ImgMDC711, IconList.ImgMDC711);
                 if (TmpMDCNode != null)
                 {
                     for (int j = 0; j < MDCList[i].ChildNode.Count; j++)
                     {
                         Int32 APImgIdx;
-                        if (MDCList[i].ChildNode[j].APType == 0x00)
-                            APImgIdx = (int)IconBank.IconMenu.iWSN200UOrder;
+                        if (MDCList[i].ChildNode[j].APType == 0x01)
+                            APImgIdx = IconList.Img200U;
                         else
-                            APImgIdx = (int)IconBank.IconMenu.iWSN200ROrder;
+                            APImgIdx = IconList.Img200R;
 
                         TreeNode TmpUARTAPNode = TmpMDCNode.Nodes.Add(MDCList[i].ChildNode[j].Name, MDCList[i].ChildNode[j].Name, APImgIdx, APImgIdx);
                         if (TmpUARTAPNode != null)
@@ -2038,7 +2030,7 @@ namespace iWSN_Utility
                                 if (TmpSlaveNode == null)
                                 {
                                     DevTree.Nodes.Clear();
-                                    DevTree.Nodes.Add("Computer", "Computer", (int)IconBank.IconMenu.Computer, (int)IconBank.IconMenu.Computer);
+                                    DevTree.Nodes.Add("Computer", "Computer", IconList.ImgComputer, IconList.ImgComputer);
                                     ComputerPage.Parent = DeviceContent;
                                     COMPage.Parent = null;
                                     MDC711DPage.Parent = null;
@@ -2055,7 +2047,7 @@ namespace iWSN_Utility
                         else
                         {
                             DevTree.Nodes.Clear();
-                            DevTree.Nodes.Add("Computer", "Computer", (int)IconBank.IconMenu.Computer, (int)IconBank.IconMenu.Computer);
+                            DevTree.Nodes.Add("Computer", "Computer", IconList.ImgComputer, IconList.ImgComputer);
                             ComputerPage.Parent = DeviceContent;
                             COMPage.Parent = null;
                             MDC711DPage.Parent = null;
@@ -2072,7 +2064,7 @@ namespace iWSN_Utility
                 else
                 {
                     DevTree.Nodes.Clear();
-                    DevTree.Nodes.Add("Computer", "Computer", (int)IconBank.IconMenu.Computer, (int)IconBank.IconMenu.Computer);
+                    DevTree.Nodes.Add("Computer", "Computer", IconList.ImgComputer, IconList.ImgComputer);
                     ComputerPage.Parent = DeviceContent;
                     COMPage.Parent = null;
                     MDC711DPage.Parent = null;

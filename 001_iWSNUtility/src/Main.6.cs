@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using DataCollector;
+using iWSNDataCollector_Net;
 using System.Threading;
 using System.Collections.Generic;
 

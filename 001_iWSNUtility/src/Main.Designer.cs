@@ -2,6 +2,30 @@ namespace iWSN_Utility
 {
     public partial class Main : System.Windows.Forms.Form
     {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -2950,5 +2974,237 @@ namespace iWSN_Utility
             this.PerformLayout();
 
         }
+
+        #endregion
+
+        private System.Windows.Forms.MenuStrip MainConfigMenuStrip;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem NewToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem saveConfigToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem loadConfigToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem DebugToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem EventLogToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem NTPDebugLogToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem phDebugLogToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem txRxDebugLogToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem startToolStripMenuItem;
+        private System.Windows.Forms.StatusStrip MainstatusStrip;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabelMsg;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabelDate;
+        private System.Windows.Forms.SplitContainer splitContainer1;
+        private System.Windows.Forms.TreeView DevTree;
+        private System.Windows.Forms.ImageList ImgDev;
+        private System.Windows.Forms.TabControl DeviceContent;
+        private System.Windows.Forms.TabPage ComputerPage;
+        private System.Windows.Forms.GroupBox SystemIfListGroupBox;
+        private System.Windows.Forms.ListView SystemlistView;
+        private System.Windows.Forms.GroupBox groupBox13;
+        private System.Windows.Forms.GroupBox groupBoxSystemSetting;
+        private System.Windows.Forms.CheckBox EnableAutoDataCollection;
+        private System.Windows.Forms.GroupBox groupBoxDataLoggingSetting;
+        private System.Windows.Forms.TextBox textBoxDBIP;
+        private System.Windows.Forms.RadioButton DataLogType2;
+        private System.Windows.Forms.Button buttonDBConnectTest;
+        private System.Windows.Forms.TextBox textBoxDBPort;
+        private System.Windows.Forms.TextBox textBoxDBPassword;
+        private System.Windows.Forms.TextBox textBoxDBUserName;
+        private System.Windows.Forms.Label labelDBPort;
+        private System.Windows.Forms.Label labelDBIP;
+        private System.Windows.Forms.Label labelDBPassword;
+        private System.Windows.Forms.Label labelDBUserName;
+        private System.Windows.Forms.Button ButtonChangePath;
+        private System.Windows.Forms.TextBox textBoxLogFilePath;
+        private System.Windows.Forms.Label labelToThePath;
+        private System.Windows.Forms.ComboBox comboBoxLogFileTimeSector;
+        private System.Windows.Forms.ComboBox comboBoxDBType;
+        private System.Windows.Forms.Label label72;
+        private System.Windows.Forms.Label labelSaveToFile;
+        private System.Windows.Forms.RadioButton DataLogType1;
+        private System.Windows.Forms.RadioButton DataLogType0;
+        private System.Windows.Forms.GroupBox groupBoxNTPClientSetting;
+        private System.Windows.Forms.Label label50;
+        private System.Windows.Forms.ComboBox TimeCaliDuty;
+        private System.Windows.Forms.TextBox Server1IP;
+        private System.Windows.Forms.CheckBox EnableSever3checkBox;
+        private System.Windows.Forms.CheckBox EnableSever2checkBox;
+        private System.Windows.Forms.TextBox Server2IP;
+        private System.Windows.Forms.CheckBox EnableSever1checkBox;
+        private System.Windows.Forms.TextBox Server3IP;
+        private System.Windows.Forms.Button StartBtn;
+        private System.Windows.Forms.TabPage COMPage;
+        private System.Windows.Forms.GroupBox groupBox2;
+        private System.Windows.Forms.TextBox COMAvgCycleTime;
+        private System.Windows.Forms.Label label11;
+        private System.Windows.Forms.TextBox COMMinCycleTime;
+        private System.Windows.Forms.Label label10;
+        private System.Windows.Forms.TextBox COMMaxCycleTime;
+        private System.Windows.Forms.Label label9;
+        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.TextBox COMAPTimeSyncDuty;
+        private System.Windows.Forms.Label label64;
+        private System.Windows.Forms.Label label53;
+        private System.Windows.Forms.TextBox COMModbusTimeout;
+        private System.Windows.Forms.Label label56;
+        private System.Windows.Forms.TextBox COMAlias;
+        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.TextBox COMBaud;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.TextBox COMPollingDuty;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.TextBox COMPortNo;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.TabPage MDC711DPage;
+        private System.Windows.Forms.GroupBox groupBox4;
+        private System.Windows.Forms.TextBox MDCAvgCycleTime;
+        private System.Windows.Forms.Label label26;
+        private System.Windows.Forms.TextBox MDCMinCycleTime;
+        private System.Windows.Forms.Label label27;
+        private System.Windows.Forms.TextBox MDCMaxCycleTime;
+        private System.Windows.Forms.Label label28;
+        private System.Windows.Forms.GroupBox groupBox3;
+        private System.Windows.Forms.TextBox MDCPort;
+        private System.Windows.Forms.Label label14;
+        private System.Windows.Forms.TextBox MDCAPTimeSyncDuty;
+        private System.Windows.Forms.Label label63;
+        private System.Windows.Forms.TextBox MDCAlias;
+        private System.Windows.Forms.Label label15;
+        private System.Windows.Forms.TextBox MDCIPAddress;
+        private System.Windows.Forms.Label label17;
+        private System.Windows.Forms.Label label58;
+        private System.Windows.Forms.TextBox MDCModbusTimeout;
+        private System.Windows.Forms.Label label57;
+        private System.Windows.Forms.Label label20;
+        private System.Windows.Forms.TextBox MDCStatus;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.TextBox MDCPollingDuty;
+        private System.Windows.Forms.Label label21;
+        private System.Windows.Forms.TabPage iWSN200EPage;
+        private System.Windows.Forms.GroupBox groupBox5;
+        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.ListView iWSN200EInfolistView;
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Button buttoniWSN200EClearCnt;
+        private System.Windows.Forms.TextBox iWSN200EAvgCycleTime;
+        private System.Windows.Forms.Label label31;
+        private System.Windows.Forms.TextBox iWSN200EMinCycleTime;
+        private System.Windows.Forms.Label label32;
+        private System.Windows.Forms.TextBox iWSN200EMaxCycleTime;
+        private System.Windows.Forms.Label label33;
+        private System.Windows.Forms.GroupBox groupBox6;
+        private System.Windows.Forms.TextBox iWSN200EStatus;
+        private System.Windows.Forms.Label label16;
+        private System.Windows.Forms.TextBox iWSN200EAPTimeSyncDuty;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.TextBox iWSN200EPort;
+        private System.Windows.Forms.Label label13;
+        private System.Windows.Forms.TextBox iWSN200ETimeSyncMode;
+        private System.Windows.Forms.Label label66;
+        private System.Windows.Forms.TextBox iWSN200ESlaveTimeSyncDuty;
+        private System.Windows.Forms.Label label65;
+        private System.Windows.Forms.TextBox iWSN200EGID;
+        private System.Windows.Forms.Label label61;
+        private System.Windows.Forms.TextBox iWSN200ERFCh;
+        private System.Windows.Forms.Label label62;
+        private System.Windows.Forms.Label label59;
+        private System.Windows.Forms.TextBox iWSN200EModbusTimeout;
+        private System.Windows.Forms.Label label60;
+        private System.Windows.Forms.TextBox iWSN200EAlias;
+        private System.Windows.Forms.Label label34;
+        private System.Windows.Forms.TextBox iWSN200EIPAddress;
+        private System.Windows.Forms.Label label35;
+        private System.Windows.Forms.Label label38;
+        private System.Windows.Forms.TextBox iWSN200EPollingDuty;
+        private System.Windows.Forms.Label label39;
+        private System.Windows.Forms.TabPage iWSN200UPage;
+        private System.Windows.Forms.GroupBox groupBox8;
+        private System.Windows.Forms.Panel panel4;
+        private System.Windows.Forms.ListView iWSN200UInfolistView;
+        private System.Windows.Forms.Panel panel3;
+        private System.Windows.Forms.Button buttoniWSN200UClearCnt;
+        private System.Windows.Forms.GroupBox groupBox7;
+        private System.Windows.Forms.TextBox iWSN200UStatus;
+        private System.Windows.Forms.Label label18;
+        private System.Windows.Forms.TextBox iWSN200UTimeSyncMode;
+        private System.Windows.Forms.Label label67;
+        private System.Windows.Forms.TextBox iWSN200USlaveTimeSyncDuty;
+        private System.Windows.Forms.Label label68;
+        private System.Windows.Forms.TextBox iWSN200UAlias;
+        private System.Windows.Forms.Label label41;
+        private System.Windows.Forms.TextBox iWSN200UModbusID;
+        private System.Windows.Forms.Label label42;
+        private System.Windows.Forms.TextBox iWSN200UGID;
+        private System.Windows.Forms.Label label44;
+        private System.Windows.Forms.TextBox iWSN200URFCh;
+        private System.Windows.Forms.Label label46;
+        private System.Windows.Forms.TabPage iWSN200RPage;
+        private System.Windows.Forms.GroupBox groupBox9;
+        private System.Windows.Forms.Panel panel6;
+        private System.Windows.Forms.ListView iWSN200RInfolistView;
+        private System.Windows.Forms.Panel panel5;
+        private System.Windows.Forms.Button buttoniWSN200RClearCnt;
+        private System.Windows.Forms.GroupBox groupBox10;
+        private System.Windows.Forms.TextBox iWSN200RStatus;
+        private System.Windows.Forms.Label label19;
+        private System.Windows.Forms.TextBox iWSN200RTimeSyncMode;
+        private System.Windows.Forms.Label label69;
+        private System.Windows.Forms.TextBox iWSN200RTimeSyncDuty;
+        private System.Windows.Forms.Label label70;
+        private System.Windows.Forms.TextBox iWSN200RAlias;
+        private System.Windows.Forms.Label label43;
+        private System.Windows.Forms.TextBox iWSN200RModbusID;
+        private System.Windows.Forms.Label label45;
+        private System.Windows.Forms.TextBox iWSN200RGID;
+        private System.Windows.Forms.Label label48;
+        private System.Windows.Forms.TextBox iWSN200RRFCh;
+        private System.Windows.Forms.Label label49;
+        private System.Windows.Forms.TabPage SlavePage;
+        private System.Windows.Forms.GroupBox groupBox11;
+        private System.Windows.Forms.GroupBox SlaveDataInfoGroupBox;
+        private System.Windows.Forms.GroupBox DataValuesGroupBox;
+        private System.Windows.Forms.ListView SlaveInfoShowlistView;
+        private System.Windows.Forms.GroupBox ComQualitygroupBox;
+        private System.Windows.Forms.PictureBox CommQualityPic;
+        private System.Windows.Forms.Label label24;
+        private System.Windows.Forms.TextBox RSSIdBmValue;
+        private System.Windows.Forms.Label label23;
+        private System.Windows.Forms.GroupBox CmdToSlaveGroupBox;
+        private System.Windows.Forms.TextBox SlaveCmdParaTextBox;
+        private System.Windows.Forms.Label label_SlaveCmdParaTitle;
+        private System.Windows.Forms.Label label_SlaveCmdType;
+        private System.Windows.Forms.Button button_TxSlaveCmd;
+        private System.Windows.Forms.ComboBox comboBox_SlaveCmdType;
+        private System.Windows.Forms.GroupBox groupBox12;
+        private System.Windows.Forms.TextBox SlaveStatus;
+        private System.Windows.Forms.Label label22;
+        private System.Windows.Forms.Label label12;
+        private System.Windows.Forms.CheckBox AutoPackageRecovery;
+        private System.Windows.Forms.TextBox SlaveWorkingMode;
+        private System.Windows.Forms.TextBox SlaveAlias;
+        private System.Windows.Forms.Label label51;
+        private System.Windows.Forms.TextBox SlaveExtensionType;
+        private System.Windows.Forms.Label label52;
+        private System.Windows.Forms.TextBox SlaveNodeID;
+        private System.Windows.Forms.Label label54;
+        private System.Windows.Forms.TextBox SlaveDeviceType;
+        private System.Windows.Forms.Label label55;
+        private System.Windows.Forms.ContextMenuStrip RightClickMenu;
+        private System.Windows.Forms.ToolStripMenuItem AddCOMPortToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem AddEthernetDataCollectorsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem AddMDC711DToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem AddCOMDataCollectorsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem AddSlavesToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem DeleteMeToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem modifyConfigurationToolStripMenuItem;
+        private System.ComponentModel.BackgroundWorker iWSNUtilitybackgroundWorker;
+        private System.Windows.Forms.NotifyIcon iWSNUtilitynotifyIcon;
+        private System.Windows.Forms.ContextMenuStrip NotifycontextMenuStrip;
+        private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem1;
+        private System.Windows.Forms.Timer ShowInfoTimer;
+        private System.Windows.Forms.Timer SqlSaveTimer;
+        private System.Windows.Forms.Label label25;
+        private System.Windows.Forms.TextBox SlaveLifeTimeout;
     }
 }

@@ -200,9 +200,9 @@ namespace iWSN_Utility
                     // The combo index is used directly as the SQL type: 0 builds a MySQL
                     // connection below, and any other value takes the SQL Server branch.
                     this.SelectedSQLType = this.comboBoxDBType.SelectedIndex;
-                    this.SqlDataSaver.SetSqlType(this.SelectedSQLType);
+                    SqlDataSaver.SetSqlType(this.SelectedSQLType);
                     //reconnect to database
-                    this.SqlDataSaver.Clear();
+                    SqlDataSaver.Clear();
 
                     UInt32 port;
                     System.Net.IPAddress ip;
@@ -292,7 +292,7 @@ namespace iWSN_Utility
                         Thread.Sleep(10);//Wait mysql close
                         // "Allow User Variables=True" lets statements using @variables run through
                         // MySql.Data without being read as parameters.
-                        this.SqlDataSaver.SetSqlConnStr("server=" + this.textBoxDBIP.Text + ";port=" + this.textBoxDBPort.Text + ";user id =" + this.textBoxDBUserName.Text + ";password=" + this.textBoxDBPassword.Text + ";database=iwsndata;Allow User Variables=True");
+                        SqlDataSaver.SetSqlConnStr("server=" + this.textBoxDBIP.Text + ";port=" + this.textBoxDBPort.Text + ";user id =" + this.textBoxDBUserName.Text + ";password=" + this.textBoxDBPassword.Text + ";database=iwsndata;Allow User Variables=True");
                     }
                     else
                     {
@@ -406,6 +406,7 @@ namespace iWSN_Utility
                         }
                         catch (Exception ex)
                         {
+                            RestoreSystemInterface();
                             MessageBox.Show("Create folder to save data fail, error code " + ex.ToString(), "Error");
                             return false;
                         }
@@ -448,7 +449,7 @@ namespace iWSN_Utility
                 // The array is recreated with one entry per COM interface, all set to NONE. Index
                 // i lines up with COMList[i].
                 COMTimeSyncMode = new byte[COMList.Count];
-                Array.Fill<byte>(COMTimeSyncMode, TimeSyncMode.iWSNDC_TIME_SYNC_MODE_NONE);
+                for (int k = 0; k < COMTimeSyncMode.Length; k++) COMTimeSyncMode[k] = TimeSyncMode.iWSNDC_TIME_SYNC_MODE_NONE;
 
                 int SumOfAP = 0;
 
@@ -474,7 +475,7 @@ namespace iWSN_Utility
                     {
                         // Sized exactly to the slave total, which modbusSlaveListCnt fills in tree
                         // order.
-                        SlaveInfo[] SlaveInfoList = new SlaveInfo[sumOfNode];
+                        iWSNDataCollector.SlaveInfo[] SlaveInfoList = new iWSNDataCollector.SlaveInfo[sumOfNode];
                         modbusSlaveListCnt = 0;
                         for (int j = 0; j < COMList[i].ChildNode.Count; j++)
                         {
@@ -578,7 +579,7 @@ namespace iWSN_Utility
                                 return false;
                             }
 
-                            this.SysInterfaceInfo.Add(new InterfaceInfo(COMList[i].Name, i, iWSNDCInstallIndex,
+                            SysInterfaceInfo.Add(new InterfaceInfo(COMList[i].Name, i, iWSNDCInstallIndex,
                                 iWSNDataCollector.InterfaceType.PH_INTERFACE_IWSN200U, isNodeExisted, true));
                             if (systemTimeSyncEnable == true)
                             {
@@ -606,7 +607,7 @@ namespace iWSN_Utility
 
                         }
                         else
-                            this.SysInterfaceInfo.Add(new InterfaceInfo(COMList[i].Name, i, iWSNDCInstallIndex,
+                            SysInterfaceInfo.Add(new InterfaceInfo(COMList[i].Name, i, iWSNDCInstallIndex,
                                 iWSNDataCollector.InterfaceType.PH_INTERFACE_IWSN200U, isNodeExisted, false));
                     }
                     else
@@ -627,7 +628,7 @@ namespace iWSN_Utility
                     // 31 is the largest slave count accepted for one iWSN-200E.
                     if (EAPList[i].ChildNode.Count <= 31)
                     {
-                        SlaveInfo[] SlaveInfoList = new SlaveInfo[EAPList[i].ChildNode.Count];
+                        iWSNDataCollector.SlaveInfo[] SlaveInfoList = new iWSNDataCollector.SlaveInfo[EAPList[i].ChildNode.Count];
                         int modbusSlaveListCnt = 0;
 
                         for (var j = 0; j < EAPList[i].ChildNode.Count; j++)
@@ -710,7 +711,7 @@ namespace iWSN_Utility
                                 return false;
                             }                          
 
-                            this.SysInterfaceInfo.Add(new InterfaceInfo(EAPList[i].Name, i, iWSNDCInstallIndex, 
+                            SysInterfaceInfo.Add(new InterfaceInfo(EAPList[i].Name, i, iWSNDCInstallIndex, 
                                 iWSNDataCollector.InterfaceType.PH_INTERFACE_IWSN200E, isNodeExisted,true));
 
                             // Time sync for an EAP is read from the EAP itself, not from its
@@ -735,7 +736,7 @@ namespace iWSN_Utility
                             }
                         }
                         else
-                            this.SysInterfaceInfo.Add(new InterfaceInfo(EAPList[i].Name, i, iWSNDCInstallIndex,
+                            SysInterfaceInfo.Add(new InterfaceInfo(EAPList[i].Name, i, iWSNDCInstallIndex,
                                 iWSNDataCollector.InterfaceType.PH_INTERFACE_IWSN200E, isNodeExisted, false));
                     }
                     else
@@ -751,7 +752,7 @@ namespace iWSN_Utility
                 // Same per-interface time sync array as the COM ports, one entry per MDC
                 // interface.
                 MDCTimeSyncMode = new byte[MDCList.Count];
-                Array.Fill<byte>(MDCTimeSyncMode, TimeSyncMode.iWSNDC_TIME_SYNC_MODE_NONE);
+                for (int k = 0; k < MDCTimeSyncMode.Length; k++) MDCTimeSyncMode[k] = TimeSyncMode.iWSNDC_TIME_SYNC_MODE_NONE;
                 for (var i = 0; i < MDCList.Count; i++)
                 {
                     int sumOfNode=0;
@@ -770,7 +771,7 @@ namespace iWSN_Utility
                     // 217 is the largest slave count accepted for one MDC-711D.
                     if (sumOfNode <= 217)
                     {
-                        SlaveInfo[] SlaveInfoList = new SlaveInfo[sumOfNode];
+                        iWSNDataCollector.SlaveInfo[] SlaveInfoList = new iWSNDataCollector.SlaveInfo[sumOfNode];
                         modbusSlaveListCnt = 0;
                         for (int j = 0; j < MDCList[i].ChildNode.Count; j++)
                         {
@@ -856,7 +857,7 @@ namespace iWSN_Utility
                                 return false;
                             }
 
-                            this.SysInterfaceInfo.Add(new InterfaceInfo(MDCList[i].Name, i, iWSNDCInstallIndex,
+                            SysInterfaceInfo.Add(new InterfaceInfo(MDCList[i].Name, i, iWSNDCInstallIndex,
                                 iWSNDataCollector.InterfaceType.PH_INTERFACE_MDC711D, isNodeExisted, true));
                             if (systemTimeSyncEnable == true)
                             {
@@ -879,7 +880,7 @@ namespace iWSN_Utility
                             }
                         }
                         else
-                            this.SysInterfaceInfo.Add(new InterfaceInfo(MDCList[i].Name, i, iWSNDCInstallIndex,
+                            SysInterfaceInfo.Add(new InterfaceInfo(MDCList[i].Name, i, iWSNDCInstallIndex,
                                 iWSNDataCollector.InterfaceType.PH_INTERFACE_MDC711D, isNodeExisted, false));
                     }
                     else
@@ -917,7 +918,7 @@ namespace iWSN_Utility
                 {
                     // Interfaces disabled during start are skipped, so their slaves are never
                     // flagged.
-                    if (this.SysInterfaceInfo[(int)COMList[i].InterfaceID].IsEnable == true)
+                    if (SysInterfaceInfo[(int)COMList[i].InterfaceID].IsEnable == true)
                     {
                         for (var j = 0; j < COMList[i].ChildNode.Count; j++)
                         {
@@ -953,7 +954,7 @@ namespace iWSN_Utility
 
                 for (var i = 0; i < EAPList.Count; i++)
                 {
-                    if (this.SysInterfaceInfo[(int)EAPList[i].InterfaceID].IsEnable == true)
+                    if (SysInterfaceInfo[(int)EAPList[i].InterfaceID].IsEnable == true)
                     {
                         for (var j = 0; j < EAPList[i].ChildNode.Count; j++)
                         {
@@ -974,7 +975,7 @@ namespace iWSN_Utility
                 }
                 for (var i = 0; i < MDCList.Count; i++)
                 {
-                    if (this.SysInterfaceInfo[(int)MDCList[i].InterfaceID].IsEnable == true)
+                    if (SysInterfaceInfo[(int)MDCList[i].InterfaceID].IsEnable == true)
                     {
                         for (var j = 0; j < MDCList[i].ChildNode.Count; j++)
                         {
@@ -1099,17 +1100,16 @@ namespace iWSN_Utility
                 button_TxSlaveCmd.Visible = false;
                 // The tabs are refreshed for the current selection. The depth of the selected node
                 // decides how many parent names are passed.
-                if (DevTree.SelectedNode.Parent == null)//Select iWSN
+                if (DevTree.SelectedNode == null)
+                    UpdateTabControl("Computer", "NONE", "NONE");
+                else if (DevTree.SelectedNode.Parent == null)//Select iWSN
                     UpdateTabControl(DevTree.SelectedNode.Name, "NONE", "NONE");
                 else
                 {
                     if (DevTree.SelectedNode.Parent.Parent == null)//Select COM port
                         UpdateTabControl(DevTree.SelectedNode.Name, DevTree.SelectedNode.Parent.Name, "NONE");
                     else//Select Node
-                    {
-                        if (DevTree.SelectedNode != null)
-                            UpdateTabControl(DevTree.SelectedNode.Name, DevTree.SelectedNode.Parent.Name, DevTree.SelectedNode.Parent.Parent.Name);
-                    }
+                        UpdateTabControl(DevTree.SelectedNode.Name, DevTree.SelectedNode.Parent.Name, DevTree.SelectedNode.Parent.Parent.Name);
                 }
                 this.Cursor = System.Windows.Forms.Cursors.Default;
             }
