@@ -315,7 +315,7 @@ namespace iWSN_Utility
             ReplaceDevice(FindDeviceObject(ParentNode), Device, null);
             Node.Remove();
             DevTree.SelectedNode = ParentNode;
-            RefreshSelectedPage();
+            ShowSelectedNode();
         }
 
         /// <summary>
@@ -665,24 +665,7 @@ namespace iWSN_Utility
             DevTree.EndUpdate();
 
             DevTree.SelectedNode = Node;
-            RefreshSelectedPage();
-        }
-
-        /// <summary>
-        /// Shows the page of the selected node again, with the arguments main.4.cs passes to
-        /// UpdateTabControl for each tree depth.
-        /// </summary>
-        private void RefreshSelectedPage()
-        {
-            TreeNode Node = DevTree.SelectedNode;
-            if (Node == null)
-                return;
-            if (Node.Parent == null)
-                UpdateTabControl(Node.Name, "NONE", "NONE");
-            else if (Node.Parent.Parent == null)
-                UpdateTabControl(Node.Name, Node.Parent.Name, "NONE");
-            else
-                UpdateTabControl(Node.Name, Node.Parent.Name, Node.Parent.Parent.Name);
+            ShowSelectedNode();
         }
     }
 }
