@@ -572,7 +572,7 @@ namespace iWSN_Utility
                     }
                     catch (MySqlException error)
                     {
-                        Result = DBConnectErrorText(error.Number, 0, 1045);
+                        Result = DBConnectErrorText(MySqlErrorNumber(error), 1042, 1045);
                     }
                 }
             }
@@ -592,6 +592,16 @@ namespace iWSN_Utility
             }
             this.Cursor = Cursors.Default;
             MessageBox.Show(Result, "Try to connect");
+        }
+
+        /// <summary>
+        /// The server's error number; the client wraps some, such as a refused login, in an
+        /// exception of its own.
+        /// </summary>
+        private static int MySqlErrorNumber(MySqlException error)
+        {
+            MySqlException Inner = error.InnerException as MySqlException;
+            return Inner != null ? Inner.Number : error.Number;
         }
 
         /// <summary>

@@ -141,9 +141,10 @@ namespace iWSN_Utility
             {
                 if ((WorkingMode & 0xFF) > 7)
                     return String.Format("The low byte of WorkingMode must be 0 ~ 7, but get {0}.", WorkingMode & 0xFF);
-                uint MaxHighByte = (MainIdx >= 25) ? 3u : 0u;
-                if (((WorkingMode >> 8) & 0xFF) > MaxHighByte)
-                    return String.Format("The high byte of WorkingMode must be 0 ~ {0}, but get {1}.", MaxHighByte, (WorkingMode >> 8) & 0xFF);
+                if (MainIdx >= 25 && ((WorkingMode >> 8) & 0xFF) > 3)
+                    return String.Format("The high byte of WorkingMode must be 0 ~ 3, but get {0}.", (WorkingMode >> 8) & 0xFF);
+                if (MainIdx < 25 && ((WorkingMode >> 8) & 0xFF) != 0)
+                    return String.Format("The high byte of WorkingMode must be 0, but get {0}.", (WorkingMode >> 8) & 0xFF);
             }
             else if (IsUnderCOM && MainIdx >= 2 && MainIdx <= 8)
             {

@@ -241,11 +241,12 @@ namespace iWSN_Utility
                         catch (MySqlException error)
                         {
                             RestoreSystemInterface();
-                            // MySQL client error 0 covers an unreachable server, and 1045 is
+                            // MySQL client error 0 or 1042 is an unreachable server, and 1045 is
                             // access denied for the user and password.
-                            switch (error.Number)
+                            switch (MySqlErrorNumber(error))
                             {
                                 case 0:
+                                case 1042:
                                     MessageBox.Show("Can't connect to database", "Error");
                                     break;
                                 case 1045:
