@@ -74,7 +74,7 @@ namespace iWSN_Utility
                 Main.ReadComboValue(comboBoxAPTimeSyncDuty, Main.APTimeSyncDutyList, "APTimeSyncDuty", out APTimeSyncDuty) == false ||
                 Main.ReadComboValue(comboBoxTimeSyncMode, Main.EAPTimeSyncModeList, "TimeSyncMode", out TimeSyncMode) == false ||
                 Main.ReadComboValue(comboBoxSlaveTimeSyncDuty, Main.SlaveTimeSyncDutyList, "SlaveTimeSyncDuty", out SlaveTimeSyncDuty) == false ||
-                Main.ReadAlias(textBoxAlias, false, out Alias) == false)
+                Main.ReadAlias(textBoxAlias, out Alias) == false)
             {
                 return null;
             }

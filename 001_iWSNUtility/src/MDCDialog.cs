@@ -64,7 +64,7 @@ namespace iWSN_Utility
                 Main.ReadUIntInRange(textBoxModbusTimeout, "ModbusTimeout", 500, 10000, out ModbusTimeout) == false ||
                 Main.ReadUIntInRange(textBoxPollingInterval, "PollingInterval", 0, 10000, out PollingInterval) == false ||
                 Main.ReadComboValue(comboBoxAPTimeSyncDuty, Main.APTimeSyncDutyList, "APTimeSyncDuty", out APTimeSyncDuty) == false ||
-                Main.ReadAlias(textBoxAlias, false, out Alias) == false)
+                Main.ReadAlias(textBoxAlias, out Alias) == false)
             {
                 return null;
             }

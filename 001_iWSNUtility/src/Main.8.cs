@@ -84,22 +84,12 @@ namespace iWSN_Utility
         }
 
         /// <summary>
-        /// Reads an alias. The configuration file is comma separated, so a comma is refused. A
-        /// sensor alias also becomes part of its CSV file name, so file-name characters are refused
-        /// there too.
+        /// Reads an alias. The configuration file is comma separated, so a comma is refused.
         /// </summary>
-        internal static bool ReadAlias(TextBox Box, bool IsPartOfFileName, out string Alias)
+        internal static bool ReadAlias(TextBox Box, out string Alias)
         {
             Alias = Box.Text.Trim();
-            if (IsPartOfFileName == true)
-            {
-                if (Alias.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0 || Alias.IndexOfAny(",\\/:*?\"<>|".ToCharArray()) >= 0)
-                {
-                    ShowInputError(Box, String.Format("Alias must not contain , \\ / : * ? \" < > | or control characters, but get \"{0}\".", Alias));
-                    return false;
-                }
-            }
-            else if (Alias.Contains(","))
+            if (Alias.Contains(","))
             {
                 ShowInputError(Box, String.Format("Alias must not contain a comma, but get \"{0}\".", Alias));
                 return false;

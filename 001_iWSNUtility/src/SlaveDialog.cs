@@ -202,7 +202,7 @@ namespace iWSN_Utility
             }
 
             if (Main.ReadUIntInRange(textBoxLifeTimeout, "Life Timeout", 180, 3600, out LifeTimeout) == false ||
-                Main.ReadAlias(textBoxAlias, true, out Alias) == false)
+                Main.ReadAlias(textBoxAlias, out Alias) == false)
             {
                 return null;
             }
@@ -215,13 +215,12 @@ namespace iWSN_Utility
                 return null;
             }
 
-            // Named as loadConfig names it: by mapping position without an extension, by the type
-            // index itself with one.
+            // Named as loadConfig names it, by mapping position.
             String SlaveName;
             if (ExtIdx == NO_EXTENSION)
                 SlaveName = "[" + NodeID.ToString("00") + "] " + SlaveConfig.SlaveMainType.Name[ModelPos];
             else
-                SlaveName = "[" + NodeID.ToString("00") + "] " + SlaveConfig.SlaveMainType.Name[(int)MainIdx].ToString() + "+" + SlaveConfig.SlaveExtType.Name[ExtPos];
+                SlaveName = "[" + NodeID.ToString("00") + "] " + SlaveConfig.SlaveMainType.Name[ModelPos] + "+" + SlaveConfig.SlaveExtType.Name[ExtPos];
 
             return new Main.SlaveInfo(SlaveName, Alias, ParentName, ParentParentName, (byte)MainIdx, (byte)ExtIdx, (byte)NodeID, WorkingMode,
                                       checkBoxAutoPackageRecovery.Checked && IsParentTimeSyncOn, LifeTimeout);

@@ -73,7 +73,7 @@ namespace iWSN_Utility
                 Main.ReadUIntInRange(textBoxGID, "GID", 0, 3, out GID) == false ||
                 Main.ReadComboValue(comboBoxTimeSyncMode, Main.UAPTimeSyncModeList, "TimeSyncMode", out TimeSyncMode) == false ||
                 Main.ReadComboValue(comboBoxSlaveTimeSyncDuty, Main.SlaveTimeSyncDutyList, "SlaveTimeSyncDuty", out SlaveTimeSyncDuty) == false ||
-                Main.ReadAlias(textBoxAlias, false, out Alias) == false)
+                Main.ReadAlias(textBoxAlias, out Alias) == false)
             {
                 return null;
             }
