@@ -218,7 +218,8 @@ namespace iWSN_Utility
 
                                 foreach (String tmp in RegSubKeyName0)
                                 {
-                                    if (tmp == "iWSNUtility")
+                                    // Key names are not case-sensitive (Mono keeps them in lower case).
+                                    if (tmp.Equals("iWSNUtility", StringComparison.OrdinalIgnoreCase))
                                     {
                                         // CreateSubKey opens the key with write access, which can
                                         // need elevated rights under HKLM. If it throws, or a

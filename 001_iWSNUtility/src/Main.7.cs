@@ -316,38 +316,12 @@ namespace iWSN_Utility
             if (!IsDataCollecting)
                 return;
 
-            uint Max, Min, Cnt;
-            float Avg;
             foreach (COMInfo Item in COMList.Where(x => x.IsEnable && x.InterfaceID != 0xFFFF))
-            {
-                if (iWSNDataCollector.iWSNDC_PhGetPerformance(Item.InterfaceID, out Max, out Min, out Avg, out Cnt) == 0)
-                {
-                    Item.MaxRunCycle = Max;
-                    Item.MinRunCycle = Min;
-                    Item.AvgRunCycle = Avg;
-                    Item.RunCntInSec = Cnt;
-                }
-            }
+                iWSNDataCollector.iWSNDC_PhGetPerformance(Item.InterfaceID, out Item.MaxRunCycle, out Item.MinRunCycle, out Item.AvgRunCycle, out Item.RunCntInSec);
             foreach (EthernetAP Item in EAPList.Where(x => x.IsEnable && x.InterfaceID != 0xFFFF))
-            {
-                if (iWSNDataCollector.iWSNDC_PhGetPerformance(Item.InterfaceID, out Max, out Min, out Avg, out Cnt) == 0)
-                {
-                    Item.MaxRunCycle = Max;
-                    Item.MinRunCycle = Min;
-                    Item.AvgRunCycle = Avg;
-                    Item.RunCntInSec = Cnt;
-                }
-            }
+                iWSNDataCollector.iWSNDC_PhGetPerformance(Item.InterfaceID, out Item.MaxRunCycle, out Item.MinRunCycle, out Item.AvgRunCycle, out Item.RunCntInSec);
             foreach (MDCInfo Item in MDCList.Where(x => x.IsEnable && x.InterfaceID != 0xFFFF))
-            {
-                if (iWSNDataCollector.iWSNDC_PhGetPerformance(Item.InterfaceID, out Max, out Min, out Avg, out Cnt) == 0)
-                {
-                    Item.MaxRunCycle = Max;
-                    Item.MinRunCycle = Min;
-                    Item.AvgRunCycle = Avg;
-                    Item.RunCntInSec = Cnt;
-                }
-            }
+                iWSNDataCollector.iWSNDC_PhGetPerformance(Item.InterfaceID, out Item.MaxRunCycle, out Item.MinRunCycle, out Item.AvgRunCycle, out Item.RunCntInSec);
             ShowSelectedNode();
         }
 

@@ -1136,10 +1136,12 @@ namespace iWSN_Utility
                         case 13:
                             // The working mode packs two bytes. The high byte is the wiring type
                             // and the low byte is the sub-mode (1-6, anything else meaning
-                            // normal). High byte 0x02 picks the 9601-style column tables for
-                            // sub-modes 4-6 and normal; every other high byte picks the 9603
-                            // tables.
-                            if (((CurrentWorkingMode >> 8) & 0xFF) != 0x02)
+                            // normal). Wiring 0x02 picks the 9601-style column tables for
+                            // sub-modes 4-6 and normal; every other wiring picks the 9603
+                            // tables. Once data comes, the wiring is the node's power status, as
+                            // the decoder reads it; the stored current mode holds only the low
+                            // byte.
+                            if ((MySlaveInfo.PayloadLen == 0 ? (CurrentWorkingMode >> 8) & 0xFF : MySlaveInfo.PowerStatus) != 0x02)
                             {
                                 if ((CurrentWorkingMode & 0xFF) == 0x01)
                                 {

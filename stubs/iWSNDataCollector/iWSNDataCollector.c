@@ -96,7 +96,6 @@ typedef struct
     int first, count, cur;  /* the node's readings: rd[first .. first+count-1] */
     int dead_sent;
     uint8_t rxsn;
-    uint32_t rxcnt;
     uint8_t cmd[MAX_CMD];
     uint8_t cmdlen;         /* 0: no command pending */
 } Node;
@@ -414,7 +413,6 @@ static void *worker(void *arg)
                 r = f->rd[n->first + n->cur];
                 n->cur = (n->cur + 1) % n->count;
                 sn = n->rxsn++;
-                n->rxcnt++;
                 n->state = NODE_ONLINE;
                 if (f->cb != NULL)
                 {
@@ -822,8 +820,8 @@ int16_t iWSNDC_IsNodeOnline(uint16_t IfID, uint8_t APID, uint8_t NodeID)
     return ret;
 }
 
-static int16_t get_performance(uint16_t IfID, uint32_t *Max, uint32_t *Min, float *Avg,
-    uint32_t *CntInSec, int16_t err)
+int16_t iWSNDC_PhGetPerformance(uint16_t IfID, uint32_t *Max, uint32_t *Min, float *Avg,
+    uint32_t *CntInSec)
 {
     Iface *f;
     uint64_t t;
@@ -835,7 +833,7 @@ static int16_t get_performance(uint16_t IfID, uint32_t *Max, uint32_t *Min, floa
     if (f == NULL)
     {
         pthread_mutex_unlock(&g_lock);
-        return err;
+        return PH_INTERFACE_ID_OUT_OF_RANGE;
     }
     *Max = f->max;
     *Min = f->min;
@@ -852,47 +850,6 @@ static int16_t get_performance(uint16_t IfID, uint32_t *Max, uint32_t *Min, floa
     *CntInSec = cnt;
     pthread_mutex_unlock(&g_lock);
     return 0;
-}
-
-int16_t iWSNDC_PhGetPerformance(uint16_t IfID, uint32_t *MaxPeriod, uint32_t *MinPeriod,
-    float *AvgPeriod, uint32_t *CntInSec)
-{
-    return get_performance(IfID, MaxPeriod, MinPeriod, AvgPeriod, CntInSec,
-        PH_INTERFACE_ID_OUT_OF_RANGE);
-}
-
-int16_t iWSNDC_TxRxGetPerformance(uint16_t IfID, uint32_t *MaxPeriod, uint32_t *MinPeriod,
-    float *AvgPeriod, uint32_t *CntInSec)
-{
-    return get_performance(IfID, MaxPeriod, MinPeriod, AvgPeriod, CntInSec,
-        TXRX_INTERFACE_ID_OUT_OF_RANGE);
-}
-
-int16_t iWSNDC_GetNodeRxCntInfo(uint16_t IfID, uint8_t APID, uint8_t NodeID,
-    uint32_t *TotalRxInDay, uint32_t *SupRxInDay)
-{
-    Iface *f;
-    Node *n;
-    int16_t ret = 0;
-
-    pthread_mutex_lock(&g_lock);
-    f = find_iface(IfID);
-    n = f != NULL ? find_node(f, APID, NodeID) : NULL;
-    if (f == NULL)
-    {
-        ret = TXRX_INTERFACE_ID_OUT_OF_RANGE;
-    }
-    else if (n == NULL)
-    {
-        ret = TXRX_NO_NODE_IS_FOUND;
-    }
-    else
-    {
-        *TotalRxInDay = n->rxcnt;
-        *SupRxInDay = 0;
-    }
-    pthread_mutex_unlock(&g_lock);
-    return ret;
 }
 
 /* ---- exports: commands (CmdData[0] is the NodeID) --------------------------------- */

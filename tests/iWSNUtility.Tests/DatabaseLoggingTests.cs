@@ -59,7 +59,8 @@ namespace iWSN_Utility.Tests
                 Main Window = Ui.OpenMain();
                 try
                 {
-                    Ui.Call(Window, "LoadConfigFile", TestFiles.SensorConfig(Folder, "DB_MySQL,127.0.0.1,3306"));
+                    string Config = TestFiles.SensorConfig(Folder, "DB_MySQL,127.0.0.1,3306");
+                    Ui.Call(Window, "LoadConfigFile", Config);
                     Assert.True(Window.IsLogDataToDB);
                     TypeLogin(Window, Password);
                     using (Dialogs Shown = new Dialogs())
@@ -72,6 +73,12 @@ namespace iWSN_Utility.Tests
                         Assert.Empty(Shown.Messages);
                     }
                     Assert.False(Window.IsDataCollecting);
+
+                    // The start stored the login, encrypted, for the next load of the file.
+                    TypeLogin(Window, "");
+                    Ui.Call(Window, "LoadConfigFile", Config);
+                    Assert.Equal(User, Ui.Get<TextBox>(Window, "textBoxDBUserName").Text);
+                    Assert.Equal(Password, Ui.Get<TextBox>(Window, "textBoxDBPassword").Text);
                 }
                 finally
                 {

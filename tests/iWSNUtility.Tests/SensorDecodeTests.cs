@@ -1,0 +1,45 @@
+using System.IO;
+using Xunit;
+
+namespace iWSN_Utility.Tests
+{
+    [Collection("DeviceLibrary")]
+    public class SensorDecodeTests
+    {
+        [Fact]
+        public void Firmware21FrameOfA110XIsDecodedFromItsFortyEightBytesInKWMode()
+        {
+            string Folder = TestFiles.NewFolder();
+            string LogFolder = Path.Combine(Folder, "log");
+            System.Environment.SetEnvironmentVariable("IWSN_READINGS", TestFiles.Write(Folder, "readings.txt",
+                "1,1,21,00000000000000" + "06003F0001" + "006400C8012C000000000000" + "00000000000000000000000000000000000000" + "01" + "0898005A"));
+            string Config = TestFiles.Write(Folder, "lt.cfg",
+                "SaveDataType,SaveDuty,SavePath",
+                "FILE,4," + LogFolder,
+                "COMPort,UAPCount,Baud,ModbusTimeout,PollingInterval,APTimeSyncDuty,IsEnable,Alias",
+                "3,1,115200,1000,100,10000,True,",
+                "UAPType,SlaveCount,ModbusID,RFCh,GID,TimeSyncMode,SlaveTimeSyncDuty,Alias",
+                "1,1,1,5,0,0,10,",
+                "SlaveType,ExtType,WorkingMode,AutoPackageLossRecovery,NodeID,LifeTimeout,Alias",
+                "2,2,1,False,1,300,");
+            Ui.Run(() =>
+            {
+                Main Window = Ui.OpenMain();
+                try
+                {
+                    Ui.Call(Window, "LoadConfigFile", Config);
+                    Ui.Click(Window, "StartBtn_Click");
+                    Assert.True(Ui.WaitFor(() => TestFiles.CsvLines(LogFolder, "ID01").Length >= 2, 10000));
+                    Ui.Click(Window, "StartBtn_Click");
+                }
+                finally
+                {
+                    Ui.CloseMain(Window);
+                }
+            });
+            string[] Lines = TestFiles.CsvLines(LogFolder, "COM3_AP01_ID01_");
+            Assert.EndsWith(",Is kW,Set Volt (V),Set PF", Lines[0]);
+            Assert.EndsWith(",2.1,0,0,0,0,200,6,003F,0001,10.0,20.0,30.0,0.0,0.0,0.0,1,220.0,0.90", Lines[1]);
+        }
+    }
+}
