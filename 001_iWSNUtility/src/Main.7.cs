@@ -331,6 +331,7 @@ namespace iWSN_Utility
         private void ShowSelectedNode()
         {
             TreeNode Node = DevTree.SelectedNode;
+            TabPage ShownPage = DeviceContent.TabPages.Count > 0 ? DeviceContent.TabPages[0] : null;
             if (Node == null)
                 UpdateTabControl("Computer", "NONE", "NONE");
             else if (Node.Parent == null)
@@ -339,6 +340,13 @@ namespace iWSN_Utility
                 UpdateTabControl(Node.Name, Node.Parent.Name, "NONE");
             else
                 UpdateTabControl(Node.Name, Node.Parent.Name, Node.Parent.Parent.Name);
+            // Mono's TabControl leaves a page hidden when it takes the place of the selected one;
+            // selecting it again shows it.
+            if (DeviceContent.TabPages.Count > 0 && DeviceContent.TabPages[0] != ShownPage)
+            {
+                DeviceContent.SelectedIndex = -1;
+                DeviceContent.SelectedIndex = 0;
+            }
         }
 
         private void DevTree_AfterSelect(object sender, TreeViewEventArgs e)
