@@ -127,6 +127,7 @@ namespace iWSN_Utility
             EnableSever1checkBox.Checked = false;
             EnableSever2checkBox.Checked = false;
             EnableSever3checkBox.Checked = false;
+            Server1IP.Enabled = Server2IP.Enabled = Server3IP.Enabled = false;
             TimeCaliDuty.SelectedIndex = 4;
 
             DataLogFileTimeSection = 4;
@@ -357,39 +358,10 @@ namespace iWSN_Utility
             iWSN200UInfolistView.Items.Clear();
             iWSN200RInfolistView.Items.Clear();
             SlaveInfoShowlistView.Items.Clear();
-            SlaveInfo Selected = FindSelectedSlave();
+            SlaveInfo Selected = FindDeviceObject(DevTree.SelectedNode) as SlaveInfo;
             if (Selected != null)
                 Selected.ChangeInfoByDiffRFPackageFormat = true;
             ShowSelectedNode();
-        }
-
-        /// <summary>
-        /// The sensor of the selected tree node, or null when a sensor is not selected.
-        /// </summary>
-        private SlaveInfo FindSelectedSlave()
-        {
-            TreeNode Node = DevTree.SelectedNode;
-            if (Node == null || Node.Parent == null || Node.Parent.Parent == null)
-                return null;
-            if (Node.Parent.Parent.Parent == null)
-            {
-                EthernetAP EAP = EAPList.Find(x => x.Name == Node.Parent.Name);
-                return EAP == null ? null : EAP.ChildNode.Find(x => x.Name == Node.Name);
-            }
-            UARTAP AP = FindSelectedUARTAP(Node.Parent);
-            return AP == null ? null : AP.ChildNode.Find(x => x.Name == Node.Name);
-        }
-
-        /// <summary>
-        /// The iWSN-200U/R of a tree node under a COM port or an MDC-711D.
-        /// </summary>
-        private UARTAP FindSelectedUARTAP(TreeNode Node)
-        {
-            COMInfo COM = COMList.Find(x => x.Name == Node.Parent.Name);
-            if (COM != null)
-                return COM.ChildNode.Find(x => x.Name == Node.Name);
-            MDCInfo MDC = MDCList.Find(x => x.Name == Node.Parent.Name);
-            return MDC == null ? null : MDC.ChildNode.Find(x => x.Name == Node.Name);
         }
 
         private void DevTree_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
@@ -463,7 +435,7 @@ namespace iWSN_Utility
         {
             if (DevTree.SelectedNode == null || DevTree.SelectedNode.Parent == null)
                 return;
-            UARTAP AP = FindSelectedUARTAP(DevTree.SelectedNode);
+            UARTAP AP = FindDeviceObject(DevTree.SelectedNode) as UARTAP;
             if (AP != null)
                 ClearCount(AP.ChildNode);
         }
@@ -804,23 +776,16 @@ namespace iWSN_Utility
         /// </summary>
         private void button_TxSlaveCmd_Click(object sender, EventArgs e)
         {
-            SlaveInfo si = FindSelectedSlave();
+            SlaveInfo si = FindDeviceObject(DevTree.SelectedNode) as SlaveInfo;
             if (si == null || comboBox_SlaveCmdType.SelectedItem == null)
                 return;
-            TreeNode Node = DevTree.SelectedNode;
-            ushort IfID;
-            byte APID;
-            if (Node.Parent.Parent.Parent == null)
-            {
-                IfID = EAPList.Find(x => x.Name == Node.Parent.Name).InterfaceID;
-                APID = 1;
-            }
-            else
-            {
-                COMInfo COM = COMList.Find(x => x.Name == Node.Parent.Parent.Name);
-                IfID = COM != null ? COM.InterfaceID : MDCList.Find(x => x.Name == Node.Parent.Parent.Name).InterfaceID;
-                APID = FindSelectedUARTAP(Node.Parent).ModbusID;
-            }
+            // The interface, and the AP ID the start gave the sensor (1 under an Ethernet
+            // concentrator).
+            object Owner = FindDeviceObject(DevTree.SelectedNode.Parent);
+            object Interface = Owner is UARTAP ? FindDeviceObject(DevTree.SelectedNode.Parent.Parent) : Owner;
+            byte APID = Owner is UARTAP ? ((UARTAP)Owner).ModbusID : (byte)1;
+            ushort IfID = Interface is COMInfo ? ((COMInfo)Interface).InterfaceID
+                : Interface is MDCInfo ? ((MDCInfo)Interface).InterfaceID : ((EthernetAP)Interface).InterfaceID;
 
             uint Value = 0, ValueMax;
             if (SlaveCmdValueMax.TryGetValue(comboBox_SlaveCmdType.SelectedItem.ToString(), out ValueMax)
