@@ -13,15 +13,7 @@ namespace iWSN_Utility.Tests
             string LogFolder = Path.Combine(Folder, "log");
             System.Environment.SetEnvironmentVariable("IWSN_READINGS", TestFiles.Write(Folder, "readings.txt",
                 "1,1,21,00000000000000" + "06003F0001" + "006400C8012C000000000000" + "00000000000000000000000000000000000000" + "01" + "0898005A"));
-            string Config = TestFiles.Write(Folder, "lt.cfg",
-                "SaveDataType,SaveDuty,SavePath",
-                "FILE,4," + LogFolder,
-                "COMPort,UAPCount,Baud,ModbusTimeout,PollingInterval,APTimeSyncDuty,IsEnable,Alias",
-                "3,1,115200,1000,100,10000,True,",
-                "UAPType,SlaveCount,ModbusID,RFCh,GID,TimeSyncMode,SlaveTimeSyncDuty,Alias",
-                "1,1,1,5,0,0,10,",
-                "SlaveType,ExtType,WorkingMode,AutoPackageLossRecovery,NodeID,LifeTimeout,Alias",
-                "2,2,1,False,1,300,");
+            string Config = TestFiles.OneSensorConfig(Folder, "2,2,1,False,1,300,");
             Ui.Run(() =>
             {
                 Main Window = Ui.OpenMain();

@@ -14,15 +14,7 @@ namespace iWSN_Utility.Tests
             string Folder = TestFiles.NewFolder();
             System.Environment.SetEnvironmentVariable("IWSN_READINGS", TestFiles.Write(Folder, "readings.txt",
                 "1,1,10,01000100010001000A0A0A00000000000000"));
-            string Config = TestFiles.Write(Folder, "lk.cfg",
-                "SaveDataType,SaveDuty,SavePath",
-                "FILE,4," + Path.Combine(Folder, "log"),
-                "COMPort,UAPCount,Baud,ModbusTimeout,PollingInterval,APTimeSyncDuty,IsEnable,Alias",
-                "3,1,115200,1000,100,10000,True,",
-                "UAPType,SlaveCount,ModbusID,RFCh,GID,TimeSyncMode,SlaveTimeSyncDuty,Alias",
-                "1,1,1,5,0,0,10,",
-                "SlaveType,ExtType,WorkingMode,AutoPackageLossRecovery,NodeID,LifeTimeout,Alias",
-                "14,255,65535,False,1,300,");
+            string Config = TestFiles.OneSensorConfig(Folder, "14,255,65535,False,1,300,");
             Ui.Run(() =>
             {
                 Main Window = Ui.OpenMain();

@@ -46,6 +46,23 @@ namespace iWSN_Utility.Tests
         }
 
         /// <summary>
+        /// COM3 with one iWSN-200U (Modbus ID 1, polling every 100 ms) and the one sensor of
+        /// SlaveLine, logging to CSV files under Folder/log.
+        /// </summary>
+        public static string OneSensorConfig(string Folder, string SlaveLine)
+        {
+            return Write(Folder, "one.cfg",
+                "SaveDataType,SaveDuty,SavePath",
+                "FILE,4," + Path.Combine(Folder, "log"),
+                "COMPort,UAPCount,Baud,ModbusTimeout,PollingInterval,APTimeSyncDuty,IsEnable,Alias",
+                "3,1,115200,1000,100,10000,True,",
+                "UAPType,SlaveCount,ModbusID,RFCh,GID,TimeSyncMode,SlaveTimeSyncDuty,Alias",
+                "1,1,1,5,0,0,10,",
+                "SlaveType,ExtType,WorkingMode,AutoPackageLossRecovery,NodeID,LifeTimeout,Alias",
+                SlaveLine);
+        }
+
+        /// <summary>
         /// Readings for SensorConfig: 25.37 °C / 55.12 % for node 1, then 25.38 °C / 55.00 %;
         /// 25.3 / -1.2 / 24.1 °C for node 2.
         /// </summary>
