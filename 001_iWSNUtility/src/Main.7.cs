@@ -81,16 +81,8 @@ namespace iWSN_Utility
 
             CSVFileDir = Path.Combine(Application.StartupPath, "Log");
             LoadParaInit();
-
-            buttoniWSN200EClearCnt.Enabled = false;
-            buttoniWSN200RClearCnt.Enabled = false;
-            buttoniWSN200UClearCnt.Enabled = false;
-            label_SlaveCmdType.Visible = false;
-            label_SlaveCmdParaTitle.Visible = false;
-            SlaveCmdParaTextBox.Visible = false;
-            comboBox_SlaveCmdType.Visible = false;
-            button_TxSlaveCmd.Visible = false;
-            toolStripStatusLabelMsg.Text = "Stop to log the data";
+            // The idle state: no clear-count buttons, no command controls, "Stop to log the data".
+            StopDataCollectionFromCallback("");
             toolStripStatusLabelDate.Text = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
             ShowInfoTimer.Enabled = true;
 
