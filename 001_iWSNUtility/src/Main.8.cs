@@ -156,11 +156,10 @@ namespace iWSN_Utility
                 PortBox.Text = DefaultPort.ToString();
                 return;
             }
-            IPBoxes[0].Text = (IP_Port[6] >> 8).ToString();
-            IPBoxes[1].Text = (IP_Port[6] & 0xFF).ToString();
-            IPBoxes[2].Text = (IP_Port[7] >> 8).ToString();
-            IPBoxes[3].Text = (IP_Port[7] & 0xFF).ToString();
-            PortBox.Text = IP_Port[8].ToString();
+            string[] Parts = IPPortText(IP_Port).Split(',');
+            for (int i = 0; i < 4; i++)
+                IPBoxes[i].Text = Parts[i];
+            PortBox.Text = Parts[4];
         }
 
         /// <summary>
