@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Runtime.InteropServices;
 
 namespace iWSN_Utility
@@ -554,60 +555,28 @@ namespace iWSN_Utility
             "MeterDate", "MeterTime"
         };
 
-        // M4..M6 (voltage-drop events 0..2). Shown only, never logged, so no DB field names.
+        // M4..M6 (voltage-drop events 0..2). Shown only, never logged, so no DB field names. The
+        // status tag and status come before the seven events every mode shows.
+        private static readonly string[] VOLTAGE_DROP_EVENT_TITLE =
+        {
+            "Event0 Date", "Event0 Time", "Event0 Vd (V)", "Event1 Date", "Event1 Time", "Event1 Vd (V)",
+            "Event2 Date", "Event2 Time", "Event2 Vd (V)", "Event3 Date", "Event3 Time", "Event3 Vd (V)",
+            "Event4 Date", "Event4 Time", "Event4 Vd (V)", "Event5 Date", "Event5 Time", "Event5 Vd (V)",
+            "Event6 Date", "Event6 Time", "Event6 Vd (V)"
+        };
+
         public static readonly string[] IWSN_9603_EXT_NONE_M40_DATA_TITLE =
-        {
-            "Status Tag (V-Drop-0)", "Status",
-            "Event0 Date", "Event0 Time", "Event0 Vd (V)", "Event1 Date", "Event1 Time", "Event1 Vd (V)",
-            "Event2 Date", "Event2 Time", "Event2 Vd (V)", "Event3 Date", "Event3 Time", "Event3 Vd (V)",
-            "Event4 Date", "Event4 Time", "Event4 Vd (V)", "Event5 Date", "Event5 Time", "Event5 Vd (V)",
-            "Event6 Date", "Event6 Time", "Event6 Vd (V)"
-        };
-
+            new[] { "Status Tag (V-Drop-0)", "Status" }.Concat(VOLTAGE_DROP_EVENT_TITLE).ToArray();
         public static readonly string[] IWSN_9603_EXT_NONE_M41_DATA_TITLE =
-        {
-            "Status Tag (V-Drop-1)", "Status",
-            "Event0 Date", "Event0 Time", "Event0 Vd (V)", "Event1 Date", "Event1 Time", "Event1 Vd (V)",
-            "Event2 Date", "Event2 Time", "Event2 Vd (V)", "Event3 Date", "Event3 Time", "Event3 Vd (V)",
-            "Event4 Date", "Event4 Time", "Event4 Vd (V)", "Event5 Date", "Event5 Time", "Event5 Vd (V)",
-            "Event6 Date", "Event6 Time", "Event6 Vd (V)"
-        };
-
+            new[] { "Status Tag (V-Drop-1)", "Status" }.Concat(VOLTAGE_DROP_EVENT_TITLE).ToArray();
         public static readonly string[] IWSN_9603_EXT_NONE_M42_DATA_TITLE =
-        {
-            "Status Tag (V-Drop-2)", "Status",
-            "Event0 Date", "Event0 Time", "Event0 Vd (V)", "Event1 Date", "Event1 Time", "Event1 Vd (V)",
-            "Event2 Date", "Event2 Time", "Event2 Vd (V)", "Event3 Date", "Event3 Time", "Event3 Vd (V)",
-            "Event4 Date", "Event4 Time", "Event4 Vd (V)", "Event5 Date", "Event5 Time", "Event5 Vd (V)",
-            "Event6 Date", "Event6 Time", "Event6 Vd (V)"
-        };
-
+            new[] { "Status Tag (V-Drop-2)", "Status" }.Concat(VOLTAGE_DROP_EVENT_TITLE).ToArray();
         public static readonly string[] IWSN_9601_EXT_NONE_M40_DATA_TITLE =
-        {
-            "Status Tag (1P V-Drop-0)", "Status",
-            "Event0 Date", "Event0 Time", "Event0 Vd (V)", "Event1 Date", "Event1 Time", "Event1 Vd (V)",
-            "Event2 Date", "Event2 Time", "Event2 Vd (V)", "Event3 Date", "Event3 Time", "Event3 Vd (V)",
-            "Event4 Date", "Event4 Time", "Event4 Vd (V)", "Event5 Date", "Event5 Time", "Event5 Vd (V)",
-            "Event6 Date", "Event6 Time", "Event6 Vd (V)"
-        };
-
+            new[] { "Status Tag (1P V-Drop-0)", "Status" }.Concat(VOLTAGE_DROP_EVENT_TITLE).ToArray();
         public static readonly string[] IWSN_9601_EXT_NONE_M41_DATA_TITLE =
-        {
-            "Status Tag (1P V-Drop-1)", "Status",
-            "Event0 Date", "Event0 Time", "Event0 Vd (V)", "Event1 Date", "Event1 Time", "Event1 Vd (V)",
-            "Event2 Date", "Event2 Time", "Event2 Vd (V)", "Event3 Date", "Event3 Time", "Event3 Vd (V)",
-            "Event4 Date", "Event4 Time", "Event4 Vd (V)", "Event5 Date", "Event5 Time", "Event5 Vd (V)",
-            "Event6 Date", "Event6 Time", "Event6 Vd (V)"
-        };
-
+            new[] { "Status Tag (1P V-Drop-1)", "Status" }.Concat(VOLTAGE_DROP_EVENT_TITLE).ToArray();
         public static readonly string[] IWSN_9601_EXT_NONE_M42_DATA_TITLE =
-        {
-            "Status Tag (1P V-Drop-2)", "Status",
-            "Event0 Date", "Event0 Time", "Event0 Vd (V)", "Event1 Date", "Event1 Time", "Event1 Vd (V)",
-            "Event2 Date", "Event2 Time", "Event2 Vd (V)", "Event3 Date", "Event3 Time", "Event3 Vd (V)",
-            "Event4 Date", "Event4 Time", "Event4 Vd (V)", "Event5 Date", "Event5 Time", "Event5 Vd (V)",
-            "Event6 Date", "Event6 Time", "Event6 Vd (V)"
-        };
+            new[] { "Status Tag (1P V-Drop-2)", "Status" }.Concat(VOLTAGE_DROP_EVENT_TITLE).ToArray();
 
         // ---- Payload layouts (declared in reverse wire order; see the class summary) ----
 
