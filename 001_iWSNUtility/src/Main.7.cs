@@ -101,6 +101,8 @@ namespace iWSN_Utility
 
             DevTree.Nodes.Clear();
             DevTree.Nodes.Add("Computer", "Computer", IconList.ImgComputer, IconList.ImgComputer);
+            // A page detached while a control on it holds the focus hands it to the emptied tab control.
+            DevTree.Focus();
             ComputerPage.Parent = null;
             COMPage.Parent = null;
             MDC711DPage.Parent = null;
@@ -334,11 +336,12 @@ namespace iWSN_Utility
             else
                 UpdateTabControl(Node.Name, Node.Parent.Name, Node.Parent.Parent.Name);
             // Mono's TabControl leaves a page hidden when it takes the place of the selected one;
-            // selecting it again shows it.
+            // selecting it again shows it, and the focus goes back to the tree as UpdateTabControl leaves it.
             if (DeviceContent.TabPages.Count > 0 && DeviceContent.TabPages[0] != ShownPage)
             {
                 DeviceContent.SelectedIndex = -1;
                 DeviceContent.SelectedIndex = 0;
+                DevTree.Focus();
             }
         }
 

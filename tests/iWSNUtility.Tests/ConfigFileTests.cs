@@ -118,6 +118,37 @@ namespace iWSN_Utility.Tests
         }
 
         [Fact]
+        public void NewAndLoadWorkWithTheFocusOnTheSystemInfoPageAndThePageSwapLeavesItInTheTree()
+        {
+            string Folder = TestFiles.NewFolder();
+            string Config = TestFiles.OneSensorConfig(Folder, "0,1,65535,False,1,300,TH");
+            Ui.Run(() =>
+            {
+                Main Window = Ui.OpenMain();
+                try
+                {
+                    TreeView DevTree = Ui.Get<TreeView>(Window, "DevTree");
+                    TextBox LogPath = Ui.Get<TextBox>(Window, "textBoxLogFilePath");
+                    Assert.True(LogPath.Focus());
+                    Ui.Click(Window, "NewToolStripMenuItem_Click");
+                    Assert.Equal("Computer", DevTree.Nodes[0].Name);
+                    Assert.True(LogPath.Focus());
+                    Assert.True((bool)Ui.Call(Window, "LoadConfigFile", Config));
+
+                    DevTree.ExpandAll();
+                    DevTree.SelectedNode = DevTree.Nodes[0].Nodes[0].Nodes[0].Nodes[0];
+                    Ui.Pump(100);
+                    Assert.Equal("Slave Info", Ui.Get<TabControl>(Window, "DeviceContent").TabPages[0].Text);
+                    Assert.True(DevTree.Focused);
+                }
+                finally
+                {
+                    Ui.CloseMain(Window);
+                }
+            });
+        }
+
+        [Fact]
         public void FileWithABadBaudRateIsRefusedByLineAndLeavesAnEmptyTree()
         {
             string Folder = TestFiles.NewFolder();
