@@ -1099,19 +1099,8 @@ namespace iWSN_Utility
                 SlaveCmdParaTextBox.Visible = false;
                 comboBox_SlaveCmdType.Visible = false;
                 button_TxSlaveCmd.Visible = false;
-                // The tabs are refreshed for the current selection. The depth of the selected node
-                // decides how many parent names are passed.
-                if (DevTree.SelectedNode == null)
-                    UpdateTabControl("Computer", "NONE", "NONE");
-                else if (DevTree.SelectedNode.Parent == null)//Select iWSN
-                    UpdateTabControl(DevTree.SelectedNode.Name, "NONE", "NONE");
-                else
-                {
-                    if (DevTree.SelectedNode.Parent.Parent == null)//Select COM port
-                        UpdateTabControl(DevTree.SelectedNode.Name, DevTree.SelectedNode.Parent.Name, "NONE");
-                    else//Select Node
-                        UpdateTabControl(DevTree.SelectedNode.Name, DevTree.SelectedNode.Parent.Name, DevTree.SelectedNode.Parent.Parent.Name);
-                }
+                // The tabs are refreshed for the current selection.
+                ShowSelectedNode();
                 this.Cursor = System.Windows.Forms.Cursors.Default;
             }
             return true;
