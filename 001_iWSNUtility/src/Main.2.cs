@@ -35,7 +35,7 @@ namespace iWSN_Utility
             byte DataLen;
 
             // Sized from PayloadLen. With PayloadLen 0 this is an empty array, and any later
-            // branch that reads Payload[0] or Payload[43] would throw.
+            // branch that reads Payload[0] would throw.
             byte[] Payload = new byte[PayloadLen];
 
             uint tmp_uint, tmp_uint2;
@@ -770,9 +770,11 @@ namespace iWSN_Utility
                         case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_120X_FD1:
                             if(FWVer >= 21)
                             {
-                                // Byte 43 selects the column set between C mode and kW mode. Older
-                                // firmware always uses the C-mode titles.
-                                if( Payload[43] == (byte)(SlaveDataStruct.eIBeaconOpMode.IWSN_111X_112X_120X_C)) 
+                                // The working mode, which the bookkeeping above took from byte 43 of
+                                // a 48-byte frame (C mode for a shorter one), selects the column set
+                                // between C mode and kW mode. Older firmware always uses the C-mode
+                                // titles.
+                                if( si.CurrentWorkingMode == (byte)(SlaveDataStruct.eIBeaconOpMode.IWSN_111X_112X_120X_C)) 
                                 {
                                     if (si.ExtTypeIdx < SlaveConfig.SlaveExtType.ID.Length)
                                     {
@@ -1576,16 +1578,15 @@ namespace iWSN_Utility
                         DateTime[4] = (byte)((data.DateTime >> 6) & 0x3F);
                         DateTime[5] = (byte)((data.DateTime >> 0) & 0x3F);
                         System.DateTime nowTime = System.DateTime.Now;
-                        // The year is rebuilt from the current decade. In a year ending in 0, a
-                        // month above 6 lowers the base by one. For example, in 2030 the digit 0
-                        // with month 3 gives 2030, while a month of 8 gives the base 2029 plus the
-                        // digit.
+                        // The year is rebuilt from the current decade. In a year ending in 0, the
+                        // digit 9 belongs to the decade before. For example, in 2030 the digit 0
+                        // gives 2030, while the digit 9 gives the base 2020 plus the digit, 2029.
                         int year = nowTime.Year / 10 * 10;
                         if(nowTime.Year % 10 == 0)
                         {
-                            if(DateTime[1]>(byte)6)
+                            if(DateTime[0]==(byte)9)
                             {
-                                year -= 1;
+                                year -= 10;
                             }
                         }
                         // Date and time are each packed as three bytes into one value for the
@@ -1675,9 +1676,9 @@ namespace iWSN_Utility
                             int year = nowTime.Year / 10 * 10;
                             if(nowTime.Year % 10 == 0)
                             {
-                                if(DateTime[1]>(byte)6)
+                                if(DateTime[0]==(byte)9)
                                 {
-                                    year -= 1;
+                                    year -= 10;
                                 }
                             }
 
@@ -1735,9 +1736,9 @@ namespace iWSN_Utility
                             int year = nowTime.Year / 10 * 10;
                             if(nowTime.Year % 10 == 0)
                             {
-                                if(DateTime[1]>(byte)6)
+                                if(DateTime[0]==(byte)9)
                                 {
-                                    year -= 1;
+                                    year -= 10;
                                 }
                             }
                             tmp_uint = (((uint)(DateTime[0])) << 16) + (((uint)(DateTime[1])) << 8) + ((uint)(DateTime[2]));
@@ -1801,9 +1802,9 @@ namespace iWSN_Utility
                             int year = nowTime.Year / 10 * 10;
                             if(nowTime.Year % 10 == 0)
                             {
-                                if(DateTime[1]>(byte)6)
+                                if(DateTime[0]==(byte)9)
                                 {
-                                    year -= 1;
+                                    year -= 10;
                                 }
                             }
                             tmp_uint = (((uint)(DateTime[0])) << 16) + (((uint)(DateTime[1])) << 8) + ((uint)(DateTime[2]));
@@ -1846,9 +1847,9 @@ namespace iWSN_Utility
                             int year = nowTime.Year / 10 * 10;
                             if(nowTime.Year % 10 == 0)
                             {
-                                if(DateTime[1]>(byte)6)
+                                if(DateTime[0]==(byte)9)
                                 {
-                                    year -= 1;
+                                    year -= 10;
                                 }
                             }
                             tmp_uint = (((uint)(DateTime[0])) << 16) + (((uint)(DateTime[1])) << 8) + ((uint)(DateTime[2]));
@@ -1950,9 +1951,9 @@ namespace iWSN_Utility
                             int year = nowTime.Year / 10 * 10;
                             if(nowTime.Year % 10 == 0)
                             {
-                                if(DateTime[1]>(byte)6)
+                                if(DateTime[0]==(byte)9)
                                 {
-                                    year -= 1;
+                                    year -= 10;
                                 }
                             }
 
@@ -2018,9 +2019,9 @@ namespace iWSN_Utility
                             int year = nowTime.Year / 10 * 10;
                             if(nowTime.Year % 10 == 0)
                             {
-                                if(DateTime[1]>(byte)6)
+                                if(DateTime[0]==(byte)9)
                                 {
-                                    year -= 1;
+                                    year -= 10;
                                 }
                             }
                             tmp_uint = (((uint)(DateTime[0])) << 16) + (((uint)(DateTime[1])) << 8) + ((uint)(DateTime[2]));

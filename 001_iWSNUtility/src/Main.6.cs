@@ -640,9 +640,20 @@ namespace iWSN_Utility
                 }
             }
 
+            // Rows drained for a save that was rolled back go back into their buffers, so the
+            // next save writes them.
+            private void ReturnToBuf(String[] Drained)
+            {
+                for (int i = 0; i < Drained.Length; i++)
+                {
+                    if (!String.IsNullOrEmpty(Drained[i])) SqlDataBuf[i].SaveToBuf(Drained[i]);
+                }
+            }
+
             public string SaveToSql()
             {
                 int i;
+                String[] Drained = new String[SqlDataBuf.Count];
                 //MySQL
                 if (UsingSQLType == SQLType.MySQL)
                 {
@@ -663,7 +674,7 @@ namespace iWSN_Utility
                         {
                             String CmdStr;
 
-                            String MulitInsertSQLDataStr = SqlDataBuf[i].FromBufToSql();
+                            String MulitInsertSQLDataStr = Drained[i] = SqlDataBuf[i].FromBufToSql();
                             if (MulitInsertSQLDataStr.Equals("")) { continue; }
                             //Create InsertCmd String.
                             CmdStr = SqlDataBuf[i].InsertDBTableStr + MulitInsertSQLDataStr + ";";
@@ -678,6 +689,7 @@ namespace iWSN_Utility
                             catch (MySqlException ex)
                             {
                                 sqlTran.Rollback();
+                                ReturnToBuf(Drained);
                                 Conn.Close();
                                 Conn.Dispose();
 
@@ -693,6 +705,7 @@ namespace iWSN_Utility
                         }
                         catch (MySqlException ex)
                         {
+                            ReturnToBuf(Drained);
                             return ex.Message;
                         }
                     }
@@ -717,7 +730,7 @@ namespace iWSN_Utility
                         {
                             String CmdStr;
 
-                            String MulitInsertSQLDataStr = SqlDataBuf[i].FromBufToSql();
+                            String MulitInsertSQLDataStr = Drained[i] = SqlDataBuf[i].FromBufToSql();
                             if (MulitInsertSQLDataStr.Equals("")) { continue; }
                             //Create InsertCmd String.
                             CmdStr = SqlDataBuf[i].InsertDBTableStr + MulitInsertSQLDataStr + ";";
@@ -732,6 +745,7 @@ namespace iWSN_Utility
                             catch (SqlException ex)
                             {
                                 sqlTran.Rollback();
+                                ReturnToBuf(Drained);
                                 Conn.Close();
                                 Conn.Dispose();
 
@@ -747,6 +761,7 @@ namespace iWSN_Utility
                         }
                         catch (SqlException ex)
                         {
+                            ReturnToBuf(Drained);
                             return ex.Message;
                         }
                     }

@@ -265,7 +265,7 @@ namespace iWSN_Utility
 
         /// <summary>
         /// BeginOrStopDataCollection, with the path typed into the box taken as the log folder and
-        /// a bad setting that throws (a port or index) reported instead of ending the program.
+        /// a bad setting that throws (an index) reported instead of ending the program.
         /// </summary>
         private bool StartOrStop()
         {

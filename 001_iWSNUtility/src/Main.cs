@@ -751,12 +751,12 @@ namespace iWSN_Utility
                         {
                             iWSN200RStatus.Text = ErrStatusMappingString[MyUARTAPInfo.Status];
 
-                            if (iWSN200RInfolistView.Items.Count != 0)
+                            if (iWSN200RInfolistView.Items.Count == MyUARTAPInfo.ChildNode.Count)
                             {
                                 iWSN200RInfolistView.BeginUpdate();
-                                // In-place updates index rows by position and assume the row count
-                                // equals ChildNode.Count. Name and alias columns are not rewritten
-                                // here.
+                                // In-place updates index rows by position, so they run only while the
+                                // row count equals ChildNode.Count; otherwise the rows are rebuilt.
+                                // Name and alias columns are not rewritten here.
                                 for (int j = 0; j < MyUARTAPInfo.ChildNode.Count; j++)
                                 {
                                     if (MyUARTAPInfo.ChildNode[j].LastGetTime == DateTime.MinValue)

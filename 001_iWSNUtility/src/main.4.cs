@@ -218,8 +218,7 @@ namespace iWSN_Utility
                         return false;
                     }
 
-                    port = Convert.ToUInt32(this.textBoxDBPort.Text.Replace(" ", ""));
-                    if (port > 65535)
+                    if (!UInt32.TryParse(this.textBoxDBPort.Text.Replace(" ", ""), out port) || port > 65535)
                     {
                         RestoreSystemInterface();
                         MessageBox.Show("Database Port is illegal", "Error");
@@ -336,6 +335,8 @@ namespace iWSN_Utility
                             // by the next block.
                             if (error.Number != 1801)
                             {
+                                myCon.Close();
+                                myCon.Dispose();
                                 RestoreSystemInterface();
                                 MessageBox.Show(error.Message + ", error code " + error.Number.ToString(""), "Error");
                                 return false;

@@ -24,6 +24,16 @@ namespace iWSN_Utility.Tests
             Ui.Get<TextBox>(Window, "textBoxDBPassword").Text = LoginPassword;
         }
 
+        private static void Execute(string ConnStr, params string[] Statements)
+        {
+            using (MySqlConnection Conn = new MySqlConnection(ConnStr))
+            {
+                Conn.Open();
+                foreach (string Statement in Statements)
+                    new MySqlCommand(Statement, Conn).ExecuteNonQuery();
+            }
+        }
+
         private static List<string> Rows(string Table)
         {
             List<string> Found = new List<string>();
@@ -47,11 +57,7 @@ namespace iWSN_Utility.Tests
         [Fact]
         public void CollectionInDatabaseModeInsertsEachReadingIntoItsSensorsTable()
         {
-            using (MySqlConnection Conn = new MySqlConnection(Server))
-            {
-                Conn.Open();
-                new MySqlCommand("DROP DATABASE IF EXISTS iwsndata", Conn).ExecuteNonQuery();
-            }
+            Execute(Server, "DROP DATABASE IF EXISTS iwsndata");
             string Folder = TestFiles.NewFolder();
             TestFiles.UseSensorReadings(Folder);
             Ui.Run(() =>
@@ -65,6 +71,12 @@ namespace iWSN_Utility.Tests
                     TypeLogin(Window, Password);
                     using (Dialogs Shown = new Dialogs())
                     {
+                        Ui.Get<TextBox>(Window, "textBoxDBPort").Text = "port";
+                        Ui.Click(Window, "StartBtn_Click");
+                        Assert.Equal(new[] { "Database Port is illegal" }, Shown.Messages);
+                        Assert.True(Ui.Get<GroupBox>(Window, "groupBoxDataLoggingSetting").Enabled);
+                        Shown.Messages.Clear();
+                        TypeLogin(Window, Password);
                         Ui.Click(Window, "StartBtn_Click");
                         Assert.Empty(Shown.Messages);
                         Assert.True(Window.IsDataCollecting);
@@ -93,6 +105,44 @@ namespace iWSN_Utility.Tests
             int RowsAtStop = TH.Count;
             System.Threading.Thread.Sleep(500);
             Assert.Equal(RowsAtStop, Rows("COM3_AP01_ID01_IWSN_100X_ENV_EXT_0TH").Count);
+        }
+
+        [Fact]
+        public void RowsOfASaveThatFailsAtALaterTableAreWrittenByTheSaveAtStop()
+        {
+            Execute(Server, "DROP DATABASE IF EXISTS iwsndata");
+            string Folder = TestFiles.NewFolder();
+            TestFiles.UseSensorReadings(Folder);
+            Ui.Run(() =>
+            {
+                Main Window = Ui.OpenMain();
+                try
+                {
+                    Ui.Call(Window, "LoadConfigFile", TestFiles.SensorConfig(Folder, "DB_MySQL,127.0.0.1,3306"));
+                    TypeLogin(Window, Password);
+                    using (Dialogs Shown = new Dialogs())
+                    {
+                        Ui.Click(Window, "StartBtn_Click");
+                        Assert.True(Ui.WaitFor(() => Rows("COM3_AP01_ID01_IWSN_100X_ENV_EXT_0TH").Count >= 2, 10000));
+                        // The next insert into the second sensor's table fails once (a MyISAM flag
+                        // keeps its change through the rollback), after the first one's rows went in.
+                        Execute(Server + ";database=iwsndata",
+                            "CREATE TABLE FailOnce (n INT) ENGINE=MyISAM",
+                            "INSERT INTO FailOnce VALUES (1)",
+                            "CREATE TRIGGER FailOnceTrigger BEFORE INSERT ON COM3_AP01_ID02_IWSN_3020_TCF FOR EACH ROW " +
+                            "BEGIN IF (SELECT n FROM FailOnce) > 0 THEN UPDATE FailOnce SET n = 0; SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'failed once'; END IF; END");
+                        Assert.True(Ui.WaitFor(() => Shown.Messages.Count > 0, 10000));
+                        Assert.Equal(new[] { "Save data to database fail, failed once" }, Shown.Messages);
+                    }
+                    Assert.False(Window.IsDataCollecting);
+                    // The save at stop wrote the rows of the rolled-back cycle too.
+                    Assert.Equal((int)Main.COMList[0].ChildNode[0].ChildNode[0].TotalGetRFData, Rows("COM3_AP01_ID01_IWSN_100X_ENV_EXT_0TH").Count);
+                }
+                finally
+                {
+                    Ui.CloseMain(Window);
+                }
+            });
         }
 
         [Fact]
