@@ -7,7 +7,7 @@
  * callback as if the nodes had sent them. All data comes from that file; the library
  * makes up none.
  *
- * Built as libiWSNDataCollector.so by 002_iWSNDataCollectorNet/iWSNDataCollectorNet.csproj;
+ * Built as libiWSNDataCollector.so by iWSNDataCollectorNet/iWSNDataCollectorNet.csproj;
  * Mono loads it for [DllImport("iWSNDataCollector.dll")]. It exports only the functions
  * the program calls.
  *
