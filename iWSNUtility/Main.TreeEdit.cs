@@ -26,7 +26,7 @@ namespace iWSN_Utility
                                                                 iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_BROADCAST_DUTY };
         internal static readonly string[] UAPTimeSyncModeText = { "None", "Broadcast duty" };
 
-        // The start code refuses an MDC-711D with more sensors than this in total (main.4.cs).
+        // The start code refuses an MDC-711D with more sensors than this in total (Main.BeginOrStop.cs).
         private const int MAX_MDC711D_SLAVE_NUM = 217;
 
         /// <summary>
