@@ -579,7 +579,7 @@ namespace iWSN_Utility
                     case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_143X_SOS:
                     case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_144X_SOS:
                     case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_145X_SOS:
-                    case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_146x_SOS:
+                    case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_146X_SOS:
                     case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_147X_SOS:
                     case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_1310_MA:
                         break;
@@ -856,7 +856,7 @@ namespace iWSN_Utility
                         case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_143X_SOS:
                         case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_144X_SOS:
                         case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_145X_SOS:
-                        case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_146x_SOS:
+                        case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_146X_SOS:
                         case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_147X_SOS:
                             strData = string.Join(",", SlaveDataStruct.ISOS_100_109_300_309_800_DATA_TITLE);
                             break;
@@ -1513,7 +1513,7 @@ namespace iWSN_Utility
                 case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_143X_SOS:           /*IWSN-143x-SOS*/
                 case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_144X_SOS:           /*IWSN-144x-SOS*/
                 case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_145X_SOS:           /*IWSN-145x-SOS*/
-                case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_146x_SOS:           /*IWSN-146x-SOS*/
+                case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_146X_SOS:           /*IWSN-146x-SOS*/
                 case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_147X_SOS:           /*IWSN-147x-SOS*/
                     {
                         SlaveDataStruct.ISOS_100_109_300_309_800 data;

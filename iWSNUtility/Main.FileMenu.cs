@@ -86,7 +86,7 @@ namespace iWSN_Utility
         {
             List<string> Lines = new List<string>();
             Lines.Add("CFGVer,EventLog,NTPDebugLog,PhDebugLog,TxRxDebugLog");
-            Lines.Add(string.Join(",", UTILITY_VERSIOＮ, EventLogToolStripMenuItem.Checked, NTPDebugLogToolStripMenuItem.Checked,
+            Lines.Add(string.Join(",", UTILITY_VERSION, EventLogToolStripMenuItem.Checked, NTPDebugLogToolStripMenuItem.Checked,
                 phDebugLogToolStripMenuItem.Checked, txRxDebugLogToolStripMenuItem.Checked));
 
             Lines.Add("SaveDataType,SaveDuty,SavePath");

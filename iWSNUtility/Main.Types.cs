@@ -18,7 +18,7 @@ namespace iWSN_Utility
 {
     public partial class Main : Form
     {
-        public static readonly string UTILITY_VERSIOＮ = "V1.14";
+        public static readonly string UTILITY_VERSION = "V1.14";
 
         public class IconList
         {

@@ -1,5 +1,3 @@
-// Index 9 is the 3020-TCF (ID 174), which decodes three temperatures with no extension; a temperature/humidity node is index 0 (100X-ENV, ID 141) with extension index 1 (0TH, ID 33).
-
 namespace iWSN_Utility
 {
     /// <summary>

@@ -39,7 +39,7 @@ namespace iWSN_Utility
             IWSN_143X_SOS = 143,
             IWSN_144X_SOS = 144,
             IWSN_145X_SOS = 145,
-            IWSN_146x_SOS = 146,
+            IWSN_146X_SOS = 146,
             IWSN_147X_SOS = 147,
             IWSN_1310_MA = 171,
             IWSN_930R_LK = 172,
