@@ -26,7 +26,7 @@ namespace iWSN_Utility
         /// </summary>
         private bool BeginOrStopDataCollection()
         {
-            bool isNodeExisted, systemTimeSyncEnable;
+            bool isSupplement, systemTimeSyncEnable;
             short nErr;
             List<string> NTPServerIPList = new List<string>();
             // Calibration periods in milliseconds, indexed by TimeCaliDuty.SelectedIndex, so the
@@ -76,7 +76,7 @@ namespace iWSN_Utility
             if (!this.IsDataCollecting)
             {
                 bool anyInterfaceEnable = false;
-                byte APmac;
+                byte APID;
 
                 ushort iWSNDCInstallIndex = 0;
                 ushort[] InitPara = new ushort[9];
@@ -453,14 +453,14 @@ namespace iWSN_Utility
                 COMTimeSyncMode = new byte[COMList.Count];
                 for (int k = 0; k < COMTimeSyncMode.Length; k++) COMTimeSyncMode[k] = TimeSyncMode.iWSNDC_TIME_SYNC_MODE_NONE;
 
-                int SumOfAP = 0;
+                int SumOfSlave = 0;
 
                 for (var i = 0; i < COMList.Count; i++)
                 {
                     int sumOfNode = 0;
                    
                     ushort modbusSlaveListCnt = 0;
-                    isNodeExisted = false;
+                    isSupplement = false;
                     systemTimeSyncEnable = false;
                     for (int j = 0; j < COMList[i].ChildNode.Count; j++)
                     {
@@ -495,7 +495,7 @@ namespace iWSN_Utility
                             {
                                 COMList[i].ChildNode[j].ChildNode[k].InitRunningPara();
                                 if (COMList[i].ChildNode[j].ChildNode[k].AutoPackageLossRecovery == true)
-                                    isNodeExisted = true;
+                                    isSupplement = true;
                                 SlaveInfoList[modbusSlaveListCnt].APID = COMList[i].ChildNode[j].ModbusID;
                                 SlaveInfoList[modbusSlaveListCnt].RFCh = COMList[i].ChildNode[j].RFCh;
                                 SlaveInfoList[modbusSlaveListCnt].GID = COMList[i].ChildNode[j].GID;
@@ -555,11 +555,11 @@ namespace iWSN_Utility
 
                         //Assign the Interface ID to the COM port node
                         COMList[i].InterfaceID = iWSNDCInstallIndex;
-                        // Only enabled interfaces count toward SumOfAP, open their port through
+                        // Only enabled interfaces count toward SumOfSlave, open their port through
                         // Install, and get time calibration.
                         if (COMList[i].IsEnable)
                         {
-                            SumOfAP += (modbusSlaveListCnt);
+                            SumOfSlave += (modbusSlaveListCnt);
 
                             //Enable or disable debug log.
                             iWSNDataCollector.iWSNDC_PhDllLogEnable(iWSNDCInstallIndex, this.phDebugLogToolStripMenuItem.Checked);
@@ -582,7 +582,7 @@ namespace iWSN_Utility
                             }
 
                             SysInterfaceInfo.Add(new InterfaceInfo(COMList[i].Name, i, iWSNDCInstallIndex,
-                                iWSNDataCollector.InterfaceType.PH_INTERFACE_IWSN200U, isNodeExisted, true));
+                                iWSNDataCollector.InterfaceType.PH_INTERFACE_IWSN200U, isSupplement, true));
                             if (systemTimeSyncEnable == true)
                             {
                                 // Auto calibration must be enabled before the AP registers are set
@@ -595,14 +595,14 @@ namespace iWSN_Utility
                                     return false;
                                 }
 
-                                nErr = iWSNDataCollector.iWSNDC_SetAllAPTimeCaliRegister(iWSNDCInstallIndex, out APmac,iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_BROADCAST_DUTY,0,1);//set all ap's time sync to broadcast duty style,and calis duty=1
+                                nErr = iWSNDataCollector.iWSNDC_SetAllAPTimeCaliRegister(iWSNDCInstallIndex, out APID,iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_BROADCAST_DUTY,0,1);//set all ap's time sync to broadcast duty style,and calis duty=1
 
                                 if (nErr != 0)
                                 {
                                     RestoreSystemInterface();
-                                    // APmac is reported so the message names the AP whose register
+                                    // APID is reported so the message names the AP whose register
                                     // write failed.
-                                    System.Windows.Forms.MessageBox.Show("Set all APs on interface " + COMList[i].Name + " AP" + APmac.ToString() + " calibration register fail, error code " + nErr.ToString(), "Error");
+                                    System.Windows.Forms.MessageBox.Show("Set all APs on interface " + COMList[i].Name + " AP" + APID.ToString() + " calibration register fail, error code " + nErr.ToString(), "Error");
                                     return false;
                                 }
                             }
@@ -610,7 +610,7 @@ namespace iWSN_Utility
                         }
                         else
                             SysInterfaceInfo.Add(new InterfaceInfo(COMList[i].Name, i, iWSNDCInstallIndex,
-                                iWSNDataCollector.InterfaceType.PH_INTERFACE_IWSN200U, isNodeExisted, false));
+                                iWSNDataCollector.InterfaceType.PH_INTERFACE_IWSN200U, isSupplement, false));
                     }
                     else
                     {
@@ -622,7 +622,7 @@ namespace iWSN_Utility
 
                 for (var i = 0; i < EAPList.Count; i++)
                 {
-                    isNodeExisted = false;
+                    isSupplement = false;
                     EAPList[i].InitRunningPara();//Initialize the running parameters,for start function
                     if (EAPList[i].ChildNode.Count == 0)//this interface contain no node,prevent system crash
                         EAPList[i].IsEnable = false;
@@ -637,7 +637,7 @@ namespace iWSN_Utility
                         {
                             EAPList[i].ChildNode[j].InitRunningPara();
                             if (EAPList[i].ChildNode[j].AutoPackageLossRecovery == true)
-                                isNodeExisted = true;
+                                isSupplement = true;
                             // Every iWSN-200E slave is registered under AP ID 1, with the channel
                             // and group taken from the EAP itself.
                             SlaveInfoList[modbusSlaveListCnt].APID = 0x01;
@@ -695,7 +695,7 @@ namespace iWSN_Utility
                         {
                             // The EAP adds its direct child count because its slaves sit one level
                             // below it.
-                            SumOfAP += EAPList[i].ChildNode.Count;
+                            SumOfSlave += EAPList[i].ChildNode.Count;
                             //Enable or disable debug log.
                             iWSNDataCollector.iWSNDC_PhDllLogEnable(iWSNDCInstallIndex, this.phDebugLogToolStripMenuItem.Checked);
                             iWSNDataCollector.iWSNDC_TxRxDllLogEnable(iWSNDCInstallIndex, this.txRxDebugLogToolStripMenuItem.Checked);
@@ -714,7 +714,7 @@ namespace iWSN_Utility
                             }                          
 
                             SysInterfaceInfo.Add(new InterfaceInfo(EAPList[i].Name, i, iWSNDCInstallIndex, 
-                                iWSNDataCollector.InterfaceType.PH_INTERFACE_IWSN200E, isNodeExisted,true));
+                                iWSNDataCollector.InterfaceType.PH_INTERFACE_IWSN200E, isSupplement,true));
 
                             // Time sync for an EAP is read from the EAP itself, not from its
                             // children.
@@ -728,18 +728,18 @@ namespace iWSN_Utility
                                     return false;
                                 }
 
-                                nErr = iWSNDataCollector.iWSNDC_SetAllAPTimeCaliRegister(iWSNDCInstallIndex, out APmac,iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_BROADCAST_DUTY,0,1);//set all ap's time sync to broadcast duty style,and calis duty=1
+                                nErr = iWSNDataCollector.iWSNDC_SetAllAPTimeCaliRegister(iWSNDCInstallIndex, out APID,iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_BROADCAST_DUTY,0,1);//set all ap's time sync to broadcast duty style,and calis duty=1
                                 if (nErr != 0)
                                 {
                                     RestoreSystemInterface();
-                                    System.Windows.Forms.MessageBox.Show("Set all APs on interface " + EAPList[i].Name + " AP"+APmac.ToString()+" calibration register fail, error code " + nErr.ToString(), "Error");
+                                    System.Windows.Forms.MessageBox.Show("Set all APs on interface " + EAPList[i].Name + " AP"+APID.ToString()+" calibration register fail, error code " + nErr.ToString(), "Error");
                                     return false;
                                 }
                             }
                         }
                         else
                             SysInterfaceInfo.Add(new InterfaceInfo(EAPList[i].Name, i, iWSNDCInstallIndex,
-                                iWSNDataCollector.InterfaceType.PH_INTERFACE_IWSN200E, isNodeExisted, false));
+                                iWSNDataCollector.InterfaceType.PH_INTERFACE_IWSN200E, isSupplement, false));
                     }
                     else
                     {
@@ -760,7 +760,7 @@ namespace iWSN_Utility
                     int sumOfNode=0;
                    
                     ushort modbusSlaveListCnt = 0;
-                    isNodeExisted = false;
+                    isSupplement = false;
                     systemTimeSyncEnable = false;
                     MDCList[i].InitRunningPara();//Initialize the running parameters,for start function
                     for (int j = 0; j < MDCList[i].ChildNode.Count; j++)
@@ -789,7 +789,7 @@ namespace iWSN_Utility
                             {
                                 MDCList[i].ChildNode[j].ChildNode[k].InitRunningPara();
                                 if (MDCList[i].ChildNode[j].ChildNode[k].AutoPackageLossRecovery == true)
-                                    isNodeExisted = true;
+                                    isSupplement = true;
                                 SlaveInfoList[modbusSlaveListCnt].APID = MDCList[i].ChildNode[j].ModbusID;
                                 SlaveInfoList[modbusSlaveListCnt].RFCh = MDCList[i].ChildNode[j].RFCh;
                                 SlaveInfoList[modbusSlaveListCnt].GID = MDCList[i].ChildNode[j].GID;
@@ -841,7 +841,7 @@ namespace iWSN_Utility
                         MDCList[i].InterfaceID = iWSNDCInstallIndex;
                         if (MDCList[i].IsEnable)
                         {
-                            SumOfAP += (modbusSlaveListCnt);
+                            SumOfSlave += (modbusSlaveListCnt);
 
                             //Enable or disable debug log.
                             iWSNDataCollector.iWSNDC_PhDllLogEnable(iWSNDCInstallIndex, this.phDebugLogToolStripMenuItem.Checked);
@@ -860,7 +860,7 @@ namespace iWSN_Utility
                             }
 
                             SysInterfaceInfo.Add(new InterfaceInfo(MDCList[i].Name, i, iWSNDCInstallIndex,
-                                iWSNDataCollector.InterfaceType.PH_INTERFACE_MDC711D, isNodeExisted, true));
+                                iWSNDataCollector.InterfaceType.PH_INTERFACE_MDC711D, isSupplement, true));
                             if (systemTimeSyncEnable == true)
                             {
                                 nErr = iWSNDataCollector.iWSNDC_AutoCaliTimeToAPEnable(iWSNDCInstallIndex, 1000);//Enable Auto time cali to ap function
@@ -871,19 +871,19 @@ namespace iWSN_Utility
                                     return false;
                                 }
 
-                                nErr = iWSNDataCollector.iWSNDC_SetAllAPTimeCaliRegister(iWSNDCInstallIndex, out APmac, iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_BROADCAST_DUTY, 0, 1);//set all ap's time sync to broadcast duty style,and calis duty=1
+                                nErr = iWSNDataCollector.iWSNDC_SetAllAPTimeCaliRegister(iWSNDCInstallIndex, out APID, iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_BROADCAST_DUTY, 0, 1);//set all ap's time sync to broadcast duty style,and calis duty=1
 
                                 if (nErr != 0)
                                 {
                                     RestoreSystemInterface();
-                                    System.Windows.Forms.MessageBox.Show("Set all APs on interface " + MDCList[i].Name + " AP" + APmac.ToString() + " calibration register fail, error code " + nErr.ToString(), "Error");
+                                    System.Windows.Forms.MessageBox.Show("Set all APs on interface " + MDCList[i].Name + " AP" + APID.ToString() + " calibration register fail, error code " + nErr.ToString(), "Error");
                                     return false;
                                 }
                             }
                         }
                         else
                             SysInterfaceInfo.Add(new InterfaceInfo(MDCList[i].Name, i, iWSNDCInstallIndex,
-                                iWSNDataCollector.InterfaceType.PH_INTERFACE_MDC711D, isNodeExisted, false));
+                                iWSNDataCollector.InterfaceType.PH_INTERFACE_MDC711D, isSupplement, false));
                     }
                     else
                     {
@@ -893,9 +893,9 @@ namespace iWSN_Utility
                     }
                 }
 
-                // SumOfAP counts slaves on enabled interfaces only. Zero means nothing would be
+                // SumOfSlave counts slaves on enabled interfaces only. Zero means nothing would be
                 // polled.
-                if (SumOfAP == 0)
+                if (SumOfSlave == 0)
                 {
                     RestoreSystemInterface();
                     System.Windows.Forms.MessageBox.Show("There is no slave connected to the iWSN-200E、iWSN-200U or iWSN-200R, please check the configuration of the device tree again.", "Error");

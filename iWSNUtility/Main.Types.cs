@@ -98,22 +98,22 @@ namespace iWSN_Utility
                 return false;
             }
 
-            public bool AddChild(UARTAP AddSlave, string SetParentName)
+            public bool AddChild(UARTAP AddAP, string SetParentName)
             {
-                if (IsChild(AddSlave.Name) == false)
+                if (IsChild(AddAP.Name) == false)
                 {
-                    ChildNode.Add(AddSlave);
+                    ChildNode.Add(AddAP);
                     ChildNode[ChildNode.Count - 1].ParentName = SetParentName;
                     return true;
                 }
                 return false;
             }
 
-            public void RemoveChild(UARTAP RemoveSlave)
+            public void RemoveChild(UARTAP RemoveAP)
             {
-                if (IsChild(RemoveSlave.Name) == true)
+                if (IsChild(RemoveAP.Name) == true)
                 {
-                    ChildNode.Remove(RemoveSlave);
+                    ChildNode.Remove(RemoveAP);
                 }
             }
         }
@@ -342,22 +342,22 @@ namespace iWSN_Utility
                 return false;
             }
 
-            public bool AddChild(UARTAP AddSlave, string SetParentName)
+            public bool AddChild(UARTAP AddAP, string SetParentName)
             {
-                if (IsChild(AddSlave.Name) == false)
+                if (IsChild(AddAP.Name) == false)
                 {
-                    ChildNode.Add(AddSlave);
+                    ChildNode.Add(AddAP);
                     ChildNode[ChildNode.Count - 1].ParentName = SetParentName;
                     return true;
                 }
                 return false;
             }
 
-            public void RemoveChild(UARTAP RemoveSlave)
+            public void RemoveChild(UARTAP RemoveAP)
             {
-                if (IsChild(RemoveSlave.Name) == true)
+                if (IsChild(RemoveAP.Name) == true)
                 {
-                    ChildNode.Remove(RemoveSlave);
+                    ChildNode.Remove(RemoveAP);
                 }
             }
         }
