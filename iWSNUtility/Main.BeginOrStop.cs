@@ -229,7 +229,7 @@ namespace iWSN_Utility
 
                     // Connects without a database first so that iwsndata can be created. The
                     // saver's connection string then names the database.
-                    if (this.SelectedSQLType== 0)
+                    if (this.SelectedSQLType== SQLType.MySQL)
                     {
                         string mysqlconnStr = "server=" + this.textBoxDBIP.Text + ";port=" + this.textBoxDBPort.Text + ";user id =" + this.textBoxDBUserName.Text + ";password=" + this.textBoxDBPassword.Text;
                         MySqlConnection myCon = new MySqlConnection(mysqlconnStr);
@@ -381,7 +381,7 @@ namespace iWSN_Utility
                         ecryptedValue = aesEncryptBase64(this.textBoxDBUserName.Text, GetCPUID());
                         ecryptedPW = aesEncryptBase64(this.textBoxDBPassword.Text, GetCPUID());
                         // Type 1 is stored as MSSQL, and every other type is stored as MySQL.
-                        if(this.SelectedSQLType==1)
+                        if(this.SelectedSQLType==SQLType.MSSQL)
                             regkey.SetValue("DBSQLType", "DB_MSSQL", RegistryValueKind.String);
                         else
                             regkey.SetValue("DBSQLType", "DB_MySQL", RegistryValueKind.String);
@@ -628,7 +628,7 @@ namespace iWSN_Utility
                         EAPList[i].IsEnable = false;
 
                     // 31 is the largest slave count accepted for one iWSN-200E.
-                    if (EAPList[i].ChildNode.Count <= 31)
+                    if (EAPList[i].ChildNode.Count <= iWSNDataCollector.Limitation.MAX_SLAVE_NUM_FOR_EACH_AP)
                     {
                         iWSNDataCollector.SlaveInfo[] SlaveInfoList = new iWSNDataCollector.SlaveInfo[EAPList[i].ChildNode.Count];
                         int modbusSlaveListCnt = 0;
@@ -771,7 +771,7 @@ namespace iWSN_Utility
                         MDCList[i].IsEnable = false;
 
                     // 217 is the largest slave count accepted for one MDC-711D.
-                    if (sumOfNode <= 217)
+                    if (sumOfNode <= MAX_MDC711D_SLAVE_NUM)
                     {
                         iWSNDataCollector.SlaveInfo[] SlaveInfoList = new iWSNDataCollector.SlaveInfo[sumOfNode];
                         modbusSlaveListCnt = 0;

@@ -127,7 +127,7 @@ namespace iWSN_Utility
             DataLogFileTimeSection = 4;
             comboBoxLogFileTimeSector.SelectedIndex = 2;
             textBoxLogFilePath.Text = CSVFileDir;
-            comboBoxDBType.SelectedIndex = 0;
+            comboBoxDBType.SelectedIndex = SQLType.MySQL;
             textBoxDBIP.Text = "127.0.0.1";
             textBoxDBPort.Text = "3306";
             textBoxDBUserName.Text = "";
@@ -685,45 +685,45 @@ namespace iWSN_Utility
         {
             byte ExtID = si.ExtTypeIdx < SlaveConfig.SlaveExtType.ID.Length ? SlaveConfig.SlaveExtType.ID[si.ExtTypeIdx] : (byte)0xFF;
             byte ModelID = SlaveConfig.SlaveMainType.ID[si.ModelTypeIdx];
-            bool IsCMode = si.ConfiguredWorkingMode == 0;
+            bool IsCMode = si.ConfiguredWorkingMode == (byte)SlaveDataStruct.eIBeaconOpMode.IWSN_111X_112X_120X_C;
             switch (ModelID)
             {
-                case 172:
+                case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_930R_LK:
                     return SlaveDataStruct.IWSN_930R_LK_DB_FIELD_NAME;
-                case 173:
+                case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_3020_TC_V30:
                     return SlaveDataStruct.IWSN_3020_TC_V30_DB_FIELD_NAME;
-                case 174:
+                case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_3020_TCF:
                     return SlaveDataStruct.IWSN_3020_TCF_DB_FIELD_NAME;
-                case 100:
+                case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_1310_AC:
                     return SlaveDataStruct.IWSN_1310_AC_DB_FIELD_NAME;
-                case 171:
+                case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_1310_MA:
                     return SlaveDataStruct.IWSN_1310_MA_DB_FIELD_NAME;
-                case 101:
+                case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_121X_1CT3:
                     return SlaveDataStruct.IWSN_121A_DB_FIELD_NAME;
-                case 143:
-                case 144:
-                case 145:
-                case 146:
-                case 147:
+                case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_143X_SOS:
+                case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_144X_SOS:
+                case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_145X_SOS:
+                case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_146X_SOS:
+                case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_147X_SOS:
                     return SlaveDataStruct.ISOS_100_109_300_309_800_DB_FIELD_NAME;
-                case 141:
-                    if (ExtID == 33) return SlaveDataStruct.IWSN_100X_0TH_DB_FIELD_NAME;
-                    if (ExtID == 34) return SlaveDataStruct.IWSN_100X_0VC_DB_FIELD_NAME;
-                    if (ExtID == 35) return SlaveDataStruct.IWSN_100X_1CX_DB_FIELD_NAME;
-                    if (ExtID == 39) return SlaveDataStruct.IWSN_100X_2VB3_DB_FIELD_NAME;
+                case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_100X_ENV:
+                    if (ExtID == (byte)SlaveDataStruct.eIBeaconExtType.IWSN_100X_TH_RH) return SlaveDataStruct.IWSN_100X_0TH_DB_FIELD_NAME;
+                    if (ExtID == (byte)SlaveDataStruct.eIBeaconExtType.IWSN_10XX_VC) return SlaveDataStruct.IWSN_100X_0VC_DB_FIELD_NAME;
+                    if (ExtID == (byte)SlaveDataStruct.eIBeaconExtType.IWSN_10XX_CO) return SlaveDataStruct.IWSN_100X_1CX_DB_FIELD_NAME;
+                    if (ExtID == (byte)SlaveDataStruct.eIBeaconExtType.IWSN_10XX_VB) return SlaveDataStruct.IWSN_100X_2VB3_DB_FIELD_NAME;
                     return new string[0];
-                case 142:
-                    if (ExtID == 33) return SlaveDataStruct.IWSN_101X_0TH_DB_FIELD_NAME;
-                    if (ExtID == 34) return SlaveDataStruct.IWSN_101X_0VC_DB_FIELD_NAME;
-                    if (ExtID == 35) return SlaveDataStruct.IWSN_101X_1CX_DB_FIELD_NAME;
-                    if (ExtID == 39) return SlaveDataStruct.IWSN_101X_2VB3_DB_FIELD_NAME;
+                case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_101X_ENV:
+                    if (ExtID == (byte)SlaveDataStruct.eIBeaconExtType.IWSN_100X_TH_RH) return SlaveDataStruct.IWSN_101X_0TH_DB_FIELD_NAME;
+                    if (ExtID == (byte)SlaveDataStruct.eIBeaconExtType.IWSN_10XX_VC) return SlaveDataStruct.IWSN_101X_0VC_DB_FIELD_NAME;
+                    if (ExtID == (byte)SlaveDataStruct.eIBeaconExtType.IWSN_10XX_CO) return SlaveDataStruct.IWSN_101X_1CX_DB_FIELD_NAME;
+                    if (ExtID == (byte)SlaveDataStruct.eIBeaconExtType.IWSN_10XX_VB) return SlaveDataStruct.IWSN_101X_2VB3_DB_FIELD_NAME;
                     return SlaveDataStruct.IWSN_101X_ONLY_DB_FIELD_NAME;
-                case 0:
-                case 1:
-                case 2:
-                    if (ExtID == 0)
+                case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_111X_LT1:
+                case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_112X_LT2:
+                case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_120X_FD1:
+                    if (ExtID == (byte)SlaveDataStruct.eIBeaconExtType.IWSN_110X_7CT5)
                         return IsCMode ? SlaveDataStruct.IWSN_110X_7CT5_DB_FIELD_NAME_V21_C_MODE : SlaveDataStruct.IWSN_110X_7CT5_DB_FIELD_NAME_V21_KW_MODE;
-                    if (ExtID == 32)
+                    if (ExtID == (byte)SlaveDataStruct.eIBeaconExtType.IWSN_110X_7CT5_TM7)
                         return IsCMode ? SlaveDataStruct.IWSN_110X_7CT5TM7_DB_FIELD_NAME_V21_C_MODE : SlaveDataStruct.IWSN_110X_7CT5TM7_DB_FIELD_NAME_V21_KW_MODE;
                     return IsCMode ? SlaveDataStruct.IWSN_110X_ONLY_DB_FIELD_NAME_V21_C_MODE : SlaveDataStruct.IWSN_110X_ONLY_DB_FIELD_NAME_V21_KW_MODE;
                 default:
@@ -731,16 +731,16 @@ namespace iWSN_Utility
                     // and on the 1P2W wiring (high byte 2). M4 to M6 are not logged.
                     switch (si.ConfiguredWorkingMode & 0xFF)
                     {
-                        case 1:
+                        case (byte)SlaveDataStruct.eIBeaconOpMode.IWSN_96X_13X_3P_POWER_HARMONIC_METER_V1_M_1:
                             return SlaveDataStruct.IWSN_9603_9601_EXT_NONE_M1_DB_FIELD_NAME;
-                        case 2:
+                        case (byte)SlaveDataStruct.eIBeaconOpMode.IWSN_96X_13X_3P_POWER_HARMONIC_METER_V1_M_2:
                             return SlaveDataStruct.IWSN_9603_9601_EXT_NONE_M2_DB_FIELD_NAME;
-                        case 3:
+                        case (byte)SlaveDataStruct.eIBeaconOpMode.IWSN_96X_13X_3P_POWER_HARMONIC_METER_V1_M_3:
                             return SlaveDataStruct.IWSN_9603_9601_EXT_NONE_M3_DB_FIELD_NAME;
                     }
-                    if (ModelID >= 14 || (si.ConfiguredWorkingMode >> 8) == (byte)SlaveDataStruct.eIBeaconPwrStatus.IWSN_PWR_STATUS_18650B_1B)
+                    if (ModelID >= (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_14X || (si.ConfiguredWorkingMode >> 8) == (byte)SlaveDataStruct.eIBeaconPwrStatus.IWSN_PWR_STATUS_18650B_1B)
                         return SlaveDataStruct.IWSN_9603_1P2W_9601_EXT_NONE_M0_DB_FIELD_NAME;
-                    if (ModelID == 8 || ModelID == 9)
+                    if (ModelID == (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_9603_T_SERIES_V1 || ModelID == (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_9601)
                         return SlaveDataStruct.IWSN_9603_T_SERIES_V1_EXT_NONE_M0_DB_FIELD_NAME;
                     return SlaveDataStruct.IWSN_9603_EXT_NONE_M0_DB_FIELD_NAME;
             }

@@ -508,7 +508,7 @@ namespace iWSN_Utility
 
         public delegate void SetDevTreeAlarm_dl(TreeNode TargetNode, bool IsAlarm);
 
-        public static SqlProcess SqlDataSaver = new SqlProcess(0);
+        public static SqlProcess SqlDataSaver = new SqlProcess(SQLType.MySQL);
 
         public class SqlProcess
         {
