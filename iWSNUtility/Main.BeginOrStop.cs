@@ -533,7 +533,7 @@ namespace iWSN_Utility
                             }
                         }
                         // The low byte of the port number plus 0x800, so PortNo 5 gives 0x0805.
-                        InitPara[0] = (ushort)(((ushort)COMList[i].PortNo & 0xFF) + 0x800);
+                        InitPara[0] = (ushort)((COMList[i].PortNo & 0xFF) + 0x800);
                         InitPara[1] = 0;
                         // The baud rate is split into two 16-bit words, low word first. For
                         // example, 115200 = 0x1C200 gives [2] = 0xC200 and [3] = 0x0001.
@@ -676,7 +676,7 @@ namespace iWSN_Utility
                         // Detect time is ModbusTimeout / 3 - 66, clamped to 100..3600000 ms. For
                         // example, 3000 gives 934 and 300 gives 100 after clamping. Below 198 the
                         // unsigned subtraction wraps, and the upper clamp then yields 3600000.
-                        UInt32 detectTimeV = EAPList[i].ModbusTimeout / (UInt32)3- 66;
+                        UInt32 detectTimeV = EAPList[i].ModbusTimeout / 3- 66;
                         if (detectTimeV < 100) detectTimeV = 100;
                         if (detectTimeV > 3600000) detectTimeV = 3600000;
                         nErr = iWSNDataCollector.iWSNDC_Init(iWSNDataCollector.InterfaceType.PH_INTERFACE_IWSN200E, InitPara, out iWSNDCInstallIndex, (ushort)EAPList[i].ChildNode.Count, SlaveInfoList, EAPList[i].ModbusTimeout, detectTimeV, EAPList[i].TxCommInterval, CallbackFn);
@@ -823,7 +823,7 @@ namespace iWSN_Utility
                         {
                             InitPara[j] = MDCList[i].IP_Port[j];
                         }
-                        UInt32 detectTimeV = MDCList[i].ModbusTimeout / (UInt32)3 - 66;
+                        UInt32 detectTimeV = MDCList[i].ModbusTimeout / 3 - 66;
                         if (detectTimeV < 100) detectTimeV = 100;
                         if (detectTimeV > 3600000) detectTimeV = 3600000;
                         // Passes sumOfNode as the count. It equals modbusSlaveListCnt once the
@@ -920,7 +920,7 @@ namespace iWSN_Utility
                 {
                     // Interfaces disabled during start are skipped, so their slaves are never
                     // flagged.
-                    if (SysInterfaceInfo[(int)COMList[i].InterfaceID].IsEnable == true)
+                    if (SysInterfaceInfo[COMList[i].InterfaceID].IsEnable == true)
                     {
                         for (var j = 0; j < COMList[i].ChildNode.Count; j++)
                         {
@@ -956,7 +956,7 @@ namespace iWSN_Utility
 
                 for (var i = 0; i < EAPList.Count; i++)
                 {
-                    if (SysInterfaceInfo[(int)EAPList[i].InterfaceID].IsEnable == true)
+                    if (SysInterfaceInfo[EAPList[i].InterfaceID].IsEnable == true)
                     {
                         for (var j = 0; j < EAPList[i].ChildNode.Count; j++)
                         {
@@ -977,7 +977,7 @@ namespace iWSN_Utility
                 }
                 for (var i = 0; i < MDCList.Count; i++)
                 {
-                    if (SysInterfaceInfo[(int)MDCList[i].InterfaceID].IsEnable == true)
+                    if (SysInterfaceInfo[MDCList[i].InterfaceID].IsEnable == true)
                     {
                         for (var j = 0; j < MDCList[i].ChildNode.Count; j++)
                         {

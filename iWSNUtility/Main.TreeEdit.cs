@@ -621,7 +621,7 @@ namespace iWSN_Utility
                 ImgIdx = (((UARTAP)Device).APType == 1) ? IconList.Img200U : IconList.Img200R;
                 return ((UARTAP)Device).Name;
             }
-            ImgIdx = Convert.ToInt32(SlaveConfig.SlaveMainType.IconImgList[((SlaveInfo)Device).ModelTypeIdx]);
+            ImgIdx = SlaveConfig.SlaveMainType.IconImgList[((SlaveInfo)Device).ModelTypeIdx];
             return ((SlaveInfo)Device).Name;
         }
 

@@ -138,7 +138,7 @@ namespace iWSN_Utility
                 this.Name = SetName;
                 this.Alias = SetAlias;
                 this.Status = 0;
-                this.APType = (byte)SetType;
+                this.APType = SetType;
                 this.RFCh = SetRFCh;
                 this.GID = SetGID;
                 this.ModbusID = SetModbusID;
@@ -680,7 +680,7 @@ namespace iWSN_Utility
                             CmdStr = SqlDataBuf[i].InsertDBTableStr + MulitInsertSQLDataStr + ";";
                             try
                             {
-                                MySqlCommand MySQLCmd = new MySqlCommand(CmdStr.ToString(), Conn);
+                                MySqlCommand MySQLCmd = new MySqlCommand(CmdStr, Conn);
                                 MySQLCmd.Transaction = sqlTran;
 
                                 MySQLCmd.CommandType = CommandType.Text;
@@ -736,7 +736,7 @@ namespace iWSN_Utility
                             CmdStr = SqlDataBuf[i].InsertDBTableStr + MulitInsertSQLDataStr + ";";
                             try
                             {
-                                SqlCommand SQLCmd = new SqlCommand(CmdStr.ToString(), Conn);
+                                SqlCommand SQLCmd = new SqlCommand(CmdStr, Conn);
                                 SQLCmd.Transaction = sqlTran;
 
                                 SQLCmd.CommandType = CommandType.Text;

@@ -55,7 +55,7 @@ namespace iWSN_Utility
             comboBoxModel.Items.Clear();
             for (int Pos = 0; Pos < SlaveConfig.SlaveMainType.MainMouldeIdxMappingTable.Count(); Pos++)
             {
-                ModelIdxOfItem.Add(Convert.ToUInt32(SlaveConfig.SlaveMainType.MainMouldeIdxMappingTable[Pos]));
+                ModelIdxOfItem.Add(SlaveConfig.SlaveMainType.MainMouldeIdxMappingTable[Pos]);
                 comboBoxModel.Items.Add(SlaveConfig.SlaveMainType.Name[Pos]);
             }
             comboBoxExtension.Items.Clear();
@@ -63,7 +63,7 @@ namespace iWSN_Utility
             comboBoxExtension.Items.Add("None");
             for (int Pos = 0; Pos < SlaveConfig.SlaveExtType.ExtMouldeIdxMappingTable.Count(); Pos++)
             {
-                ExtIdxOfItem.Add(Convert.ToUInt32(SlaveConfig.SlaveExtType.ExtMouldeIdxMappingTable[Pos]));
+                ExtIdxOfItem.Add(SlaveConfig.SlaveExtType.ExtMouldeIdxMappingTable[Pos]);
                 comboBoxExtension.Items.Add(SlaveConfig.SlaveExtType.Name[Pos]);
             }
 
