@@ -213,28 +213,28 @@ namespace iWSN_Utility
                                 // The saved SQL type and the encrypted user name and password are
                                 // read from HKLM\Software\iWSNUtility. The subkey list is searched
                                 // first so that the key is only touched when it already exists.
-                                RegistryKey rkey0 = Registry.LocalMachine.OpenSubKey("Software");
-                                String[] RegSubKeyName0 = rkey0.GetSubKeyNames();
+                                RegistryKey SoftwareKey = Registry.LocalMachine.OpenSubKey("Software");
+                                String[] SubKeyNames = SoftwareKey.GetSubKeyNames();
 
-                                foreach (String tmp in RegSubKeyName0)
+                                foreach (String SubKeyName in SubKeyNames)
                                 {
                                     // Key names are not case-sensitive (Mono keeps them in lower case).
-                                    if (tmp.Equals("iWSNUtility", StringComparison.OrdinalIgnoreCase))
+                                    if (SubKeyName.Equals("iWSNUtility", StringComparison.OrdinalIgnoreCase))
                                     {
                                         // CreateSubKey opens the key with write access, which can
                                         // need elevated rights under HKLM. If it throws, or a
                                         // value is missing and GetValue returns null before
                                         // ToString, the catch below clears all the credential
                                         // fields.
-                                        RegistryKey rkey1 = Registry.LocalMachine.CreateSubKey("SOFTWARE\\iWSNUtility");
-                                        CurrentSQLTpye = rkey1.GetValue("DBSQLType").ToString();
-                                        EncryptedUserName = rkey1.GetValue("DBUserName").ToString();
-                                        EncryptedPassword = rkey1.GetValue("DBPassword").ToString();
-                                        rkey1.Close();
+                                        RegistryKey regkey = Registry.LocalMachine.CreateSubKey("SOFTWARE\\iWSNUtility");
+                                        CurrentSQLTpye = regkey.GetValue("DBSQLType").ToString();
+                                        EncryptedUserName = regkey.GetValue("DBUserName").ToString();
+                                        EncryptedPassword = regkey.GetValue("DBPassword").ToString();
+                                        regkey.Close();
                                         break;
                                     }
                                 }
-                                rkey0.Close();
+                                SoftwareKey.Close();
 
                             }
                             catch (Exception)
@@ -554,9 +554,9 @@ namespace iWSN_Utility
                                 return false;
                         }
 
-                        Boolean APTimeSyncEnable = true;
+                        Boolean IsEnable = true;
                         if (split[6].ToUpper().Contains("FALSE"))
-                            APTimeSyncEnable = false;
+                            IsEnable = false;
 
                         // The name is zero-padded to three digits, for example port 7 becomes "COM
                         // [007]". Names therefore sort in numeric order and act as the
@@ -578,7 +578,7 @@ namespace iWSN_Utility
                                 return false;
                             }
                             COMInfo COMTmpInfo = new COMInfo(COMName, split[7].ToString(), (byte)COMPort, Baud, ModbusTimeout,
-                                                PollingInterval, APTimeSyncDuty, APTimeSyncEnable);
+                                                PollingInterval, APTimeSyncDuty, IsEnable);
                             COMList.Add(COMTmpInfo);
                         }
 
@@ -665,13 +665,13 @@ namespace iWSN_Utility
                                     return false;
                                 }
                                 //Convert Mode to Bool type
-                                Boolean Time_Sync_Mode = false;
+                                Boolean Time_Sync_Mode_Enable = false;
                                 // Any mode other than NONE lets each slave's own time-sync flag
                                 // take effect.
                                 if (UAPTimeSyncMode == (UInt32)iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_NONE)
-                                    Time_Sync_Mode = false;
+                                    Time_Sync_Mode_Enable = false;
                                 else
-                                    Time_Sync_Mode = true;
+                                    Time_Sync_Mode_Enable = true;
 
                                 // The slave sync duty must be one of 1, 3, 5, 10, 15, 30 or 60.
                                 uint TmpSlaveTimeSyncDuty = Convert.ToUInt32(SplitEx1[6].ToString());
@@ -841,7 +841,7 @@ namespace iWSN_Utility
 
 
 
-                                            UInt16 SecWorkingMode = Convert.ToUInt16(split3[2].ToString());
+                                            UInt16 WorkingMode = Convert.ToUInt16(split3[2].ToString());
 
                                             // These main types take a two-byte working mode. The
                                             // low byte must be 0 to 7, so the message's "less than
@@ -853,11 +853,11 @@ namespace iWSN_Utility
                                                     (MainMouldeIdx == 36) || (MainMouldeIdx == 37) || (MainMouldeIdx == 38) || (MainMouldeIdx == 29) ||
                                                     (MainMouldeIdx == 30) || (MainMouldeIdx == 31) || (MainMouldeIdx == 40) || (MainMouldeIdx == 41))
                                             {
-                                                if ((SecWorkingMode & 0xFF) > 7)
+                                                if ((WorkingMode & 0xFF) > 7)
 
                                                 {
                                                     LoadParaInit();
-                                                    MessageBox.Show(String.Format("line{0}: the low byte of WorkingMode must be less than 7, but get {1}.", LineCnt, SecWorkingMode.ToString()), "Error");
+                                                    MessageBox.Show(String.Format("line{0}: the low byte of WorkingMode must be less than 7, but get {1}.", LineCnt, WorkingMode.ToString()), "Error");
                                                     return false;
                                                 }
 
@@ -865,19 +865,19 @@ namespace iWSN_Utility
                                                 (MainMouldeIdx == 36) || (MainMouldeIdx == 37) || (MainMouldeIdx == 38) || (MainMouldeIdx == 29) ||
                                                 (MainMouldeIdx == 30) || (MainMouldeIdx == 31) || (MainMouldeIdx == 40) || (MainMouldeIdx == 41))
                                                 {
-                                                    if (((SecWorkingMode >> 8) & 0xFF) > 3)
+                                                    if (((WorkingMode >> 8) & 0xFF) > 3)
                                                     {
                                                         LoadParaInit();
-                                                        MessageBox.Show(String.Format("line{0}: the high byte of WorkingMode must be less than 3, but get {1}.", LineCnt, ((SecWorkingMode >> 8) & 0xFF)), "Error");
+                                                        MessageBox.Show(String.Format("line{0}: the high byte of WorkingMode must be less than 3, but get {1}.", LineCnt, ((WorkingMode >> 8) & 0xFF)), "Error");
                                                         return false;
                                                     }
                                                 }
                                                 else
                                                 {
-                                                    if (((SecWorkingMode >> 8) & 0xFF) != 0)
+                                                    if (((WorkingMode >> 8) & 0xFF) != 0)
                                                     {
                                                         LoadParaInit();
-                                                        MessageBox.Show(String.Format("line{0}: the high byte of WorkingMode must be 0, but get {1}.", LineCnt, ((SecWorkingMode >> 8) & 0xFF)), "Error");
+                                                        MessageBox.Show(String.Format("line{0}: the high byte of WorkingMode must be 0, but get {1}.", LineCnt, ((WorkingMode >> 8) & 0xFF)), "Error");
                                                         return false;
                                                     }
                                                 }
@@ -891,33 +891,33 @@ namespace iWSN_Utility
                                                 if ((MainMouldeIdx == 2) || (MainMouldeIdx == 3) || (MainMouldeIdx == 4) || (MainMouldeIdx == 6) ||
                                                     (MainMouldeIdx == 5) || (MainMouldeIdx == 8) || (MainMouldeIdx == 7))
                                                 {
-                                                    if (SecWorkingMode == (UInt16)0xFFFF)
-                                                        SecWorkingMode = 0;
+                                                    if (WorkingMode == (UInt16)0xFFFF)
+                                                        WorkingMode = 0;
 
-                                                    if (SecWorkingMode != 0 && SecWorkingMode != 1)
+                                                    if (WorkingMode != 0 && WorkingMode != 1)
                                                     {
                                                         LoadParaInit();
-                                                        MessageBox.Show(String.Format("line{0}: the high byte of WorkingMode must be 0 or 1, but get {1}.", LineCnt, ((SecWorkingMode >> 8) & 0xFF)), "Error");
+                                                        MessageBox.Show(String.Format("line{0}: the high byte of WorkingMode must be 0 or 1, but get {1}.", LineCnt, ((WorkingMode >> 8) & 0xFF)), "Error");
                                                         return false;
                                                     }
                                                 }
                                                 else
                                                 {
-                                                    if (SecWorkingMode != (UInt16)0xFFFF)
+                                                    if (WorkingMode != (UInt16)0xFFFF)
                                                     {
                                                         LoadParaInit();
-                                                        MessageBox.Show(String.Format("line{0}: WorkingMode must be 0xFFFF, but get {1}.", LineCnt, SecWorkingMode.ToString()), "Error");
+                                                        MessageBox.Show(String.Format("line{0}: WorkingMode must be 0xFFFF, but get {1}.", LineCnt, WorkingMode.ToString()), "Error");
                                                         return false;
                                                     }
                                                 }
                                             }
 
-                                            Boolean TimeSyncSet = false;
+                                            Boolean AutoPackageLossRecovery = false;
                                             // A slave syncs time only if its own flag contains
                                             // "TRUE" and the access point's mode is not NONE.
-                                            if (((split3[3].ToUpper().Contains("TRUE")) == true) && (Time_Sync_Mode == true))
+                                            if (((split3[3].ToUpper().Contains("TRUE")) == true) && (Time_Sync_Mode_Enable == true))
                                             {
-                                                TimeSyncSet = true;
+                                                AutoPackageLossRecovery = true;
                                             }
 
                                             uint NodeID = Convert.ToUInt32(split3[4].ToString());
@@ -958,8 +958,8 @@ namespace iWSN_Utility
                                                                 (byte)MainMouldeIdx,
                                                                 (byte)ExtMouldeIdx,
                                                                 (byte)NodeID,
-                                                                SecWorkingMode,
-                                                                TimeSyncSet,
+                                                                WorkingMode,
+                                                                AutoPackageLossRecovery,
                                                                 LifeTimeout),
                                                                 TmpUAP.Name) == false)
                                             {
@@ -1078,19 +1078,19 @@ namespace iWSN_Utility
                             return false;
                         }
 
-                        uint UAPRF = Convert.ToUInt32(split[7].ToString());
-                        if (UAPRF > 15)
+                        uint EAPRF = Convert.ToUInt32(split[7].ToString());
+                        if (EAPRF > 15)
                         {
                             LoadParaInit();
-                            MessageBox.Show(String.Format("line{0}: RFCh must be 0 ~ 15, but get {1}.", LineCnt, UAPRF.ToString()), "Error");
+                            MessageBox.Show(String.Format("line{0}: RFCh must be 0 ~ 15, but get {1}.", LineCnt, EAPRF.ToString()), "Error");
                             return false;
                         }
 
-                        uint UAPGID = Convert.ToUInt32(split[8].ToString());
-                        if (UAPGID > 3)
+                        uint EAPGID = Convert.ToUInt32(split[8].ToString());
+                        if (EAPGID > 3)
                         {
                             LoadParaInit();
-                            MessageBox.Show(String.Format("line{0}: GID must be 0 ~ 3, but get {1}.", LineCnt, UAPGID.ToString()), "Error");
+                            MessageBox.Show(String.Format("line{0}: GID must be 0 ~ 3, but get {1}.", LineCnt, EAPGID.ToString()), "Error");
                             return false;
                         }
 
@@ -1130,12 +1130,12 @@ namespace iWSN_Utility
                         }
 
                         // Unlike UART access points, an EAP accepts all five time-sync modes.
-                        uint UAPTimeSyncMode = Convert.ToUInt32(split[12].ToString());
-                        if (UAPTimeSyncMode != (UInt32)iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_NONE &&
-                            UAPTimeSyncMode != (UInt32)iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_UNICAST_CLOCK &&
-                            UAPTimeSyncMode != (UInt32)iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_UNICAST_DUTY &&
-                            UAPTimeSyncMode != (UInt32)iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_BROADCAST_CLOCK &&
-                            UAPTimeSyncMode != (UInt32)iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_BROADCAST_DUTY)
+                        uint EAPTimeSyncMode = Convert.ToUInt32(split[12].ToString());
+                        if (EAPTimeSyncMode != (UInt32)iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_NONE &&
+                            EAPTimeSyncMode != (UInt32)iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_UNICAST_CLOCK &&
+                            EAPTimeSyncMode != (UInt32)iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_UNICAST_DUTY &&
+                            EAPTimeSyncMode != (UInt32)iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_BROADCAST_CLOCK &&
+                            EAPTimeSyncMode != (UInt32)iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_BROADCAST_DUTY)
                         {
                             LoadParaInit();
                             MessageBox.Show(string.Format("line{0}: TimeSyncMode must be {1}/{2}/{3}/{4}/{5}, but get {6}.",
@@ -1145,12 +1145,12 @@ namespace iWSN_Utility
                                 (UInt32)iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_UNICAST_DUTY,
                                 (UInt32)iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_BROADCAST_CLOCK,
                                 (UInt32)iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_BROADCAST_DUTY,
-                                UAPTimeSyncMode.ToString()), "Error");
+                                EAPTimeSyncMode.ToString()), "Error");
                             return false;
                         }
                         //Convert Mode to Bool type
                         Boolean Time_Sync_Mode_Enable = false;
-                        if (UAPTimeSyncMode == (UInt32)iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_NONE)
+                        if (EAPTimeSyncMode == (UInt32)iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_NONE)
                             Time_Sync_Mode_Enable = false;
                         else
                             Time_Sync_Mode_Enable = true;
@@ -1172,14 +1172,14 @@ namespace iWSN_Utility
                                 return false;
                         }
 
-                        Boolean APTimeSyncEnable = true;
+                        Boolean IsEnable = true;
                         if (split[14].ToUpper().Contains("FALSE"))
-                            APTimeSyncEnable = false;
+                            IsEnable = false;
 
                         String ChkIP_Port = EAPIP.ToString() + ":" + EAPPort.ToString();
 
 
-                        String EAPName = "iWSN-200E [" + ChkIP_Port + "] RF" + UAPRF.ToString("00") + "_GID" + UAPGID.ToString();
+                        String EAPName = "iWSN-200E [" + ChkIP_Port + "] RF" + EAPRF.ToString("00") + "_GID" + EAPGID.ToString();
                         // EAP and MDC entries may not share the same IP:port. The lists are
                         // matched on the bracketed part of the name.
                         if (MDCList.Find(x => x.Name.Contains("[" + ChkIP_Port + "]")) != null)
@@ -1202,7 +1202,7 @@ namespace iWSN_Utility
                                 MessageBox.Show(String.Format("line{0}: The total number of interfaces exceeds the limitations", LineCnt), "Error");
                                 return false;
                             }
-                            EthernetAP TmpEAP = new EthernetAP(EAPName, split[15].ToString(), (byte)EAPType, (byte)EAPIP1, (byte)EAPIP2, (byte)EAPIP3, (byte)EAPIP4, (ushort)EAPPort, (byte)UAPRF, (byte)UAPGID, ModbusTimeout, PollingInterval, APTimeSyncDuty, (byte)TmpSlaveTimeSyncDuty, (byte)UAPTimeSyncMode, APTimeSyncEnable);
+                            EthernetAP TmpEAP = new EthernetAP(EAPName, split[15].ToString(), (byte)EAPType, (byte)EAPIP1, (byte)EAPIP2, (byte)EAPIP3, (byte)EAPIP4, (ushort)EAPPort, (byte)EAPRF, (byte)EAPGID, ModbusTimeout, PollingInterval, APTimeSyncDuty, (byte)TmpSlaveTimeSyncDuty, (byte)EAPTimeSyncMode, IsEnable);
                             EAPList.Add(TmpEAP);
                         }
                         // Slaves are added to EAPList.Last(), which is the EAP created just above.
@@ -1285,7 +1285,7 @@ namespace iWSN_Utility
                                         SlaveExtMouldeName = "None";
                                     }
 
-                                    UInt16 SecWorkingMode = Convert.ToUInt16(split3[2].ToString());
+                                    UInt16 WorkingMode = Convert.ToUInt16(split3[2].ToString());
 
                                     // In this EAP path, main types 2 to 8 have no 0/1 working-mode
                                     // case, so they must also carry 0xFFFF, unlike under UART
@@ -1295,10 +1295,10 @@ namespace iWSN_Utility
                                                 (SlaveType == 36) || (SlaveType == 37) || (SlaveType == 38) || (SlaveType == 29) ||
                                                 (SlaveType == 30) || (SlaveType == 31) || (SlaveType == 40) || (SlaveType == 41))
                                     {
-                                        if ((SecWorkingMode & 0xFF) > 7)
+                                        if ((WorkingMode & 0xFF) > 7)
                                         {
                                             LoadParaInit();
-                                            MessageBox.Show(String.Format("line{0}: the low byte of WorkingMode must be less than 7, but get {1}.", LineCnt, SecWorkingMode.ToString()), "Error");
+                                            MessageBox.Show(String.Format("line{0}: the low byte of WorkingMode must be less than 7, but get {1}.", LineCnt, WorkingMode.ToString()), "Error");
                                             return false;
                                         }
 
@@ -1306,37 +1306,37 @@ namespace iWSN_Utility
                                         (SlaveType == 36) || (SlaveType == 37) || (SlaveType == 38) || (SlaveType == 29) ||
                                         (SlaveType == 30) || (SlaveType == 31) || (SlaveType == 40) || (SlaveType == 41))
                                         {
-                                            if (((SecWorkingMode >> 8) & 0xFF) > 3)
+                                            if (((WorkingMode >> 8) & 0xFF) > 3)
                                             {
                                                 LoadParaInit();
-                                                MessageBox.Show(String.Format("line{0}: the high byte of WorkingMode must be less than 3, but get {1}.", LineCnt, ((SecWorkingMode >> 8) & 0xFF)), "Error");
+                                                MessageBox.Show(String.Format("line{0}: the high byte of WorkingMode must be less than 3, but get {1}.", LineCnt, ((WorkingMode >> 8) & 0xFF)), "Error");
                                                 return false;
                                             }
                                         }
                                         else
                                         {
-                                            if (((SecWorkingMode >> 8) & 0xFF) != 0)
+                                            if (((WorkingMode >> 8) & 0xFF) != 0)
                                             {
                                                 LoadParaInit();
-                                                MessageBox.Show(String.Format("line{0}: the high byte of WorkingMode must be 0, but get {1}.", LineCnt, ((SecWorkingMode >> 8) & 0xFF)), "Error");
+                                                MessageBox.Show(String.Format("line{0}: the high byte of WorkingMode must be 0, but get {1}.", LineCnt, ((WorkingMode >> 8) & 0xFF)), "Error");
                                                 return false;
                                             }
                                         }
                                     }//End of check soil data
                                     else
                                     {
-                                        if (SecWorkingMode != (UInt16)0xFFFF)
+                                        if (WorkingMode != (UInt16)0xFFFF)
                                         {
                                             LoadParaInit();
-                                            MessageBox.Show(String.Format("line{0}: WorkingMode must be 0xFFFF, but get {1}.", LineCnt, SecWorkingMode.ToString()), "Error");
+                                            MessageBox.Show(String.Format("line{0}: WorkingMode must be 0xFFFF, but get {1}.", LineCnt, WorkingMode.ToString()), "Error");
                                             return false;
                                         }
                                     }
 
-                                    Boolean TimeSyncSet = false;
+                                    Boolean AutoPackageLossRecovery = false;
                                     if (((split3[3].ToUpper().Contains("TRUE")) == true) && (Time_Sync_Mode_Enable == true))
                                     {
-                                        TimeSyncSet = true;
+                                        AutoPackageLossRecovery = true;
                                     }
 
                                     uint NodeID = Convert.ToUInt32(split3[4].ToString());
@@ -1372,8 +1372,8 @@ namespace iWSN_Utility
                                                         (byte)SlaveType,
                                                         (byte)SlaveExtType,
                                                         (byte)NodeID,
-                                                        SecWorkingMode,
-                                                        TimeSyncSet,
+                                                        WorkingMode,
+                                                        AutoPackageLossRecovery,
                                                         LifeTimeout),
                                                         EAPList.Last().Name) == false)
                                     {
@@ -1504,9 +1504,9 @@ namespace iWSN_Utility
                                 return false;
                         }
 
-                        Boolean APTimeSyncEnable = true;
+                        Boolean IsEnable = true;
                         if (split[10].ToUpper().Contains("FALSE"))
-                            APTimeSyncEnable = false;
+                            IsEnable = false;
 
                         String ChkIP_Port = MDCIP.ToString() + ":" + MDCPort.ToString();
 
@@ -1533,7 +1533,7 @@ namespace iWSN_Utility
                                 MessageBox.Show(String.Format("line{0}: The total number of interfaces exceeds the limitations", LineCnt), "Error");
                                 return false;
                             }
-                            MDCList.Add(new MDCInfo(MDCName, split[11].ToString(), (byte)MDCType, (byte)MDCIP1, (byte)MDCIP2, (byte)MDCIP3, (byte)MDCIP4, (ushort)MDCPort, ModbusTimeout, PollingInterval, APTimeSyncDuty, APTimeSyncEnable));
+                            MDCList.Add(new MDCInfo(MDCName, split[11].ToString(), (byte)MDCType, (byte)MDCIP1, (byte)MDCIP2, (byte)MDCIP3, (byte)MDCIP4, (ushort)MDCPort, ModbusTimeout, PollingInterval, APTimeSyncDuty, IsEnable));
                         }
 
                         // UART access points are added to MDCList.Last(), which is the MDC created
@@ -1746,18 +1746,18 @@ namespace iWSN_Utility
                                                 SlaveExtMouldeName = "None";
                                             }
 
-                                            UInt16 SecWorkingMode = Convert.ToUInt16(split3[2].ToString());
+                                            UInt16 WorkingMode = Convert.ToUInt16(split3[2].ToString());
 
                                             if ((MainMouldeIdx == 21) || (MainMouldeIdx == 22) || (MainMouldeIdx == 23) || (MainMouldeIdx == 24) ||
                                                     (MainMouldeIdx == 25) || (MainMouldeIdx == 26) || (MainMouldeIdx == 27) || (MainMouldeIdx == 28) ||
                                                     (MainMouldeIdx == 36) || (MainMouldeIdx == 37) || (MainMouldeIdx == 38) || (MainMouldeIdx == 29) ||
                                                     (MainMouldeIdx == 30) || (MainMouldeIdx == 31) || (MainMouldeIdx == 40) || (MainMouldeIdx == 41))
                                             {
-                                                if ((SecWorkingMode & 0xFF) > 7)
+                                                if ((WorkingMode & 0xFF) > 7)
 
                                                 {
                                                     LoadParaInit();
-                                                    MessageBox.Show(String.Format("line{0}: the low byte of WorkingMode must be less than 7, but get {1}.", LineCnt, SecWorkingMode.ToString()), "Error");
+                                                    MessageBox.Show(String.Format("line{0}: the low byte of WorkingMode must be less than 7, but get {1}.", LineCnt, WorkingMode.ToString()), "Error");
                                                     return false;
                                                 }
 
@@ -1765,19 +1765,19 @@ namespace iWSN_Utility
                                                 (MainMouldeIdx == 36) || (MainMouldeIdx == 37) || (MainMouldeIdx == 38) || (MainMouldeIdx == 29) ||
                                                 (MainMouldeIdx == 30) || (MainMouldeIdx == 31) || (MainMouldeIdx == 40) || (MainMouldeIdx == 41))
                                                 {
-                                                    if (((SecWorkingMode >> 8) & 0xFF) > 3)
+                                                    if (((WorkingMode >> 8) & 0xFF) > 3)
                                                     {
                                                         LoadParaInit();
-                                                        MessageBox.Show(String.Format("line{0}: the high byte of WorkingMode must be less than 3, but get {1}.", LineCnt, ((SecWorkingMode >> 8) & 0xFF)), "Error");
+                                                        MessageBox.Show(String.Format("line{0}: the high byte of WorkingMode must be less than 3, but get {1}.", LineCnt, ((WorkingMode >> 8) & 0xFF)), "Error");
                                                         return false;
                                                     }
                                                 }
                                                 else
                                                 {
-                                                    if (((SecWorkingMode >> 8) & 0xFF) != 0)
+                                                    if (((WorkingMode >> 8) & 0xFF) != 0)
                                                     {
                                                         LoadParaInit();
-                                                        MessageBox.Show(String.Format("line{0}: the high byte of WorkingMode must be 0, but get {1}.", LineCnt, ((SecWorkingMode >> 8) & 0xFF)), "Error");
+                                                        MessageBox.Show(String.Format("line{0}: the high byte of WorkingMode must be 0, but get {1}.", LineCnt, ((WorkingMode >> 8) & 0xFF)), "Error");
                                                         return false;
                                                     }
                                                 }
@@ -1786,18 +1786,18 @@ namespace iWSN_Utility
                                             {
                                                 // As in the EAP path, every main type outside the
                                                 // two-byte list must carry 0xFFFF.
-                                                if (SecWorkingMode != (UInt16)0xFFFF)
+                                                if (WorkingMode != (UInt16)0xFFFF)
                                                 {
                                                     LoadParaInit();
-                                                    MessageBox.Show(String.Format("line{0}: WorkingMode must be 0xFFFF, but get {1}.", LineCnt, SecWorkingMode.ToString()), "Error");
+                                                    MessageBox.Show(String.Format("line{0}: WorkingMode must be 0xFFFF, but get {1}.", LineCnt, WorkingMode.ToString()), "Error");
                                                     return false;
                                                 }
                                             }
 
-                                            Boolean TimeSyncSet = false;
+                                            Boolean AutoPackageLossRecovery = false;
                                             if (((split3[3].ToUpper().Contains("TRUE")) == true) && (Time_Sync_Mode_Enable == true))
                                             {
-                                                TimeSyncSet = true;
+                                                AutoPackageLossRecovery = true;
                                             }
 
                                             uint NodeID = Convert.ToUInt32(split3[4].ToString());
@@ -1831,8 +1831,8 @@ namespace iWSN_Utility
                                                                 (byte)MainMouldeIdx,
                                                                 (byte)ExtMouldeIdx,
                                                                 (byte)NodeID,
-                                                                SecWorkingMode,
-                                                                TimeSyncSet,
+                                                                WorkingMode,
+                                                                AutoPackageLossRecovery,
                                                                 LifeTimeout),
                                                                 TmpUAP.Name) == false)
                                             {
@@ -1892,8 +1892,8 @@ namespace iWSN_Utility
             DevTree.BeginUpdate();
             for (int i = 0; i < COMList.Count; i++)
             {
-                TreeNode TmpUARTAPNode = RootNode.Nodes.Add(COMList[i].Name, COMList[i].Name, IconList.ImgCOM, IconList.ImgCOM);
-                if (TmpUARTAPNode != null)
+                TreeNode TmpCOMNode = RootNode.Nodes.Add(COMList[i].Name, COMList[i].Name, IconList.ImgCOM, IconList.ImgCOM);
+                if (TmpCOMNode != null)
                 {
                     for (int j = 0; j < COMList[i].ChildNode.Count; j++)
                     {
@@ -1905,15 +1905,15 @@ namespace iWSN_Utility
                         else
                             APImgIdx = IconList.Img200R;
 
-                        TreeNode TmpSlaveNode = TmpUARTAPNode.Nodes.Add(COMList[i].ChildNode[j].Name, COMList[i].ChildNode[j].Name, APImgIdx, APImgIdx);
-                        if (TmpSlaveNode != null)
+                        TreeNode TmpUARTAPNode = TmpCOMNode.Nodes.Add(COMList[i].ChildNode[j].Name, COMList[i].ChildNode[j].Name, APImgIdx, APImgIdx);
+                        if (TmpUARTAPNode != null)
                         {
                             for (int k = 0; k < COMList[i].ChildNode[j].ChildNode.Count; k++)
                             {
                                 // The icon index comes from IconImgList indexed by the slave's
                                 // model type code.
-                                TreeNode TmpSlaveTeamModleNode = TmpSlaveNode.Nodes.Add(COMList[i].ChildNode[j].ChildNode[k].Name, COMList[i].ChildNode[j].ChildNode[k].Name, SlaveConfig.SlaveMainType.IconImgList[COMList[i].ChildNode[j].ChildNode[k].ModelTypeIdx], SlaveConfig.SlaveMainType.IconImgList[COMList[i].ChildNode[j].ChildNode[k].ModelTypeIdx]);
-                                if (TmpSlaveTeamModleNode == null)
+                                TreeNode TmpSlaveNode = TmpUARTAPNode.Nodes.Add(COMList[i].ChildNode[j].ChildNode[k].Name, COMList[i].ChildNode[j].ChildNode[k].Name, SlaveConfig.SlaveMainType.IconImgList[COMList[i].ChildNode[j].ChildNode[k].ModelTypeIdx], SlaveConfig.SlaveMainType.IconImgList[COMList[i].ChildNode[j].ChildNode[k].ModelTypeIdx]);
+                                if (TmpSlaveNode == null)
                                 {
                                     // If a node fails to add, the tree goes back to only the root,
                                     // and only the Computer page is shown. The parsed lists are
