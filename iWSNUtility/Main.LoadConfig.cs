@@ -35,7 +35,6 @@ namespace iWSN_Utility
             // It must be incremented after every ReadLine, including the nested reads inside each
             // section.
             int LineCnt = 0;
-            String[] LineData;
 
             try
             {
@@ -121,7 +120,7 @@ namespace iWSN_Utility
                             // outer catch reports it as a read failure. The only allowed values
                             // are the hour periods 1, 2, 4, 8, 12 and 24, which map to combo
                             // indexes 0 to 5 in that order.
-                            DataLogFileTimeSection = Convert.ToInt32(split[1].ToString());                                              // 时区计数
+                            DataLogFileTimeSection = Convert.ToInt32(split[1]);                                              // 时区计数
                             switch (DataLogFileTimeSection)                                                                              // 根据类型，改UI
                             {
                                 // Literals such as 01 and 08 are plain decimal integers in C#, not
@@ -149,7 +148,7 @@ namespace iWSN_Utility
                                     MessageBox.Show(string.Format("line{0}: SaveDuty must be 1/2/4/8/12/24, but get {1}.", LineCnt, DataLogFileTimeSection.ToString()), "Error");
                                     return false;
                             }
-                            textBoxLogFilePath.Text = split[2].ToString();                                                               // 改 UI Log file 的 directory的显示
+                            textBoxLogFilePath.Text = split[2];                                                               // 改 UI Log file 的 directory的显示
                             // The file path is kept in CSVFileDir so that the DB and no-logging
                             // branches can still show it in the disabled text box.
                             CSVFileDir = textBoxLogFilePath.Text;
@@ -205,10 +204,10 @@ namespace iWSN_Utility
                                 // of its values is missing, the fields stay blank instead of
                                 // holding leftover values.
                                 CurrentSQLTpye = "";
-                                EncryptedUserName = CurrentSQLTpye;
-                                DecryptedUserName = CurrentSQLTpye;
-                                EncryptedPassword = CurrentSQLTpye;
-                                DecryptedPassword = CurrentSQLTpye;
+                                EncryptedUserName = "";
+                                DecryptedUserName = "";
+                                EncryptedPassword = "";
+                                DecryptedPassword = "";
 
                                 // The saved SQL type and the encrypted user name and password are
                                 // read from HKLM\Software\iWSNUtility. The subkey list is searched
@@ -255,11 +254,11 @@ namespace iWSN_Utility
                                 // A "-" in field 2 means the default port: 1433 for MS SQL, 3306
                                 // for MySQL. Spaces are removed before parsing. A negative or
                                 // non-numeric port throws in Convert and ends in the outer catch.
-                                if (split[2].ToString().Equals("-"))
+                                if (split[2].Equals("-"))
                                     textBoxDBPort.Text = "1433";
                                 else
                                 {
-                                    uint DBPort = Convert.ToUInt32(split[2].ToString().Replace(" ", ""));
+                                    uint DBPort = Convert.ToUInt32(split[2].Replace(" ", ""));
                                     if (DBPort > 65535)
                                     {
                                         LoadParaInit();
@@ -273,11 +272,11 @@ namespace iWSN_Utility
                             else                                                                                   // DB type為MySQL. 默認項
                             {
                                 comboBoxDBType.SelectedIndex = 0;                                                                       //改 DB type
-                                if (split[2].ToString().Equals("-"))
+                                if (split[2].Equals("-"))
                                     textBoxDBPort.Text = "3306";
                                 else
                                 {
-                                    uint DBPort = Convert.ToUInt32(split[2].ToString().Replace(" ", ""));
+                                    uint DBPort = Convert.ToUInt32(split[2].Replace(" ", ""));
                                     if (DBPort > 65535)
                                     {
                                         LoadParaInit();
@@ -294,12 +293,12 @@ namespace iWSN_Utility
                             // In field 1, "-" means the local host 127.0.0.1. Any other value must
                             // parse as an IPv4 or IPv6 address once spaces are removed. Otherwise
                             // the load stops.
-                            if (split[1].ToString().Equals("-"))
+                            if (split[1].Equals("-"))
                                 textBoxDBIP.Text = "127.0.0.1";
                             else
                             {
                                 IPAddress DBIP;
-                                if (IPAddress.TryParse(split[1].ToString().Replace(" ", ""), out DBIP) == true)
+                                if (IPAddress.TryParse(split[1].Replace(" ", ""), out DBIP) == true)
                                 {
                                     textBoxDBIP.Text = DBIP.ToString();
                                 }
@@ -404,16 +403,16 @@ namespace iWSN_Utility
                                 // resolves. It can block the UI thread while the lookup runs. A
                                 // failed lookup does not stop the load: the server is unchecked,
                                 // but its text is still shown.
-                                Dns.GetHostAddresses(split[1].ToString());
+                                Dns.GetHostAddresses(split[1]);
                                 EnableSever1checkBox.Checked = true;
                             }
                             catch
                             {
-                                MessageBox.Show(String.Format("line{0}: NTP Server 1 IP Address \"{1}\" identifies error.", LineCnt, split[1].ToString()), "Error");
+                                MessageBox.Show(String.Format("line{0}: NTP Server 1 IP Address \"{1}\" identifies error.", LineCnt, split[1]), "Error");
                                 EnableSever1checkBox.Checked = false;
                             }
                         }
-                        Server1IP.Text = split[1].ToString();                                                                  //改 NTP server 1 IP
+                        Server1IP.Text = split[1];                                                                  //改 NTP server 1 IP
 
                         if (split[2].ToUpper().Contains("FALSE"))
                             EnableSever2checkBox.Checked = false;                                                           //改 NTP server 2的有效性
@@ -421,16 +420,16 @@ namespace iWSN_Utility
                         {
                             try
                             {
-                                Dns.GetHostAddresses(split[3].ToString());
+                                Dns.GetHostAddresses(split[3]);
                                 EnableSever2checkBox.Checked = true;
                             }
                             catch
                             {
-                                MessageBox.Show(String.Format("line{0}: NTP Server 2 IP Address \"{1}\" identifies error.", LineCnt, split[3].ToString()), "Error");
+                                MessageBox.Show(String.Format("line{0}: NTP Server 2 IP Address \"{1}\" identifies error.", LineCnt, split[3]), "Error");
                                 EnableSever2checkBox.Checked = false;
                             }
                         }
-                        Server2IP.Text = split[3].ToString();                                                                 //改 NTP server 2 IP
+                        Server2IP.Text = split[3];                                                                 //改 NTP server 2 IP
 
                         if (split[4].ToUpper().Contains("FALSE"))
                             EnableSever3checkBox.Checked = false;                                                           //改 NTP server 3的有效性
@@ -438,21 +437,21 @@ namespace iWSN_Utility
                         {
                             try
                             {
-                                Dns.GetHostAddresses(split[5].ToString());
+                                Dns.GetHostAddresses(split[5]);
                                 EnableSever3checkBox.Checked = true;
                             }
                             catch
                             {
-                                MessageBox.Show(String.Format("line{0}: NTP Server 3 IP Address \"{1}\" identifies error.", LineCnt, split[5].ToString()), "Error");
+                                MessageBox.Show(String.Format("line{0}: NTP Server 3 IP Address \"{1}\" identifies error.", LineCnt, split[5]), "Error");
                                 EnableSever3checkBox.Checked = false;
                             }
                         }
-                        Server3IP.Text = split[5].ToString();                                                                 //改 NTP server 3 IP
+                        Server3IP.Text = split[5];                                                                 //改 NTP server 3 IP
 
 
                         // The duty value is used directly as the combo box index, so the list must
                         // have at least 8 entries (indexes 0 to 7).
-                        int TmpDuty = Convert.ToInt32(split[6].ToString());
+                        int TmpDuty = Convert.ToInt32(split[6]);
                         if (TmpDuty > 7 || TmpDuty < 0)
                         {
                             LoadParaInit();
@@ -480,7 +479,7 @@ namespace iWSN_Utility
 
                         // The port number is limited to 1 to 255, so the (byte) cast in the
                         // COMInfo constructor cannot overflow.
-                        uint COMPort = Convert.ToUInt32(split[0].ToString());
+                        uint COMPort = Convert.ToUInt32(split[0]);
                         if (COMPort > 255 || COMPort < 1)
                         {
                             LoadParaInit();
@@ -491,7 +490,7 @@ namespace iWSN_Utility
                         // UAPCount decides how many access-point blocks are read next. If it is
                         // larger than the number of blocks in the file, the following section
                         // headers are read as UAP headers and rejected.
-                        uint UAPCount = Convert.ToUInt32(split[1].ToString());
+                        uint UAPCount = Convert.ToUInt32(split[1]);
                         if (UAPCount > 31)
                         {
                             LoadParaInit();
@@ -499,7 +498,7 @@ namespace iWSN_Utility
                             return false;
                         }
 
-                        uint Baud = Convert.ToUInt32(split[2].ToString());
+                        uint Baud = Convert.ToUInt32(split[2]);
                         switch (Baud)
                         {
                             case 1200:
@@ -517,7 +516,7 @@ namespace iWSN_Utility
                                 return false;
                         }
 
-                        uint ModbusTimeout = Convert.ToUInt32(split[3].ToString());
+                        uint ModbusTimeout = Convert.ToUInt32(split[3]);
                         if (ModbusTimeout < 10 || ModbusTimeout > 10000)
                         {
                             LoadParaInit();
@@ -525,7 +524,7 @@ namespace iWSN_Utility
                             return false;
                         }
 
-                        uint PollingInterval = Convert.ToUInt32(split[4].ToString());
+                        uint PollingInterval = Convert.ToUInt32(split[4]);
                         // PollingInterval is a uint, so this check rejects values above
                         // int.MaxValue, which is 2147483647.
                         if (PollingInterval > 2147483647)
@@ -537,7 +536,7 @@ namespace iWSN_Utility
 
                         // APTimeSyncDuty must be one of the listed values, which are written in
                         // thousands: 1000 to 60000.
-                        uint APTimeSyncDuty = Convert.ToUInt32(split[5].ToString());
+                        uint APTimeSyncDuty = Convert.ToUInt32(split[5]);
                         switch (APTimeSyncDuty)
                         {
                             case 1000:
@@ -577,9 +576,8 @@ namespace iWSN_Utility
                                 MessageBox.Show(String.Format("line{0}: The total number of interfaces exceeds the limitations", LineCnt), "Error");
                                 return false;
                             }
-                            COMInfo COMTmpInfo = new COMInfo(COMName, split[7].ToString(), (byte)COMPort, Baud, ModbusTimeout,
-                                                PollingInterval, APTimeSyncDuty, IsEnable);
-                            COMList.Add(COMTmpInfo);
+                            COMList.Add(new COMInfo(COMName, split[7], (byte)COMPort, Baud, ModbusTimeout,
+                                                PollingInterval, APTimeSyncDuty, IsEnable));
                         }
 
                         // Every UART access point is added to COMList.Last(), which is the COM
@@ -606,7 +604,7 @@ namespace iWSN_Utility
 
                                 // Model type 1 is named iWSN-200U and 10 is named iWSN-200R. No
                                 // other value is allowed.
-                                uint UAPModelType = Convert.ToUInt32(SplitEx1[0].ToString());
+                                uint UAPModelType = Convert.ToUInt32(SplitEx1[0]);
                                 if (UAPModelType != 1 && UAPModelType != 10)
                                 {
                                     LoadParaInit();
@@ -614,7 +612,7 @@ namespace iWSN_Utility
                                     return false;
                                 }
 
-                                uint SlaveCount = Convert.ToUInt32(SplitEx1[1].ToString());
+                                uint SlaveCount = Convert.ToUInt32(SplitEx1[1]);
                                 if (SlaveCount > 31)
                                 {
                                     LoadParaInit();
@@ -622,7 +620,7 @@ namespace iWSN_Utility
                                     return false;
                                 }
 
-                                uint UAPID = Convert.ToUInt32(SplitEx1[2].ToString());
+                                uint UAPID = Convert.ToUInt32(SplitEx1[2]);
                                 if (UAPID == 0 || UAPID > 31)
                                 {
                                     LoadParaInit();
@@ -630,7 +628,7 @@ namespace iWSN_Utility
                                     return false;
                                 }
 
-                                uint UAPRF = Convert.ToUInt32(SplitEx1[3].ToString());
+                                uint UAPRF = Convert.ToUInt32(SplitEx1[3]);
                                 if (UAPRF > 15)
                                 {
                                     LoadParaInit();
@@ -638,7 +636,7 @@ namespace iWSN_Utility
                                     return false;
                                 }
 
-                                uint UAPGID = Convert.ToUInt32(SplitEx1[4].ToString());
+                                uint UAPGID = Convert.ToUInt32(SplitEx1[4]);
                                 if (UAPGID > 3)
                                 {
                                     LoadParaInit();
@@ -646,21 +644,21 @@ namespace iWSN_Utility
                                     return false;
                                 }
 
-                                uint UAPTimeSyncMode = Convert.ToUInt32(SplitEx1[5].ToString());
+                                uint UAPTimeSyncMode = Convert.ToUInt32(SplitEx1[5]);
                                 // UART access points under a COM port accept only the NONE and
                                 // BROADCAST_DUTY sync modes. The error message still lists all
                                 // five modes.
-                                if (UAPTimeSyncMode != (UInt32)iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_NONE &&
-                                    UAPTimeSyncMode != (UInt32)iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_BROADCAST_DUTY)
+                                if (UAPTimeSyncMode != iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_NONE &&
+                                    UAPTimeSyncMode != iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_BROADCAST_DUTY)
                                 {
                                     LoadParaInit();
                                     MessageBox.Show(string.Format("line{0}: TimeSyncMode must be {1}/{2}/{3}/{4}/{5}, but get {6}.",
                                         LineCnt,
-                                        (UInt32)iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_NONE,
-                                        (UInt32)iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_UNICAST_CLOCK,
-                                        (UInt32)iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_UNICAST_DUTY,
-                                        (UInt32)iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_BROADCAST_CLOCK,
-                                        (UInt32)iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_BROADCAST_DUTY,
+                                        iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_NONE,
+                                        iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_UNICAST_CLOCK,
+                                        iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_UNICAST_DUTY,
+                                        iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_BROADCAST_CLOCK,
+                                        iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_BROADCAST_DUTY,
                                         UAPTimeSyncMode.ToString()), "Error");
                                     return false;
                                 }
@@ -668,13 +666,13 @@ namespace iWSN_Utility
                                 Boolean Time_Sync_Mode_Enable = false;
                                 // Any mode other than NONE lets each slave's own time-sync flag
                                 // take effect.
-                                if (UAPTimeSyncMode == (UInt32)iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_NONE)
+                                if (UAPTimeSyncMode == iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_NONE)
                                     Time_Sync_Mode_Enable = false;
                                 else
                                     Time_Sync_Mode_Enable = true;
 
                                 // The slave sync duty must be one of 1, 3, 5, 10, 15, 30 or 60.
-                                uint TmpSlaveTimeSyncDuty = Convert.ToUInt32(SplitEx1[6].ToString());
+                                uint TmpSlaveTimeSyncDuty = Convert.ToUInt32(SplitEx1[6]);
                                 switch (TmpSlaveTimeSyncDuty)
                                 {
                                     case 1:
@@ -711,7 +709,7 @@ namespace iWSN_Utility
                                 if (COMList.Last().AddChild(
                                                                 new UARTAP(
                                                                             UAPName,
-                                                                            SplitEx1[7].ToString(),
+                                                                            SplitEx1[7],
                                                                             (byte)UAPModelType,
                                                                             (byte)UAPID,
                                                                             (byte)UAPRF,
@@ -733,7 +731,7 @@ namespace iWSN_Utility
                                     // Refers to the access point just added. This holds only as
                                     // long as ChildNode is not re-sorted before its slaves are
                                     // filled in.
-                                    UARTAP TmpUAP = (UARTAP)COMList.Last().ChildNode.Last();
+                                    UARTAP TmpUAP = COMList.Last().ChildNode.Last();
                                     readline = sr.ReadLine();
                                     String[] split2 = readline.Split(',');
                                     LineCnt++;
@@ -755,7 +753,7 @@ namespace iWSN_Utility
                                                 return false;
                                             }
 
-                                            uint MainMouldeIdx = Convert.ToUInt32(split3[0].ToString());
+                                            uint MainMouldeIdx = Convert.ToUInt32(split3[0]);
                                             // The index must be within SlaveMainType.ID. The "0 ~
                                             // 31" in the message is fixed text and does not follow
                                             // the real table length.
@@ -794,7 +792,7 @@ namespace iWSN_Utility
                                                 return false;
                                             }
 
-                                            uint ExtMouldeIdx = Convert.ToUInt32(split3[1].ToString());
+                                            uint ExtMouldeIdx = Convert.ToUInt32(split3[1]);
                                             String SlaveExtMouldeName;
                                             // 0xFF means no extension module, and the name becomes
                                             // "None". Otherwise the extension is allowed only for
@@ -841,7 +839,7 @@ namespace iWSN_Utility
 
 
 
-                                            UInt16 WorkingMode = Convert.ToUInt16(split3[2].ToString());
+                                            UInt16 WorkingMode = Convert.ToUInt16(split3[2]);
 
                                             // These main types take a two-byte working mode. The
                                             // low byte must be 0 to 7, so the message's "less than
@@ -891,7 +889,7 @@ namespace iWSN_Utility
                                                 if ((MainMouldeIdx == 2) || (MainMouldeIdx == 3) || (MainMouldeIdx == 4) || (MainMouldeIdx == 6) ||
                                                     (MainMouldeIdx == 5) || (MainMouldeIdx == 8) || (MainMouldeIdx == 7))
                                                 {
-                                                    if (WorkingMode == (UInt16)0xFFFF)
+                                                    if (WorkingMode == 0xFFFF)
                                                         WorkingMode = 0;
 
                                                     if (WorkingMode != 0 && WorkingMode != 1)
@@ -903,7 +901,7 @@ namespace iWSN_Utility
                                                 }
                                                 else
                                                 {
-                                                    if (WorkingMode != (UInt16)0xFFFF)
+                                                    if (WorkingMode != 0xFFFF)
                                                     {
                                                         LoadParaInit();
                                                         MessageBox.Show(String.Format("line{0}: WorkingMode must be 0xFFFF, but get {1}.", LineCnt, WorkingMode.ToString()), "Error");
@@ -920,7 +918,7 @@ namespace iWSN_Utility
                                                 AutoPackageLossRecovery = true;
                                             }
 
-                                            uint NodeID = Convert.ToUInt32(split3[4].ToString());
+                                            uint NodeID = Convert.ToUInt32(split3[4]);
                                             if (NodeID == 0 || NodeID > 31)
                                             {
                                                 LoadParaInit();
@@ -930,7 +928,7 @@ namespace iWSN_Utility
 
                                             // The life timeout is in seconds and must be between
                                             // 180 and 3600.
-                                            uint LifeTimeout = Convert.ToUInt32(split3[5].ToString());
+                                            uint LifeTimeout = Convert.ToUInt32(split3[5]);
                                             if ((LifeTimeout < 180) || (LifeTimeout > 3600))
                                             {
                                                 LoadParaInit();
@@ -952,7 +950,7 @@ namespace iWSN_Utility
                                             if (TmpUAP.AddChild(
                                                 new SlaveInfo(
                                                                 SlaveName,
-                                                                split3[6].ToString(),
+                                                                split3[6],
                                                                 TmpUAP.Name,
                                                                 TmpUAP.ParentName,
                                                                 (byte)MainMouldeIdx,
@@ -1010,7 +1008,7 @@ namespace iWSN_Utility
                             return false;
                         }
 
-                        uint EAPType = Convert.ToUInt32(split[0].ToString());
+                        uint EAPType = Convert.ToUInt32(split[0]);
                         // EAPType must be 2.
                         if (EAPType != 2)
                         {
@@ -1019,7 +1017,7 @@ namespace iWSN_Utility
                             return false;
                         }
 
-                        uint SlaveCount = Convert.ToUInt32(split[1].ToString());
+                        uint SlaveCount = Convert.ToUInt32(split[1]);
                         if (SlaveCount > 31)
                         {
                             LoadParaInit();
@@ -1029,28 +1027,28 @@ namespace iWSN_Utility
 
                         // Each octet is checked separately. A negative value throws in Convert
                         // instead of failing here.
-                        uint EAPIP1 = Convert.ToUInt32(split[2].ToString());
+                        uint EAPIP1 = Convert.ToUInt32(split[2]);
                         if (EAPIP1 > 255)
                         {
                             LoadParaInit();
                             MessageBox.Show(String.Format("line{0}: IP1 must be 0 ~ 255, but get {1}.", LineCnt, EAPIP1.ToString()), "Error");
                             return false;
                         }
-                        uint EAPIP2 = Convert.ToUInt32(split[3].ToString());
+                        uint EAPIP2 = Convert.ToUInt32(split[3]);
                         if (EAPIP2 > 255)
                         {
                             LoadParaInit();
                             MessageBox.Show(String.Format("line{0}: IP2 must be 0 ~ 255, but get {1}.", LineCnt, EAPIP2.ToString()), "Error");
                             return false;
                         }
-                        uint EAPIP3 = Convert.ToUInt32(split[4].ToString());
+                        uint EAPIP3 = Convert.ToUInt32(split[4]);
                         if (EAPIP3 > 255)
                         {
                             LoadParaInit();
                             MessageBox.Show(String.Format("line{0}: IP3 must be 0 ~ 255, but get {1}.", LineCnt, EAPIP3.ToString()), "Error");
                             return false;
                         }
-                        uint EAPIP4 = Convert.ToUInt32(split[5].ToString());
+                        uint EAPIP4 = Convert.ToUInt32(split[5]);
                         if (EAPIP4 > 255)
                         {
                             LoadParaInit();
@@ -1058,7 +1056,7 @@ namespace iWSN_Utility
                             return false;
                         }
 
-                        uint EAPPort = Convert.ToUInt32(split[6].ToString());
+                        uint EAPPort = Convert.ToUInt32(split[6]);
                         if (EAPPort > 65535)
                         {
                             LoadParaInit();
@@ -1078,7 +1076,7 @@ namespace iWSN_Utility
                             return false;
                         }
 
-                        uint EAPRF = Convert.ToUInt32(split[7].ToString());
+                        uint EAPRF = Convert.ToUInt32(split[7]);
                         if (EAPRF > 15)
                         {
                             LoadParaInit();
@@ -1086,7 +1084,7 @@ namespace iWSN_Utility
                             return false;
                         }
 
-                        uint EAPGID = Convert.ToUInt32(split[8].ToString());
+                        uint EAPGID = Convert.ToUInt32(split[8]);
                         if (EAPGID > 3)
                         {
                             LoadParaInit();
@@ -1096,7 +1094,7 @@ namespace iWSN_Utility
 
                         // The Ethernet Modbus timeout lower bound is 500, not the 10 used for COM
                         // ports.
-                        uint ModbusTimeout = Convert.ToUInt32(split[9].ToString());
+                        uint ModbusTimeout = Convert.ToUInt32(split[9]);
                         if (ModbusTimeout < 500 || ModbusTimeout > 10000)
                         {
                             LoadParaInit();
@@ -1104,7 +1102,7 @@ namespace iWSN_Utility
                             return false;
                         }
 
-                        uint PollingInterval = Convert.ToUInt32(split[10].ToString());
+                        uint PollingInterval = Convert.ToUInt32(split[10]);
                         if (PollingInterval > 2147483647)
                         {
                             LoadParaInit();
@@ -1112,7 +1110,7 @@ namespace iWSN_Utility
                             return false;
                         }
 
-                        uint APTimeSyncDuty = Convert.ToUInt32(split[11].ToString());
+                        uint APTimeSyncDuty = Convert.ToUInt32(split[11]);
                         switch (APTimeSyncDuty)
                         {
                             case 1000:
@@ -1130,32 +1128,32 @@ namespace iWSN_Utility
                         }
 
                         // Unlike UART access points, an EAP accepts all five time-sync modes.
-                        uint EAPTimeSyncMode = Convert.ToUInt32(split[12].ToString());
-                        if (EAPTimeSyncMode != (UInt32)iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_NONE &&
-                            EAPTimeSyncMode != (UInt32)iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_UNICAST_CLOCK &&
-                            EAPTimeSyncMode != (UInt32)iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_UNICAST_DUTY &&
-                            EAPTimeSyncMode != (UInt32)iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_BROADCAST_CLOCK &&
-                            EAPTimeSyncMode != (UInt32)iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_BROADCAST_DUTY)
+                        uint EAPTimeSyncMode = Convert.ToUInt32(split[12]);
+                        if (EAPTimeSyncMode != iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_NONE &&
+                            EAPTimeSyncMode != iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_UNICAST_CLOCK &&
+                            EAPTimeSyncMode != iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_UNICAST_DUTY &&
+                            EAPTimeSyncMode != iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_BROADCAST_CLOCK &&
+                            EAPTimeSyncMode != iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_BROADCAST_DUTY)
                         {
                             LoadParaInit();
                             MessageBox.Show(string.Format("line{0}: TimeSyncMode must be {1}/{2}/{3}/{4}/{5}, but get {6}.",
                                 LineCnt,
-                                (UInt32)iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_NONE,
-                                (UInt32)iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_UNICAST_CLOCK,
-                                (UInt32)iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_UNICAST_DUTY,
-                                (UInt32)iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_BROADCAST_CLOCK,
-                                (UInt32)iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_BROADCAST_DUTY,
+                                iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_NONE,
+                                iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_UNICAST_CLOCK,
+                                iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_UNICAST_DUTY,
+                                iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_BROADCAST_CLOCK,
+                                iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_BROADCAST_DUTY,
                                 EAPTimeSyncMode.ToString()), "Error");
                             return false;
                         }
                         //Convert Mode to Bool type
                         Boolean Time_Sync_Mode_Enable = false;
-                        if (EAPTimeSyncMode == (UInt32)iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_NONE)
+                        if (EAPTimeSyncMode == iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_NONE)
                             Time_Sync_Mode_Enable = false;
                         else
                             Time_Sync_Mode_Enable = true;
 
-                        uint TmpSlaveTimeSyncDuty = Convert.ToUInt32(split[13].ToString());
+                        uint TmpSlaveTimeSyncDuty = Convert.ToUInt32(split[13]);
                         switch (TmpSlaveTimeSyncDuty)
                         {
                             case 1:
@@ -1202,8 +1200,7 @@ namespace iWSN_Utility
                                 MessageBox.Show(String.Format("line{0}: The total number of interfaces exceeds the limitations", LineCnt), "Error");
                                 return false;
                             }
-                            EthernetAP TmpEAP = new EthernetAP(EAPName, split[15].ToString(), (byte)EAPType, (byte)EAPIP1, (byte)EAPIP2, (byte)EAPIP3, (byte)EAPIP4, (ushort)EAPPort, (byte)EAPRF, (byte)EAPGID, ModbusTimeout, PollingInterval, APTimeSyncDuty, (byte)TmpSlaveTimeSyncDuty, (byte)EAPTimeSyncMode, IsEnable);
-                            EAPList.Add(TmpEAP);
+                            EAPList.Add(new EthernetAP(EAPName, split[15], (byte)EAPType, (byte)EAPIP1, (byte)EAPIP2, (byte)EAPIP3, (byte)EAPIP4, (ushort)EAPPort, (byte)EAPRF, (byte)EAPGID, ModbusTimeout, PollingInterval, APTimeSyncDuty, (byte)TmpSlaveTimeSyncDuty, (byte)EAPTimeSyncMode, IsEnable));
                         }
                         // Slaves are added to EAPList.Last(), which is the EAP created just above.
                         if (SlaveCount != 0)
@@ -1227,7 +1224,7 @@ namespace iWSN_Utility
                                         return false;
                                     }
 
-                                    uint SlaveType = Convert.ToUInt32(split3[0].ToString());
+                                    uint SlaveType = Convert.ToUInt32(split3[0]);
                                     if (SlaveType >= SlaveConfig.SlaveMainType.ID.Count())
                                     {
                                         LoadParaInit();
@@ -1250,7 +1247,7 @@ namespace iWSN_Utility
                                     }
                                     String SlaveMainMouldeName = SlaveConfig.SlaveMainType.Name[MainMouldeIdxArrPos];
 
-                                    uint SlaveExtType = Convert.ToUInt32(split3[1].ToString());
+                                    uint SlaveExtType = Convert.ToUInt32(split3[1]);
                                     String SlaveExtMouldeName;
                                     if (SlaveExtType != 0xFF)
                                     {
@@ -1285,7 +1282,7 @@ namespace iWSN_Utility
                                         SlaveExtMouldeName = "None";
                                     }
 
-                                    UInt16 WorkingMode = Convert.ToUInt16(split3[2].ToString());
+                                    UInt16 WorkingMode = Convert.ToUInt16(split3[2]);
 
                                     // In this EAP path, main types 2 to 8 have no 0/1 working-mode
                                     // case, so they must also carry 0xFFFF, unlike under UART
@@ -1325,7 +1322,7 @@ namespace iWSN_Utility
                                     }//End of check soil data
                                     else
                                     {
-                                        if (WorkingMode != (UInt16)0xFFFF)
+                                        if (WorkingMode != 0xFFFF)
                                         {
                                             LoadParaInit();
                                             MessageBox.Show(String.Format("line{0}: WorkingMode must be 0xFFFF, but get {1}.", LineCnt, WorkingMode.ToString()), "Error");
@@ -1339,7 +1336,7 @@ namespace iWSN_Utility
                                         AutoPackageLossRecovery = true;
                                     }
 
-                                    uint NodeID = Convert.ToUInt32(split3[4].ToString());
+                                    uint NodeID = Convert.ToUInt32(split3[4]);
                                     if (NodeID == 0 || NodeID > 31)
                                     {
                                         LoadParaInit();
@@ -1347,7 +1344,7 @@ namespace iWSN_Utility
                                         return false;
                                     }
 
-                                    uint LifeTimeout = Convert.ToUInt32(split3[5].ToString());
+                                    uint LifeTimeout = Convert.ToUInt32(split3[5]);
                                     if ((LifeTimeout < 180) || (LifeTimeout > 3600))
                                     {
                                         LoadParaInit();
@@ -1366,7 +1363,7 @@ namespace iWSN_Utility
                                     if (EAPList.Last().AddChild(
                                         new SlaveInfo(
                                                         SlaveName,
-                                                        split3[6].ToString(),
+                                                        split3[6],
                                                         EAPList.Last().Name,
                                                         "Computer",
                                                         (byte)SlaveType,
@@ -1408,7 +1405,7 @@ namespace iWSN_Utility
                             return false;
                         }
 
-                        uint MDCType = Convert.ToUInt32(split[0].ToString());
+                        uint MDCType = Convert.ToUInt32(split[0]);
                         // MDCType must be 3.
                         if (MDCType != 3)
                         {
@@ -1417,7 +1414,7 @@ namespace iWSN_Utility
                             return false;
                         }
 
-                        uint UAPCount = Convert.ToUInt32(split[1].ToString());
+                        uint UAPCount = Convert.ToUInt32(split[1]);
                         if (UAPCount > 31)
                         {
                             LoadParaInit();
@@ -1425,35 +1422,35 @@ namespace iWSN_Utility
                             return false;
                         }
                         
-                        uint MDCIP1 = Convert.ToUInt32(split[2].ToString());
+                        uint MDCIP1 = Convert.ToUInt32(split[2]);
                         if (MDCIP1 > 255)
                         {
                             LoadParaInit();
                             MessageBox.Show(String.Format("line{0}: IP1 must be 0 ~ 255, but get {1}.", LineCnt, MDCIP1.ToString()), "Error");
                             return false;
                         }
-                        uint MDCIP2 = Convert.ToUInt32(split[3].ToString());
+                        uint MDCIP2 = Convert.ToUInt32(split[3]);
                         if (MDCIP2 > 255)
                         {
                             LoadParaInit();
                             MessageBox.Show(String.Format("line{0}: IP2 must be 0 ~ 255, but get {1}.", LineCnt, MDCIP2.ToString()), "Error");
                             return false;
                         }
-                        uint MDCIP3 = Convert.ToUInt32(split[4].ToString());
+                        uint MDCIP3 = Convert.ToUInt32(split[4]);
                         if (MDCIP3 > 255)
                         {
                             LoadParaInit();
                             MessageBox.Show(String.Format("line{0}: IP3 must be 0 ~ 255, but get {1}.", LineCnt, MDCIP3.ToString()), "Error");
                             return false;
                         }
-                        uint MDCIP4 = Convert.ToUInt32(split[5].ToString());
+                        uint MDCIP4 = Convert.ToUInt32(split[5]);
                         if (MDCIP4 > 255)
                         {
                             LoadParaInit();
                             MessageBox.Show(String.Format("line{0}: IP4 must be 0 ~ 255, but get {1}.", LineCnt, MDCIP4.ToString()), "Error");
                             return false;
                         }
-                        uint MDCPort = Convert.ToUInt32(split[6].ToString());
+                        uint MDCPort = Convert.ToUInt32(split[6]);
                         if (MDCPort > 65535)
                         {
                             LoadParaInit();
@@ -1469,7 +1466,7 @@ namespace iWSN_Utility
                             MessageBox.Show(String.Format("line{0}: MDC IP {1}.{2}.{3}.{4} is not valid.", LineCnt, MDCIP1.ToString(), MDCIP2.ToString(), MDCIP3.ToString(), MDCIP4.ToString()), "Error");
                             return false;
                         }
-                        uint ModbusTimeout = Convert.ToUInt32(split[7].ToString());
+                        uint ModbusTimeout = Convert.ToUInt32(split[7]);
                         if (ModbusTimeout < 500 || ModbusTimeout > 10000)
                         {
                             LoadParaInit();
@@ -1477,7 +1474,7 @@ namespace iWSN_Utility
                             return false;
                         }
 
-                        uint PollingInterval = Convert.ToUInt32(split[8].ToString());
+                        uint PollingInterval = Convert.ToUInt32(split[8]);
                         // The MDC polling interval is limited to 10000, much lower than for COM
                         // and EAP.
                         if (PollingInterval > 10000)
@@ -1487,7 +1484,7 @@ namespace iWSN_Utility
                             return false;
                         }
 
-                        uint APTimeSyncDuty = Convert.ToUInt32(split[9].ToString());
+                        uint APTimeSyncDuty = Convert.ToUInt32(split[9]);
                         switch (APTimeSyncDuty)
                         {
                             case 1000:
@@ -1533,7 +1530,7 @@ namespace iWSN_Utility
                                 MessageBox.Show(String.Format("line{0}: The total number of interfaces exceeds the limitations", LineCnt), "Error");
                                 return false;
                             }
-                            MDCList.Add(new MDCInfo(MDCName, split[11].ToString(), (byte)MDCType, (byte)MDCIP1, (byte)MDCIP2, (byte)MDCIP3, (byte)MDCIP4, (ushort)MDCPort, ModbusTimeout, PollingInterval, APTimeSyncDuty, IsEnable));
+                            MDCList.Add(new MDCInfo(MDCName, split[11], (byte)MDCType, (byte)MDCIP1, (byte)MDCIP2, (byte)MDCIP3, (byte)MDCIP4, (ushort)MDCPort, ModbusTimeout, PollingInterval, APTimeSyncDuty, IsEnable));
                         }
 
                         // UART access points are added to MDCList.Last(), which is the MDC created
@@ -1557,7 +1554,7 @@ namespace iWSN_Utility
                                     return false;
                                 }
 
-                                uint UAPModelType = Convert.ToUInt32(SplitEx1[0].ToString());
+                                uint UAPModelType = Convert.ToUInt32(SplitEx1[0]);
                                 if (UAPModelType != 1 && UAPModelType != 10)
                                 {
                                     LoadParaInit();
@@ -1565,7 +1562,7 @@ namespace iWSN_Utility
                                     return false;
                                 }
 
-                                uint SlaveCount = Convert.ToUInt32(SplitEx1[1].ToString());
+                                uint SlaveCount = Convert.ToUInt32(SplitEx1[1]);
                                 if (SlaveCount > 31)
                                 {
                                     LoadParaInit();
@@ -1573,7 +1570,7 @@ namespace iWSN_Utility
                                     return false;
                                 }
 
-                                uint UAPID = Convert.ToUInt32(SplitEx1[2].ToString());
+                                uint UAPID = Convert.ToUInt32(SplitEx1[2]);
                                 if (UAPID == 0 || UAPID > 31)
                                 {
                                     LoadParaInit();
@@ -1581,7 +1578,7 @@ namespace iWSN_Utility
                                     return false;
                                 }
 
-                                uint UAPRF = Convert.ToUInt32(SplitEx1[3].ToString());
+                                uint UAPRF = Convert.ToUInt32(SplitEx1[3]);
                                 if (UAPRF > 15)
                                 {
                                     LoadParaInit();
@@ -1589,7 +1586,7 @@ namespace iWSN_Utility
                                     return false;
                                 }
 
-                                uint UAPGID = Convert.ToUInt32(SplitEx1[4].ToString());
+                                uint UAPGID = Convert.ToUInt32(SplitEx1[4]);
                                 if (UAPGID > 3)
                                 {
                                     LoadParaInit();
@@ -1597,31 +1594,31 @@ namespace iWSN_Utility
                                     return false;
                                 }
 
-                                uint UAPTimeSyncMode = Convert.ToUInt32(SplitEx1[5].ToString());
+                                uint UAPTimeSyncMode = Convert.ToUInt32(SplitEx1[5]);
                                 // As under a COM port, only the NONE and BROADCAST_DUTY modes are
                                 // accepted.
-                                if (UAPTimeSyncMode != (UInt32)iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_NONE &&
-                                    UAPTimeSyncMode != (UInt32)iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_BROADCAST_DUTY)
+                                if (UAPTimeSyncMode != iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_NONE &&
+                                    UAPTimeSyncMode != iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_BROADCAST_DUTY)
                                 {
                                     LoadParaInit();
                                     MessageBox.Show(string.Format("line{0}: TimeSyncMode must be {1}/{2}/{3}/{4}/{5}, but get {6}.",
                                         LineCnt,
-                                        (UInt32)iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_NONE,
-                                        (UInt32)iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_UNICAST_CLOCK,
-                                        (UInt32)iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_UNICAST_DUTY,
-                                        (UInt32)iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_BROADCAST_CLOCK,
-                                        (UInt32)iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_BROADCAST_DUTY,
+                                        iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_NONE,
+                                        iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_UNICAST_CLOCK,
+                                        iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_UNICAST_DUTY,
+                                        iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_BROADCAST_CLOCK,
+                                        iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_BROADCAST_DUTY,
                                         UAPTimeSyncMode.ToString()), "Error");
                                     return false;
                                 }
                                 //Convert Mode to Bool type
                                 Boolean Time_Sync_Mode_Enable = false;
-                                if (UAPTimeSyncMode == (UInt32)iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_NONE)
+                                if (UAPTimeSyncMode == iWSNDataCollector.TimeSyncMode.iWSNDC_TIME_SYNC_MODE_NONE)
                                     Time_Sync_Mode_Enable = false;
                                 else
                                     Time_Sync_Mode_Enable = true;
 
-                                uint TmpSlaveTimeSyncDuty = Convert.ToUInt32(SplitEx1[6].ToString());
+                                uint TmpSlaveTimeSyncDuty = Convert.ToUInt32(SplitEx1[6]);
                                 switch (TmpSlaveTimeSyncDuty)
                                 {
                                     case 1:
@@ -1652,7 +1649,7 @@ namespace iWSN_Utility
                                 if (MDCList.Last().AddChild(
                                                                 new UARTAP(
                                                                             UAPName,
-                                                                            SplitEx1[7].ToString(),
+                                                                            SplitEx1[7],
                                                                             (byte)UAPModelType,
                                                                             (byte)UAPID,
                                                                             (byte)UAPRF,
@@ -1668,7 +1665,7 @@ namespace iWSN_Utility
 
                                 if (SlaveCount != 0)
                                 {
-                                    UARTAP TmpUAP = (UARTAP)MDCList.Last().ChildNode.Last();
+                                    UARTAP TmpUAP = MDCList.Last().ChildNode.Last();
                                     readline = sr.ReadLine();
                                     String[] split2 = readline.Split(',');
                                     LineCnt++;
@@ -1689,7 +1686,7 @@ namespace iWSN_Utility
                                                 return false;
                                             }
 
-                                            uint MainMouldeIdx = Convert.ToUInt32(split3[0].ToString());
+                                            uint MainMouldeIdx = Convert.ToUInt32(split3[0]);
                                             if (MainMouldeIdx >= SlaveConfig.SlaveMainType.ID.Count())
                                             {
                                                 LoadParaInit();
@@ -1713,7 +1710,7 @@ namespace iWSN_Utility
                                             }
                                             String SlaveMainMouldeName = SlaveConfig.SlaveMainType.Name[MainMouldeIdxArrPos];
 
-                                            uint ExtMouldeIdx = Convert.ToUInt32(split3[1].ToString());
+                                            uint ExtMouldeIdx = Convert.ToUInt32(split3[1]);
                                             String SlaveExtMouldeName;
                                             if (ExtMouldeIdx != 0xFF)
                                             {
@@ -1746,7 +1743,7 @@ namespace iWSN_Utility
                                                 SlaveExtMouldeName = "None";
                                             }
 
-                                            UInt16 WorkingMode = Convert.ToUInt16(split3[2].ToString());
+                                            UInt16 WorkingMode = Convert.ToUInt16(split3[2]);
 
                                             if ((MainMouldeIdx == 21) || (MainMouldeIdx == 22) || (MainMouldeIdx == 23) || (MainMouldeIdx == 24) ||
                                                     (MainMouldeIdx == 25) || (MainMouldeIdx == 26) || (MainMouldeIdx == 27) || (MainMouldeIdx == 28) ||
@@ -1786,7 +1783,7 @@ namespace iWSN_Utility
                                             {
                                                 // As in the EAP path, every main type outside the
                                                 // two-byte list must carry 0xFFFF.
-                                                if (WorkingMode != (UInt16)0xFFFF)
+                                                if (WorkingMode != 0xFFFF)
                                                 {
                                                     LoadParaInit();
                                                     MessageBox.Show(String.Format("line{0}: WorkingMode must be 0xFFFF, but get {1}.", LineCnt, WorkingMode.ToString()), "Error");
@@ -1800,7 +1797,7 @@ namespace iWSN_Utility
                                                 AutoPackageLossRecovery = true;
                                             }
 
-                                            uint NodeID = Convert.ToUInt32(split3[4].ToString());
+                                            uint NodeID = Convert.ToUInt32(split3[4]);
                                             if (NodeID == 0 || NodeID > 31)
                                             {
                                                 LoadParaInit();
@@ -1808,7 +1805,7 @@ namespace iWSN_Utility
                                                 return false;
                                             }
 
-                                            uint LifeTimeout = Convert.ToUInt32(split3[5].ToString());
+                                            uint LifeTimeout = Convert.ToUInt32(split3[5]);
                                             if ((LifeTimeout < 180) || (LifeTimeout > 3600))
                                             {
                                                 LoadParaInit();
@@ -1825,7 +1822,7 @@ namespace iWSN_Utility
                                             if (TmpUAP.AddChild(
                                                 new SlaveInfo(
                                                                 SlaveName,
-                                                                split3[6].ToString(),
+                                                                split3[6],
                                                                 TmpUAP.Name,
                                                                 TmpUAP.ParentName,
                                                                 (byte)MainMouldeIdx,
