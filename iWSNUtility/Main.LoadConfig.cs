@@ -155,7 +155,7 @@ namespace iWSN_Utility
                             // In file mode the database controls are disabled and reset to the
                             // MySQL defaults, so stale database settings do not stay on screen.
                             comboBoxDBType.Enabled = false;                                                                              // disable DB logging的 UI
-                            comboBoxDBType.SelectedIndex = 0;
+                            comboBoxDBType.SelectedIndex = SQLType.MySQL;
                             labelDBIP.Enabled = false;
                             textBoxDBIP.Enabled = false;
                             textBoxDBIP.Text = "127.0.0.1";
@@ -250,7 +250,7 @@ namespace iWSN_Utility
                             // DB type, including plain "DB", falls back to MySQL.
                             if (split[0].Contains("DB_MSSQL"))                                                               // DB type為MS SQL
                             {
-                                comboBoxDBType.SelectedIndex = 1;                                                                       //改 DB type
+                                comboBoxDBType.SelectedIndex = SQLType.MSSQL;                                                                       //改 DB type
                                 // A "-" in field 2 means the default port: 1433 for MS SQL, 3306
                                 // for MySQL. Spaces are removed before parsing. A negative or
                                 // non-numeric port throws in Convert and ends in the outer catch.
@@ -271,7 +271,7 @@ namespace iWSN_Utility
                             }
                             else                                                                                   // DB type為MySQL. 默認項
                             {
-                                comboBoxDBType.SelectedIndex = 0;                                                                       //改 DB type
+                                comboBoxDBType.SelectedIndex = SQLType.MySQL;                                                                       //改 DB type
                                 if (split[2].Equals("-"))
                                     textBoxDBPort.Text = "3306";
                                 else
@@ -356,7 +356,7 @@ namespace iWSN_Utility
                             comboBoxLogFileTimeSector.SelectedIndex = 2;                                                                 //预设 file logging interval 4hr (UI 4hrs)
                             textBoxLogFilePath.Text = CSVFileDir;                                                                        //改 file path (避免碍眼？)
                             comboBoxDBType.Enabled = false;                                                                 // 改 UI上DBlogging的有效性
-                            comboBoxDBType.SelectedIndex = 0;
+                            comboBoxDBType.SelectedIndex = SQLType.MySQL;
                             labelDBIP.Enabled = false;
                             textBoxDBIP.Enabled = false;
                             textBoxDBIP.Text = "127.0.0.1";
@@ -491,7 +491,7 @@ namespace iWSN_Utility
                         // larger than the number of blocks in the file, the following section
                         // headers are read as UAP headers and rejected.
                         uint UAPCount = Convert.ToUInt32(split[1]);
-                        if (UAPCount > 31)
+                        if (UAPCount > iWSNDataCollector.Limitation.MAX_COM_CHILD_NODE_NUM)
                         {
                             LoadParaInit();
                             MessageBox.Show(String.Format("line{0}: UAPCount must be 0 ~ 31, but get {1}.", LineCnt, UAPCount.ToString()), "Error");
@@ -613,7 +613,7 @@ namespace iWSN_Utility
                                 }
 
                                 uint SlaveCount = Convert.ToUInt32(SplitEx1[1]);
-                                if (SlaveCount > 31)
+                                if (SlaveCount > iWSNDataCollector.Limitation.MAX_SLAVE_NUM_FOR_EACH_AP)
                                 {
                                     LoadParaInit();
                                     MessageBox.Show(String.Format("line{0}: SlaveCount must be 0 ~ 31, but get {1}.", LineCnt, SlaveCount.ToString()), "Error");
@@ -1018,7 +1018,7 @@ namespace iWSN_Utility
                         }
 
                         uint SlaveCount = Convert.ToUInt32(split[1]);
-                        if (SlaveCount > 31)
+                        if (SlaveCount > iWSNDataCollector.Limitation.MAX_SLAVE_NUM_FOR_EACH_AP)
                         {
                             LoadParaInit();
                             MessageBox.Show(String.Format("line{0}: SlaveCount must be 0 ~ 31, but get {1}.", LineCnt, SlaveCount.ToString()), "Error");
@@ -1415,7 +1415,7 @@ namespace iWSN_Utility
                         }
 
                         uint UAPCount = Convert.ToUInt32(split[1]);
-                        if (UAPCount > 31)
+                        if (UAPCount > iWSNDataCollector.Limitation.MAX_MDC711D_CHILD_NODE_NUM)
                         {
                             LoadParaInit();
                             MessageBox.Show(String.Format("line{0}: UAPCount must be 0 ~ 31, but get {1}.", LineCnt, UAPCount.ToString()), "Error");
@@ -1563,7 +1563,7 @@ namespace iWSN_Utility
                                 }
 
                                 uint SlaveCount = Convert.ToUInt32(SplitEx1[1]);
-                                if (SlaveCount > 31)
+                                if (SlaveCount > iWSNDataCollector.Limitation.MAX_SLAVE_NUM_FOR_EACH_AP)
                                 {
                                     LoadParaInit();
                                     MessageBox.Show(String.Format("line{0}: SlaveCount must be 0 ~ 31, but get {1}.", LineCnt, SlaveCount.ToString()), "Error");
