@@ -940,44 +940,44 @@ namespace iWSN_Utility
                     // as they were.
                     switch (SlaveConfig.SlaveMainType.ID[MySlaveInfo.ModelTypeIdx])
                     {
-                        case 172:
+                        case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_930R_LK:
                             ShowString = new string[SlaveDataStruct.IWSN_930R_LK_DATA_TITLE.Count()];
                             SlaveDataStruct.IWSN_930R_LK_DATA_TITLE.CopyTo(ShowString, 0);
                             KW_Mode = "None";
                             break;
-                        case 173:
+                        case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_3020_TC_V30:
                             ShowString = new string[SlaveDataStruct.IWSN_3020_TC_V30_DATA_TITLE.Count()];
                             SlaveDataStruct.IWSN_3020_TC_V30_DATA_TITLE.CopyTo(ShowString, 0);
                             KW_Mode = "None";
                             break;
-                        case 174:
+                        case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_3020_TCF:
                             ShowString = new string[SlaveDataStruct.IWSN_3020_TCF_DATA_TITLE.Count()];
                             SlaveDataStruct.IWSN_3020_TCF_DATA_TITLE.CopyTo(ShowString, 0);
                             KW_Mode = "None";
                             break;
 
-                        case 141:
+                        case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_100X_ENV:
                             // ExtTypeIdx is bounds-checked before lookup. An index outside the
                             // table falls back to the model's base column set, or no columns for
                             // ID 141.
                             if (MySlaveInfo.ExtTypeIdx < SlaveConfig.SlaveExtType.ID.Length)
                             {
-                                if (SlaveConfig.SlaveExtType.ID[MySlaveInfo.ExtTypeIdx] == 33)
+                                if (SlaveConfig.SlaveExtType.ID[MySlaveInfo.ExtTypeIdx] == (byte)SlaveDataStruct.eIBeaconExtType.IWSN_100X_TH_RH)
                                 {
                                     ShowString = new string[SlaveDataStruct.IWSN_100X_0TH_DATA_TITLE.Count()];
                                     SlaveDataStruct.IWSN_100X_0TH_DATA_TITLE.CopyTo(ShowString, 0);
                                 }
-                                else if (SlaveConfig.SlaveExtType.ID[MySlaveInfo.ExtTypeIdx] == 34)
+                                else if (SlaveConfig.SlaveExtType.ID[MySlaveInfo.ExtTypeIdx] == (byte)SlaveDataStruct.eIBeaconExtType.IWSN_10XX_VC)
                                 {
                                     ShowString = new string[SlaveDataStruct.IWSN_100X_0VC_DATA_TITLE.Count()];
                                     SlaveDataStruct.IWSN_100X_0VC_DATA_TITLE.CopyTo(ShowString, 0);
                                 }
-                                else if (SlaveConfig.SlaveExtType.ID[MySlaveInfo.ExtTypeIdx] == 35)
+                                else if (SlaveConfig.SlaveExtType.ID[MySlaveInfo.ExtTypeIdx] == (byte)SlaveDataStruct.eIBeaconExtType.IWSN_10XX_CO)
                                 {
                                     ShowString = new string[SlaveDataStruct.IWSN_100X_1CX_DATA_TITLE.Count()];
                                     SlaveDataStruct.IWSN_100X_1CX_DATA_TITLE.CopyTo(ShowString, 0);
                                 }
-                                else if (SlaveConfig.SlaveExtType.ID[MySlaveInfo.ExtTypeIdx] == 39)
+                                else if (SlaveConfig.SlaveExtType.ID[MySlaveInfo.ExtTypeIdx] == (byte)SlaveDataStruct.eIBeaconExtType.IWSN_10XX_VB)
                                 {
                                     ShowString = new string[SlaveDataStruct.IWSN_100X_2VB3_DATA_TITLE.Count()];
                                     SlaveDataStruct.IWSN_100X_2VB3_DATA_TITLE.CopyTo(ShowString, 0);
@@ -993,25 +993,25 @@ namespace iWSN_Utility
                             }
                             KW_Mode = "None";
                             break;
-                        case 142:
+                        case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_101X_ENV:
                             if (MySlaveInfo.ExtTypeIdx < SlaveConfig.SlaveExtType.ID.Length)
                             {
-                                if (SlaveConfig.SlaveExtType.ID[MySlaveInfo.ExtTypeIdx] == 33)
+                                if (SlaveConfig.SlaveExtType.ID[MySlaveInfo.ExtTypeIdx] == (byte)SlaveDataStruct.eIBeaconExtType.IWSN_100X_TH_RH)
                                 {
                                     ShowString = new string[SlaveDataStruct.IWSN_101X_0TH_DATA_TITLE.Count()];
                                     SlaveDataStruct.IWSN_101X_0TH_DATA_TITLE.CopyTo(ShowString, 0);
                                 }
-                                else if (SlaveConfig.SlaveExtType.ID[MySlaveInfo.ExtTypeIdx] == 34)
+                                else if (SlaveConfig.SlaveExtType.ID[MySlaveInfo.ExtTypeIdx] == (byte)SlaveDataStruct.eIBeaconExtType.IWSN_10XX_VC)
                                 {
                                     ShowString = new string[SlaveDataStruct.IWSN_101X_0VC_DATA_TITLE.Count()];
                                     SlaveDataStruct.IWSN_101X_0VC_DATA_TITLE.CopyTo(ShowString, 0);
                                 }
-                                else if (SlaveConfig.SlaveExtType.ID[MySlaveInfo.ExtTypeIdx] == 35)
+                                else if (SlaveConfig.SlaveExtType.ID[MySlaveInfo.ExtTypeIdx] == (byte)SlaveDataStruct.eIBeaconExtType.IWSN_10XX_CO)
                                 {
                                     ShowString = new string[SlaveDataStruct.IWSN_101X_1CX_DATA_TITLE.Count()];
                                     SlaveDataStruct.IWSN_101X_1CX_DATA_TITLE.CopyTo(ShowString, 0);
                                 }
-                                else if (SlaveConfig.SlaveExtType.ID[MySlaveInfo.ExtTypeIdx] == 39)
+                                else if (SlaveConfig.SlaveExtType.ID[MySlaveInfo.ExtTypeIdx] == (byte)SlaveDataStruct.eIBeaconExtType.IWSN_10XX_VB)
                                 {
                                     ShowString = new string[SlaveDataStruct.IWSN_101X_2VB3_DATA_TITLE.Count()];
                                     SlaveDataStruct.IWSN_101X_2VB3_DATA_TITLE.CopyTo(ShowString, 0);
@@ -1030,14 +1030,14 @@ namespace iWSN_Utility
                             KW_Mode = "None";
                             break;
 
-                        case 0:
-                        case 1:
-                        case 2:
+                        case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_111X_LT1:
+                        case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_112X_LT2:
+                        case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_120X_FD1:
                             if (MySlaveInfo.ExtTypeIdx < SlaveConfig.SlaveExtType.ID.Length)
                             {
-                                if (SlaveConfig.SlaveExtType.ID[MySlaveInfo.ExtTypeIdx] == 0)
+                                if (SlaveConfig.SlaveExtType.ID[MySlaveInfo.ExtTypeIdx] == (byte)SlaveDataStruct.eIBeaconExtType.IWSN_110X_7CT5)
                                 {
-                                    if (CurrentWorkingMode == 0)
+                                    if (CurrentWorkingMode == (byte)SlaveDataStruct.eIBeaconOpMode.IWSN_111X_112X_120X_C)
                                     {
                                         ShowString = new string[SlaveDataStruct.IWSN_110X_7CT5_DATA_TITLE_V21_C_MODE.Count()];
                                         SlaveDataStruct.IWSN_110X_7CT5_DATA_TITLE_V21_C_MODE.CopyTo(ShowString, 0);
@@ -1048,9 +1048,9 @@ namespace iWSN_Utility
                                         SlaveDataStruct.IWSN_110X_7CT5_DATA_TITLE_V21_KW_MODE.CopyTo(ShowString, 0);
                                     }
                                 }
-                                else if (SlaveConfig.SlaveExtType.ID[MySlaveInfo.ExtTypeIdx] == 32)
+                                else if (SlaveConfig.SlaveExtType.ID[MySlaveInfo.ExtTypeIdx] == (byte)SlaveDataStruct.eIBeaconExtType.IWSN_110X_7CT5_TM7)
                                 {
-                                    if (CurrentWorkingMode == 0)
+                                    if (CurrentWorkingMode == (byte)SlaveDataStruct.eIBeaconOpMode.IWSN_111X_112X_120X_C)
                                     {
                                         ShowString = new string[SlaveDataStruct.IWSN_110X_7CT5TM7_DATA_TITLE_V21_C_MODE.Count()];
                                         SlaveDataStruct.IWSN_110X_7CT5TM7_DATA_TITLE_V21_C_MODE.CopyTo(ShowString, 0);
@@ -1063,7 +1063,7 @@ namespace iWSN_Utility
                                 }
                                 else
                                 {
-                                    if (CurrentWorkingMode == 0)
+                                    if (CurrentWorkingMode == (byte)SlaveDataStruct.eIBeaconOpMode.IWSN_111X_112X_120X_C)
                                     {
                                         ShowString = new string[SlaveDataStruct.IWSN_110X_ONLY_DATA_TITLE_V21_C_MODE.Count()];
                                         SlaveDataStruct.IWSN_110X_ONLY_DATA_TITLE_V21_C_MODE.CopyTo(ShowString, 0);
@@ -1077,7 +1077,7 @@ namespace iWSN_Utility
                             }
                             else
                             {
-                                if (CurrentWorkingMode == 0)
+                                if (CurrentWorkingMode == (byte)SlaveDataStruct.eIBeaconOpMode.IWSN_111X_112X_120X_C)
                                 {
                                     ShowString = new string[SlaveDataStruct.IWSN_110X_ONLY_DATA_TITLE_V21_C_MODE.Count()];
                                     SlaveDataStruct.IWSN_110X_ONLY_DATA_TITLE_V21_C_MODE.CopyTo(ShowString, 0);
@@ -1093,7 +1093,7 @@ namespace iWSN_Utility
                             // For these models the label depends only on ConfiguredWorkingMode: 0
                             // means current mode and anything else means kW mode. This overrides
                             // whatever the earlier branches set.
-                            if (MySlaveInfo.ConfiguredWorkingMode == 0)
+                            if (MySlaveInfo.ConfiguredWorkingMode == (byte)SlaveDataStruct.eIBeaconOpMode.IWSN_111X_112X_120X_C)
                             {
                                 KW_Mode = "Current Mode";
                             }
@@ -1103,37 +1103,37 @@ namespace iWSN_Utility
                             }
                             break;
                         // These models have a single fixed column set and no working-mode label.
-                        case 100:
+                        case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_1310_AC:
                             ShowString = new string[SlaveDataStruct.IWSN_1310_AC_DATA_TITLE.Count()];
                             SlaveDataStruct.IWSN_1310_AC_DATA_TITLE.CopyTo(ShowString, 0);
                             KW_Mode = "None";
                             break;
-                        case 171:
+                        case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_1310_MA:
                             ShowString = new string[SlaveDataStruct.IWSN_1310_MA_DATA_TITLE.Count()];
                             SlaveDataStruct.IWSN_1310_MA_DATA_TITLE.CopyTo(ShowString, 0);
                             KW_Mode = "None";
                             break;
-                        case 101:
+                        case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_121X_1CT3:
                             ShowString = new string[SlaveDataStruct.IWSN_121A_DATA_TITLE.Count()];
                             SlaveDataStruct.IWSN_121A_DATA_TITLE.CopyTo(ShowString, 0);
                             KW_Mode = "None";
                             break;
-                        case 143:
-                        case 144:
-                        case 145:
-                        case 146:
-                        case 147:
+                        case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_143X_SOS:
+                        case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_144X_SOS:
+                        case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_145X_SOS:
+                        case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_146X_SOS:
+                        case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_147X_SOS:
                             // Main IDs 143-147 share one column set.
                             ShowString = new string[SlaveDataStruct.ISOS_100_109_300_309_800_DATA_TITLE.Count()];
                             SlaveDataStruct.ISOS_100_109_300_309_800_DATA_TITLE.CopyTo(ShowString, 0);
                             KW_Mode = "None";
                             break;
 
-                        case 8:
-                        case 9:
-                        case 11:
-                        case 12:
-                        case 13:
+                        case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_9603_T_SERIES_V1:
+                        case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_9601:
+                        case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_11X:
+                        case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_12X:
+                        case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_13X:
                             // The working mode packs two bytes. The high byte is the wiring type
                             // and the low byte is the sub-mode (1-6, anything else meaning
                             // normal). Wiring 0x02 picks the 9601-style column tables for
@@ -1141,7 +1141,7 @@ namespace iWSN_Utility
                             // tables. Once data comes, the wiring is the node's power status, as
                             // the decoder reads it; the stored current mode holds only the low
                             // byte.
-                            if ((MySlaveInfo.PayloadLen == 0 ? (CurrentWorkingMode >> 8) & 0xFF : MySlaveInfo.PowerStatus) != 0x02)
+                            if ((MySlaveInfo.PayloadLen == 0 ? (CurrentWorkingMode >> 8) & 0xFF : MySlaveInfo.PowerStatus) != (byte)SlaveDataStruct.eIBeaconPwrStatus.IWSN_PWR_STATUS_18650B_1B)
                             {
                                 if ((CurrentWorkingMode & 0xFF) == 0x01)
                                 {
@@ -1177,7 +1177,7 @@ namespace iWSN_Utility
                                 {
                                     // In normal sub-mode, main IDs 8 and 9 use the T-series column
                                     // set, while 11-13 use the plain 9603 set.
-                                    if (SlaveConfig.SlaveMainType.ID[MySlaveInfo.ModelTypeIdx] == 8 || SlaveConfig.SlaveMainType.ID[MySlaveInfo.ModelTypeIdx] == 9)
+                                    if (SlaveConfig.SlaveMainType.ID[MySlaveInfo.ModelTypeIdx] == (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_9603_T_SERIES_V1 || SlaveConfig.SlaveMainType.ID[MySlaveInfo.ModelTypeIdx] == (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_9601)
                                     {
                                         ShowString = new string[SlaveDataStruct.IWSN_9603_T_SERIES_V1_EXT_NONE_M0_DATA_TITLE.Count()];
                                         SlaveDataStruct.IWSN_9603_T_SERIES_V1_EXT_NONE_M0_DATA_TITLE.CopyTo(ShowString, 0);
@@ -1300,7 +1300,7 @@ namespace iWSN_Utility
                                     KW_Mode = "3φ 4W Normal Mode";
                             }
                             break;
-                        case 14:
+                        case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_14X:
                             // For this model only the low nibble of the current mode selects
                             // columns, while the label below reads the whole low byte. A low byte
                             // such as 0x11 therefore gives sub-mode 1 columns but a "Normal"
@@ -1471,7 +1471,7 @@ namespace iWSN_Utility
                                 // filled.
                                 switch (SlaveConfig.SlaveMainType.ID[MySlaveInfo.ModelTypeIdx])
                                 {
-                                    case 172:
+                                    case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_930R_LK:
                                         label_SlaveCmdType.Visible = true;
                                         comboBox_SlaveCmdType.Items.Clear();
                                         foreach (string t in SlaveDataStruct.IWSN_930R_LK_CMD_TYPE)
@@ -1489,7 +1489,7 @@ namespace iWSN_Utility
                                         SlaveCmdParaTextBox.Text = "";
                                         button_TxSlaveCmd.Visible = true;
                                         break;
-                                    case 173:
+                                    case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_3020_TC_V30:
                                         // Models on firmware below 3.0 get no command controls.
                                         if (MySlaveInfo.FirmwareVer < 3.0F)
                                         {
@@ -1517,9 +1517,9 @@ namespace iWSN_Utility
                                             button_TxSlaveCmd.Visible = true;
                                         }
                                         break;
-                                    case 0:
-                                    case 1:
-                                    case 2:
+                                    case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_111X_LT1:
+                                    case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_112X_LT2:
+                                    case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_120X_FD1:
                                         // Command support for these models starts at firmware 2.1.
                                         if (MySlaveInfo.FirmwareVer >= 2.1F)
                                         {
@@ -1547,16 +1547,16 @@ namespace iWSN_Utility
                                             button_TxSlaveCmd.Visible = false;
                                         }
                                         break;
-                                    case 100:
-                                    case 101:
-                                    case 141:
-                                    case 142:
-                                    case 143:
-                                    case 144:
-                                    case 145:
-                                    case 146:
-                                    case 147:
-                                    case 174:
+                                    case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_1310_AC:
+                                    case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_121X_1CT3:
+                                    case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_100X_ENV:
+                                    case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_101X_ENV:
+                                    case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_143X_SOS:
+                                    case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_144X_SOS:
+                                    case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_145X_SOS:
+                                    case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_146X_SOS:
+                                    case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_147X_SOS:
+                                    case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_3020_TCF:
                                         label_SlaveCmdType.Visible = false;
                                         label_SlaveCmdParaTitle.Text = "";
                                         label_SlaveCmdParaTitle.Visible = false;
@@ -1564,13 +1564,13 @@ namespace iWSN_Utility
                                         comboBox_SlaveCmdType.Visible = false;
                                         button_TxSlaveCmd.Visible = false;
                                         break;
-                                    case 8:
-                                    case 9:
-                                    case 11:
-                                    case 12:
-                                    case 13:
-                                    case 14:
-                                    case 15:
+                                    case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_9603_T_SERIES_V1:
+                                    case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_9601:
+                                    case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_11X:
+                                    case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_12X:
+                                    case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_13X:
+                                    case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_14X:
+                                    case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_15X:
                                         label_SlaveCmdType.Visible = true;
                                         comboBox_SlaveCmdType.Items.Clear();
                                         foreach (string t in SlaveDataStruct.IWSN_9603_9601_CMD_TYPE)
