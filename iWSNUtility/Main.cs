@@ -1379,11 +1379,11 @@ namespace iWSN_Utility
                                 }
                                 if (k < SlaveConfig.SlaveMainType.ID.Count())
                                 {
-                                    SlaveStatus.Text = ErrStatusMappingString[(int)MySlaveInfo.Status] + " (Get " + SlaveConfig.SlaveMainType.DBTableMainName[k] + " module type)";
+                                    SlaveStatus.Text = ErrStatusMappingString[MySlaveInfo.Status] + " (Get " + SlaveConfig.SlaveMainType.DBTableMainName[k] + " module type)";
                                 }
                                 else
                                 {
-                                    SlaveStatus.Text = ErrStatusMappingString[(int)MySlaveInfo.Status] + " (Get " + MySlaveInfo.ErrorInfo.ToString("X2") + ")";
+                                    SlaveStatus.Text = ErrStatusMappingString[MySlaveInfo.Status] + " (Get " + MySlaveInfo.ErrorInfo.ToString("X2") + ")";
                                 }
                             }
                             else if (MySlaveInfo.Status == iWSNDataCollector.UserCallbackErrorCode.iWSNDC_NORMAL_REPLY_EXT_TYPE_ERR ||
@@ -1401,7 +1401,7 @@ namespace iWSN_Utility
                                 }
                                 if (k < SlaveConfig.SlaveExtType.ID.Count())
                                 {
-                                    SlaveStatus.Text = ErrStatusMappingString[(int)MySlaveInfo.Status] + " (Get " + SlaveConfig.SlaveExtType.DBTableExtName[k] + " extension type)";
+                                    SlaveStatus.Text = ErrStatusMappingString[MySlaveInfo.Status] + " (Get " + SlaveConfig.SlaveExtType.DBTableExtName[k] + " extension type)";
                                 }
                                 else
                                 {
@@ -1409,11 +1409,11 @@ namespace iWSN_Utility
                                     // same value that marks "None" in ExtTypeIdx.
                                     if (MySlaveInfo.ErrorInfo == 0xFF)
                                     {
-                                        SlaveStatus.Text = ErrStatusMappingString[(int)MySlaveInfo.Status] + " (Get no extension module)";
+                                        SlaveStatus.Text = ErrStatusMappingString[MySlaveInfo.Status] + " (Get no extension module)";
                                     }
                                     else
                                     {
-                                        SlaveStatus.Text = ErrStatusMappingString[(int)MySlaveInfo.Status] + " (Get 0x" + MySlaveInfo.ErrorInfo.ToString("X2") + ")";
+                                        SlaveStatus.Text = ErrStatusMappingString[MySlaveInfo.Status] + " (Get 0x" + MySlaveInfo.ErrorInfo.ToString("X2") + ")";
                                     }
                                 }
                             }
@@ -1425,7 +1425,7 @@ namespace iWSN_Utility
                                 if (MySlaveInfo.Status == iWSNDataCollector.UserCallbackErrorCode.iWSNDC_SLAVE_IS_DEAD)
                                     CommQualityPic.Image = iWSN_Utility.Properties.Resources.wifi_0;
 
-                                SlaveStatus.Text = ErrStatusMappingString[(int)MySlaveInfo.Status];
+                                SlaveStatus.Text = ErrStatusMappingString[MySlaveInfo.Status];
                             }
 
                             // Node identity fields and command controls are refreshed only when
@@ -1442,7 +1442,7 @@ namespace iWSN_Utility
                                 // The device type label is the name with its first four characters
                                 // removed, so names must be at least four characters long or
                                 // Substring throws.
-                                SlaveDeviceType.Text = MySlaveInfo.Name.ToString().Substring(4);
+                                SlaveDeviceType.Text = MySlaveInfo.Name.Substring(4);
 
                                 // ExtTypeIdx 0xFF means no extension module. Any other value
                                 // indexes SlaveExtType.Name directly.
@@ -1675,7 +1675,7 @@ namespace iWSN_Utility
                                     // and Convert.ToInt16 rounds to the nearest whole number. For
                                     // example, 200 gives 91.4 - 126 = -34.6, shown as -35, and 90
                                     // gives -84.87, shown as -85.
-                                    RSSIdBmValue.Text = Convert.ToInt16((double)MySlaveInfo.RSSI * 0.457 - 126).ToString();
+                                    RSSIdBmValue.Text = Convert.ToInt16(MySlaveInfo.RSSI * 0.457 - 126).ToString();
                                     // Bar icon by raw RSSI: 89 or less shows 0 bars, 90-119 shows
                                     // 1, 120-159 shows 2, 160-199 shows 3, and 200 or more shows
                                     // 4. A dead node always shows 0 bars, whatever its last RSSI
@@ -1773,7 +1773,7 @@ namespace iWSN_Utility
 
                                     // Same dBm conversion and bar thresholds as on the first-fill
                                     // path; keep the two copies in step.
-                                    RSSIdBmValue.Text = Convert.ToInt16((double)MySlaveInfo.RSSI * 0.457 - 126).ToString();
+                                    RSSIdBmValue.Text = Convert.ToInt16(MySlaveInfo.RSSI * 0.457 - 126).ToString();
                                     if (MySlaveInfo.Status == iWSNDataCollector.UserCallbackErrorCode.iWSNDC_SLAVE_IS_DEAD)
                                         CommQualityPic.Image = iWSN_Utility.Properties.Resources.wifi_0;
                                     else if (MySlaveInfo.RSSI <= 89)
@@ -1820,7 +1820,7 @@ namespace iWSN_Utility
 
                         SlaveNodeID.Text = MySlaveInfo.NodeID.ToString();
 
-                        SlaveDeviceType.Text = MySlaveInfo.Name.ToString().Substring(4);
+                        SlaveDeviceType.Text = MySlaveInfo.Name.Substring(4);
 
                         if (MySlaveInfo.ExtTypeIdx == 0xFF)
                             SlaveExtensionType.Text = "None";
