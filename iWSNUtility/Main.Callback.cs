@@ -73,7 +73,7 @@ namespace iWSN_Utility
                     if (uap == null) return;
                     // Only the two data codes lead on to decoding. Every other code is a status
                     // report for the AP or the node and returns before the decoding stage.
-                    if (ErrCode == (ushort)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_NORMAL_DUTY_DATA || ErrCode == (ushort)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_SUPPLEMENTATION_DATA)
+                    if (ErrCode == iWSNDataCollector.UserCallbackErrorCode.iWSNDC_NORMAL_DUTY_DATA || ErrCode == iWSNDataCollector.UserCallbackErrorCode.iWSNDC_SUPPLEMENTATION_DATA)
                     {
                         // Only command 0x12 and command 0xF9 carry a reading. 0xF9 is also counted
                         // separately in TotalSupData further down.
@@ -95,7 +95,7 @@ namespace iWSN_Utility
 
                         // The tree is touched only when the node or the AP is still marked as
                         // failed. A healthy node therefore costs no tree search per reading.
-                        if ((si.Status != (UInt16)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_NORMAL_DUTY_DATA && si.Status != (UInt16)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_SUPPLEMENTATION_DATA ) || uap.Status >= (UInt16)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_AP_REPLY_PH_ERR)
+                        if ((si.Status != iWSNDataCollector.UserCallbackErrorCode.iWSNDC_NORMAL_DUTY_DATA && si.Status != iWSNDataCollector.UserCallbackErrorCode.iWSNDC_SUPPLEMENTATION_DATA ) || uap.Status >= iWSNDataCollector.UserCallbackErrorCode.iWSNDC_AP_REPLY_PH_ERR)
                         {
                             TreeNode[] interfaceNodes = DevTree.Nodes[0].Nodes.Find(ifi.Name, false);
                             if (interfaceNodes.Count() == 1)
@@ -103,7 +103,7 @@ namespace iWSN_Utility
                                 TreeNode[] apNodes = interfaceNodes[0].Nodes.Find(uap.Name, false);
                                 if (apNodes.Count() == 1)
                                 {
-                                    if (si.Status != (UInt16)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_NORMAL_DUTY_DATA && si.Status != (UInt16)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_SUPPLEMENTATION_DATA)
+                                    if (si.Status != iWSNDataCollector.UserCallbackErrorCode.iWSNDC_NORMAL_DUTY_DATA && si.Status != iWSNDataCollector.UserCallbackErrorCode.iWSNDC_SUPPLEMENTATION_DATA)
                                     {
                                         TreeNode[] slaveNodes = apNodes[0].Nodes.Find(si.Name, false);
                                         if (slaveNodes.Count() == 1)
@@ -117,7 +117,7 @@ namespace iWSN_Utility
                                         }
                                     }
 
-                                    if (uap.Status >= (UInt16)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_AP_REPLY_PH_ERR)
+                                    if (uap.Status >= iWSNDataCollector.UserCallbackErrorCode.iWSNDC_AP_REPLY_PH_ERR)
                                     {
                                         UpdateDevTreeAlarm(apNodes[0], false);
 
@@ -130,7 +130,7 @@ namespace iWSN_Utility
                             }
                         }
                     }
-                    else if (ErrCode >= (UInt16)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_AP_REPLY_PH_ERR && uap.Status != ErrCode)
+                    else if (ErrCode >= iWSNDataCollector.UserCallbackErrorCode.iWSNDC_AP_REPLY_PH_ERR && uap.Status != ErrCode)
                     {
                         TreeNode[] interfaceNodes = DevTree.Nodes[0].Nodes.Find(ifi.Name, false);
                         if (interfaceNodes.Count() == 1)
@@ -141,10 +141,10 @@ namespace iWSN_Utility
                                 // This code means the AP answered but the node did not. It clears
                                 // the AP alarm, and the AP is stored with the normal data code
                                 // rather than 0. Both values fall below the threshold.
-                                if (ErrCode == (UInt16)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_AP_OK_BUT_NOT_GET_SLAVE_DATA)
+                                if (ErrCode == iWSNDataCollector.UserCallbackErrorCode.iWSNDC_AP_OK_BUT_NOT_GET_SLAVE_DATA)
                                 {
                                     UpdateDevTreeAlarm(apNodes[0], false);
-                                    uap.Status = (UInt16)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_NORMAL_DUTY_DATA;
+                                    uap.Status = iWSNDataCollector.UserCallbackErrorCode.iWSNDC_NORMAL_DUTY_DATA;
                                 }
                                 else
                                 {
@@ -172,7 +172,7 @@ namespace iWSN_Utility
                             if (si == null) return;
                             // Node-level errors are codes below the AP threshold. They are applied
                             // only on a change, to avoid repeated tree updates.
-                            if (ErrCode < (UInt16)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_AP_REPLY_PH_ERR && si.Status != ErrCode)
+                            if (ErrCode < iWSNDataCollector.UserCallbackErrorCode.iWSNDC_AP_REPLY_PH_ERR && si.Status != ErrCode)
                             {
                                 TreeNode[] interfaceNodes = DevTree.Nodes[0].Nodes.Find(ifi.Name, false);
                                 if (interfaceNodes.Count() == 1)
@@ -188,20 +188,20 @@ namespace iWSN_Utility
                                             // ErrorInfo keeps the model number the node reported
                                             // when the model did not match, so it can be shown
                                             // later. A matching reading resets it to 0.
-                                            if (ErrCode == (ushort)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_NORMAL_REPLY_MODULE_TYPE_ERR || ErrCode == (ushort)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_SUPPLEMENTATION_REPLY_MODULE_TYPE_ERR)
+                                            if (ErrCode == iWSNDataCollector.UserCallbackErrorCode.iWSNDC_NORMAL_REPLY_MODULE_TYPE_ERR || ErrCode == iWSNDataCollector.UserCallbackErrorCode.iWSNDC_SUPPLEMENTATION_REPLY_MODULE_TYPE_ERR)
                                             {
                                                 si.ErrorInfo = ModelNo;
                                             }
                                             // For an extension mismatch, ErrorInfo holds the
                                             // reported extension number instead.
-                                            if (ErrCode == (ushort)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_NORMAL_REPLY_EXT_TYPE_ERR || ErrCode == (ushort)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_SUPPLEMENTATION_REPLY_EXT_TYPE_ERR)
+                                            if (ErrCode == iWSNDataCollector.UserCallbackErrorCode.iWSNDC_NORMAL_REPLY_EXT_TYPE_ERR || ErrCode == iWSNDataCollector.UserCallbackErrorCode.iWSNDC_SUPPLEMENTATION_REPLY_EXT_TYPE_ERR)
                                             {
                                                 si.ErrorInfo = ExtNo;
                                             }
                                             // A node reply, even a failed one, means the AP is
                                             // answering again, so any AP alarm is cleared here as
                                             // well.
-                                            if (uap.Status >= (UInt16)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_AP_REPLY_PH_ERR)
+                                            if (uap.Status >= iWSNDataCollector.UserCallbackErrorCode.iWSNDC_AP_REPLY_PH_ERR)
                                             {
                                                 UpdateDevTreeAlarm(apNodes[0], false);
 
@@ -229,7 +229,7 @@ namespace iWSN_Utility
                     );
 
                     if (uap == null) return;
-                    if (ErrCode == (ushort)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_NORMAL_DUTY_DATA || ErrCode == (ushort)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_SUPPLEMENTATION_DATA)
+                    if (ErrCode == iWSNDataCollector.UserCallbackErrorCode.iWSNDC_NORMAL_DUTY_DATA || ErrCode == iWSNDataCollector.UserCallbackErrorCode.iWSNDC_SUPPLEMENTATION_DATA)
                     {
                         if (CmdCode != 0x12 && CmdCode != 0xF9) return;
                         si = uap.ChildNode.Find(
@@ -252,7 +252,7 @@ namespace iWSN_Utility
                           + (MDCList[ifi.ArrayIdx].IP_Port[7] >> 8).ToString() + "_" + (MDCList[ifi.ArrayIdx].IP_Port[7] & 0xFF).ToString() + "_" + MDCList[ifi.ArrayIdx].IP_Port[8].ToString() + "_AP" + APID.ToString("D2");
                         strSlave = strAP + "_ID" + si.NodeID.ToString("D2");
 
-                        if ((si.Status != (UInt16)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_NORMAL_DUTY_DATA && si.Status != (UInt16)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_SUPPLEMENTATION_DATA ) || uap.Status >= (UInt16)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_AP_REPLY_PH_ERR)
+                        if ((si.Status != iWSNDataCollector.UserCallbackErrorCode.iWSNDC_NORMAL_DUTY_DATA && si.Status != iWSNDataCollector.UserCallbackErrorCode.iWSNDC_SUPPLEMENTATION_DATA ) || uap.Status >= iWSNDataCollector.UserCallbackErrorCode.iWSNDC_AP_REPLY_PH_ERR)
                         {
                             TreeNode[] interfaceNodes = DevTree.Nodes[0].Nodes.Find(ifi.Name, false);
                             if (interfaceNodes.Count() == 1)
@@ -260,7 +260,7 @@ namespace iWSN_Utility
                                 TreeNode[] apNodes = interfaceNodes[0].Nodes.Find(uap.Name, false);
                                 if (apNodes.Count() == 1)
                                 {
-                                    if (si.Status != (UInt16)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_NORMAL_DUTY_DATA && si.Status != (UInt16)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_SUPPLEMENTATION_DATA)
+                                    if (si.Status != iWSNDataCollector.UserCallbackErrorCode.iWSNDC_NORMAL_DUTY_DATA && si.Status != iWSNDataCollector.UserCallbackErrorCode.iWSNDC_SUPPLEMENTATION_DATA)
                                     {
                                         TreeNode[] slaveNodes = apNodes[0].Nodes.Find(si.Name, false);
                                         if (slaveNodes.Count() == 1)
@@ -271,7 +271,7 @@ namespace iWSN_Utility
                                         }
                                     }
 
-                                    if (uap.Status >= (UInt16)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_AP_REPLY_PH_ERR)
+                                    if (uap.Status >= iWSNDataCollector.UserCallbackErrorCode.iWSNDC_AP_REPLY_PH_ERR)
                                     {
                                         UpdateDevTreeAlarm(apNodes[0], false);
 
@@ -281,7 +281,7 @@ namespace iWSN_Utility
                             }
                         }
                     }
-                    else if (ErrCode >= (UInt16)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_AP_REPLY_PH_ERR && uap.Status != ErrCode)
+                    else if (ErrCode >= iWSNDataCollector.UserCallbackErrorCode.iWSNDC_AP_REPLY_PH_ERR && uap.Status != ErrCode)
                     {
                         TreeNode[] interfaceNodes = DevTree.Nodes[0].Nodes.Find(ifi.Name, false);
                         if (interfaceNodes.Count() == 1)
@@ -289,10 +289,10 @@ namespace iWSN_Utility
                             TreeNode[] apNodes = interfaceNodes[0].Nodes.Find(uap.Name, false);
                             if (apNodes.Count() == 1)
                             {
-                                if (ErrCode == (UInt16)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_AP_OK_BUT_NOT_GET_SLAVE_DATA)
+                                if (ErrCode == iWSNDataCollector.UserCallbackErrorCode.iWSNDC_AP_OK_BUT_NOT_GET_SLAVE_DATA)
                                 {
                                     UpdateDevTreeAlarm(apNodes[0], false);
-                                    uap.Status = (UInt16)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_NORMAL_DUTY_DATA;
+                                    uap.Status = iWSNDataCollector.UserCallbackErrorCode.iWSNDC_NORMAL_DUTY_DATA;
                                 }
                                 else
                                 {
@@ -315,7 +315,7 @@ namespace iWSN_Utility
                             );
 
                             if (si == null) return;
-                            if (ErrCode < (UInt16)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_AP_REPLY_PH_ERR && si.Status != ErrCode)
+                            if (ErrCode < iWSNDataCollector.UserCallbackErrorCode.iWSNDC_AP_REPLY_PH_ERR && si.Status != ErrCode)
                             {
                                 TreeNode[] interfaceNodes = DevTree.Nodes[0].Nodes.Find(ifi.Name, false);
                                 if (interfaceNodes.Count() == 1)
@@ -328,15 +328,15 @@ namespace iWSN_Utility
                                         {
                                             UpdateDevTreeAlarm(slaveNodes[0], true);
                                             si.Status = ErrCode;
-                                            if (ErrCode == (ushort)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_NORMAL_REPLY_MODULE_TYPE_ERR || ErrCode == (ushort)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_SUPPLEMENTATION_REPLY_MODULE_TYPE_ERR)
+                                            if (ErrCode == iWSNDataCollector.UserCallbackErrorCode.iWSNDC_NORMAL_REPLY_MODULE_TYPE_ERR || ErrCode == iWSNDataCollector.UserCallbackErrorCode.iWSNDC_SUPPLEMENTATION_REPLY_MODULE_TYPE_ERR)
                                             {
                                                 si.ErrorInfo = ModelNo;
                                             }
-                                            if (ErrCode == (ushort)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_NORMAL_REPLY_EXT_TYPE_ERR || ErrCode == (ushort)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_SUPPLEMENTATION_REPLY_EXT_TYPE_ERR)
+                                            if (ErrCode == iWSNDataCollector.UserCallbackErrorCode.iWSNDC_NORMAL_REPLY_EXT_TYPE_ERR || ErrCode == iWSNDataCollector.UserCallbackErrorCode.iWSNDC_SUPPLEMENTATION_REPLY_EXT_TYPE_ERR)
                                             {
                                                 si.ErrorInfo = ExtNo;
                                             }
-                                            if (uap.Status >= (UInt16)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_AP_REPLY_PH_ERR)
+                                            if (uap.Status >= iWSNDataCollector.UserCallbackErrorCode.iWSNDC_AP_REPLY_PH_ERR)
                                             {
                                                 UpdateDevTreeAlarm(apNodes[0], false);
 
@@ -358,7 +358,7 @@ namespace iWSN_Utility
                 case (UInt16)eIFType.EAP:
                     if (ifi.ArrayIdx >= EAPList.Count) return;
 
-                    if (ErrCode == (ushort)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_NORMAL_DUTY_DATA || ErrCode == (ushort)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_SUPPLEMENTATION_DATA)
+                    if (ErrCode == iWSNDataCollector.UserCallbackErrorCode.iWSNDC_NORMAL_DUTY_DATA || ErrCode == iWSNDataCollector.UserCallbackErrorCode.iWSNDC_SUPPLEMENTATION_DATA)
                     {
                         if (CmdCode != 0x12 && CmdCode != 0xF9) return;
                         si = EAPList[ifi.ArrayIdx].ChildNode.Find(
@@ -376,12 +376,12 @@ namespace iWSN_Utility
                         strSlave = "EAP" + (EAPList[ifi.ArrayIdx].IP_Port[6] >> 8).ToString() + "_" + (EAPList[ifi.ArrayIdx].IP_Port[6] & 0xFF).ToString() + "_"
                           + (EAPList[ifi.ArrayIdx].IP_Port[7] >> 8).ToString() + "_" + (EAPList[ifi.ArrayIdx].IP_Port[7] & 0xFF).ToString() + "_" + EAPList[ifi.ArrayIdx].IP_Port[8].ToString() + "_ID" + si.NodeID.ToString("D2");
 
-                        if ((si.Status != (UInt16)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_NORMAL_DUTY_DATA && si.Status != (UInt16)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_SUPPLEMENTATION_DATA ) || EAPList[ifi.ArrayIdx].Status >= (UInt16)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_AP_REPLY_PH_ERR)
+                        if ((si.Status != iWSNDataCollector.UserCallbackErrorCode.iWSNDC_NORMAL_DUTY_DATA && si.Status != iWSNDataCollector.UserCallbackErrorCode.iWSNDC_SUPPLEMENTATION_DATA ) || EAPList[ifi.ArrayIdx].Status >= iWSNDataCollector.UserCallbackErrorCode.iWSNDC_AP_REPLY_PH_ERR)
                         {
                             TreeNode[] interfaceNodes = DevTree.Nodes[0].Nodes.Find(ifi.Name, false);
                             if (interfaceNodes.Count() == 1)
                             {
-                                if (si.Status != (UInt16)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_NORMAL_DUTY_DATA && si.Status != (UInt16)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_SUPPLEMENTATION_DATA)
+                                if (si.Status != iWSNDataCollector.UserCallbackErrorCode.iWSNDC_NORMAL_DUTY_DATA && si.Status != iWSNDataCollector.UserCallbackErrorCode.iWSNDC_SUPPLEMENTATION_DATA)
                                 {
                                     // Node tree entries sit directly under the interface entry
                                     // here, not under an AP entry.
@@ -394,7 +394,7 @@ namespace iWSN_Utility
                                     }
                                 }
 
-                                if (EAPList[ifi.ArrayIdx].Status >= (UInt16)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_AP_REPLY_PH_ERR)
+                                if (EAPList[ifi.ArrayIdx].Status >= iWSNDataCollector.UserCallbackErrorCode.iWSNDC_AP_REPLY_PH_ERR)
                                 {
                                     // The AP alarm marker for an EAP is the interface entry
                                     // itself.
@@ -405,15 +405,15 @@ namespace iWSN_Utility
                             }
                         }
                     }
-                    else if (ErrCode >= (UInt16)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_AP_REPLY_PH_ERR && EAPList[ifi.ArrayIdx].Status != ErrCode)
+                    else if (ErrCode >= iWSNDataCollector.UserCallbackErrorCode.iWSNDC_AP_REPLY_PH_ERR && EAPList[ifi.ArrayIdx].Status != ErrCode)
                     {
                         TreeNode[] interfaceNodes = DevTree.Nodes[0].Nodes.Find(ifi.Name, false);
                         if (interfaceNodes.Count() == 1)
                         {
-                            if (ErrCode == (UInt16)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_AP_OK_BUT_NOT_GET_SLAVE_DATA)
+                            if (ErrCode == iWSNDataCollector.UserCallbackErrorCode.iWSNDC_AP_OK_BUT_NOT_GET_SLAVE_DATA)
                             {
                                 UpdateDevTreeAlarm(interfaceNodes[0], false);
-                                EAPList[ifi.ArrayIdx].Status = (UInt16)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_NORMAL_DUTY_DATA;
+                                EAPList[ifi.ArrayIdx].Status = iWSNDataCollector.UserCallbackErrorCode.iWSNDC_NORMAL_DUTY_DATA;
                             }
                             else
                             {
@@ -435,7 +435,7 @@ namespace iWSN_Utility
                             );
 
                             if (si == null) return;
-                            if (ErrCode < (UInt16)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_AP_REPLY_PH_ERR && si.Status != ErrCode)
+                            if (ErrCode < iWSNDataCollector.UserCallbackErrorCode.iWSNDC_AP_REPLY_PH_ERR && si.Status != ErrCode)
                             {
                                 TreeNode[] interfaceNodes = DevTree.Nodes[0].Nodes.Find(ifi.Name, false);
                                 if (interfaceNodes.Count() == 1)
@@ -445,15 +445,15 @@ namespace iWSN_Utility
                                     {
                                         UpdateDevTreeAlarm(slaveNodes[0], true);
                                         si.Status = ErrCode;
-                                        if (ErrCode == (ushort)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_NORMAL_REPLY_MODULE_TYPE_ERR || ErrCode == (ushort)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_SUPPLEMENTATION_REPLY_MODULE_TYPE_ERR)
+                                        if (ErrCode == iWSNDataCollector.UserCallbackErrorCode.iWSNDC_NORMAL_REPLY_MODULE_TYPE_ERR || ErrCode == iWSNDataCollector.UserCallbackErrorCode.iWSNDC_SUPPLEMENTATION_REPLY_MODULE_TYPE_ERR)
                                         {
                                             si.ErrorInfo = ModelNo;
                                         }
-                                        if (ErrCode == (ushort)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_NORMAL_REPLY_EXT_TYPE_ERR || ErrCode == (ushort)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_SUPPLEMENTATION_REPLY_EXT_TYPE_ERR)
+                                        if (ErrCode == iWSNDataCollector.UserCallbackErrorCode.iWSNDC_NORMAL_REPLY_EXT_TYPE_ERR || ErrCode == iWSNDataCollector.UserCallbackErrorCode.iWSNDC_SUPPLEMENTATION_REPLY_EXT_TYPE_ERR)
                                         {
                                             si.ErrorInfo = ExtNo;
                                         }
-                                        if (EAPList[ifi.ArrayIdx].Status >= (UInt16)iWSNDataCollector.UserCallbackErrorCode.iWSNDC_AP_REPLY_PH_ERR)
+                                        if (EAPList[ifi.ArrayIdx].Status >= iWSNDataCollector.UserCallbackErrorCode.iWSNDC_AP_REPLY_PH_ERR)
                                         {
                                             UpdateDevTreeAlarm(interfaceNodes[0], false);
 
@@ -666,7 +666,7 @@ namespace iWSN_Utility
                 string strYMD = dtNow.ToString("yyyyMMdd");
                 // Files go into one folder per day, named yyyyMMdd, under CSVFileDir.
                 strFileName = CSVFileDir + "\\" + strYMD + "\\" + strSlave;
-                if (strAlias != string.Empty) strFileName += "_" + strAlias.ToString();
+                if (strAlias != string.Empty) strFileName += "_" + strAlias;
                 switch (ModelNo)
                 {
                     case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_9603_T_SERIES_V1:
@@ -1584,7 +1584,7 @@ namespace iWSN_Utility
                         int year = nowTime.Year / 10 * 10;
                         if(nowTime.Year % 10 == 0)
                         {
-                            if(DateTime[0]==(byte)9)
+                            if(DateTime[0]==9)
                             {
                                 year -= 10;
                             }
@@ -1650,7 +1650,7 @@ namespace iWSN_Utility
                             si.DataStr.Add((data.V4 / 10.0).ToString("F1"));
                             si.DataStr.Add((data.V5 / 10.0).ToString("F1"));
                         }
-                        si.DataStr.Add(((int)(DateTime[0]) + year).ToString() + "-" + DateTime[1].ToString("D2") + "-" + DateTime[2].ToString("D2"));
+                        si.DataStr.Add((DateTime[0] + year).ToString() + "-" + DateTime[1].ToString("D2") + "-" + DateTime[2].ToString("D2"));
                         si.DataStr.Add(DateTime[3].ToString("D2") + ":" + DateTime[4].ToString("D2") + ":" + DateTime[5].ToString("D2"));
                         DataLen = (byte)(SlaveDataStruct.IWSN_9603_9601_EXT_NONE_M1_DATA_TITLE.Count());
                         if (IsLogDataToDB)
@@ -1676,7 +1676,7 @@ namespace iWSN_Utility
                             int year = nowTime.Year / 10 * 10;
                             if(nowTime.Year % 10 == 0)
                             {
-                                if(DateTime[0]==(byte)9)
+                                if(DateTime[0]==9)
                                 {
                                     year -= 10;
                                 }
@@ -1719,7 +1719,7 @@ namespace iWSN_Utility
                             si.DataStr.Add((data.kWh3 / 10000.0).ToString("F4"));
                             si.DataStr.Add((data.kWh4 / 10000.0).ToString("F4"));
                             si.DataStr.Add((data.kWh5 / 10000.0).ToString("F4"));
-                            si.DataStr.Add(((int)(DateTime[0]) + year).ToString() + "-" + DateTime[1].ToString("D2") + "-" + DateTime[2].ToString("D2"));
+                            si.DataStr.Add((DateTime[0] + year).ToString() + "-" + DateTime[1].ToString("D2") + "-" + DateTime[2].ToString("D2"));
                             si.DataStr.Add(DateTime[3].ToString("D2") + ":" + DateTime[4].ToString("D2") + ":" + DateTime[5].ToString("D2"));
                         }
                         else
@@ -1736,7 +1736,7 @@ namespace iWSN_Utility
                             int year = nowTime.Year / 10 * 10;
                             if(nowTime.Year % 10 == 0)
                             {
-                                if(DateTime[0]==(byte)9)
+                                if(DateTime[0]==9)
                                 {
                                     year -= 10;
                                 }
@@ -1775,7 +1775,7 @@ namespace iWSN_Utility
                             si.DataStr.Add((data.kWh3 / 10000.0).ToString("F4"));
                             si.DataStr.Add((data.kWh4 / 10000.0).ToString("F4"));
                             si.DataStr.Add((data.kWh5 / 10000.0).ToString("F4"));
-                            si.DataStr.Add(((int)(DateTime[0]) + year).ToString() + "-" + DateTime[1].ToString("D2") + "-" + DateTime[2].ToString("D2"));
+                            si.DataStr.Add((DateTime[0] + year).ToString() + "-" + DateTime[1].ToString("D2") + "-" + DateTime[2].ToString("D2"));
                             si.DataStr.Add(DateTime[3].ToString("D2") + ":" + DateTime[4].ToString("D2") + ":" + DateTime[5].ToString("D2"));
                         }
 
@@ -1802,7 +1802,7 @@ namespace iWSN_Utility
                             int year = nowTime.Year / 10 * 10;
                             if(nowTime.Year % 10 == 0)
                             {
-                                if(DateTime[0]==(byte)9)
+                                if(DateTime[0]==9)
                                 {
                                     year -= 10;
                                 }
@@ -1830,7 +1830,7 @@ namespace iWSN_Utility
                             si.DataStr.Add((data.PF1 / 10000.0).ToString("F2"));
                             si.DataStr.Add((data.V / 10.0).ToString("F1"));
                             si.DataStr.Add((data.Vthd).ToString("D1"));
-                            si.DataStr.Add(((int)(DateTime[0]) + year).ToString() + "-" + DateTime[1].ToString("D2") + "-" + DateTime[2].ToString("D2"));
+                            si.DataStr.Add((DateTime[0] + year).ToString() + "-" + DateTime[1].ToString("D2") + "-" + DateTime[2].ToString("D2"));
                             si.DataStr.Add(DateTime[3].ToString("D2") + ":" + DateTime[4].ToString("D2") + ":" + DateTime[5].ToString("D2"));
                         }
                         else
@@ -1847,7 +1847,7 @@ namespace iWSN_Utility
                             int year = nowTime.Year / 10 * 10;
                             if(nowTime.Year % 10 == 0)
                             {
-                                if(DateTime[0]==(byte)9)
+                                if(DateTime[0]==9)
                                 {
                                     year -= 10;
                                 }
@@ -1875,7 +1875,7 @@ namespace iWSN_Utility
                             si.DataStr.Add((data.PF1 / 10000.0).ToString("F2"));
                             si.DataStr.Add((data.V / 10.0).ToString("F1"));
                             si.DataStr.Add((data.Vthd).ToString("D1"));
-                            si.DataStr.Add(((int)(DateTime[0]) + year).ToString() + "-" + DateTime[1].ToString("D2") + "-" + DateTime[2].ToString("D2"));
+                            si.DataStr.Add((DateTime[0] + year).ToString() + "-" + DateTime[1].ToString("D2") + "-" + DateTime[2].ToString("D2"));
                             si.DataStr.Add(DateTime[3].ToString("D2") + ":" + DateTime[4].ToString("D2") + ":" + DateTime[5].ToString("D2"));
                         }
 
@@ -1951,7 +1951,7 @@ namespace iWSN_Utility
                             int year = nowTime.Year / 10 * 10;
                             if(nowTime.Year % 10 == 0)
                             {
-                                if(DateTime[0]==(byte)9)
+                                if(DateTime[0]==9)
                                 {
                                     year -= 10;
                                 }
@@ -1995,7 +1995,7 @@ namespace iWSN_Utility
                             si.DataStr.Add((data.Vthd_0).ToString("D1"));
                             si.DataStr.Add((data.Vthd_1).ToString("D1"));
                             si.DataStr.Add((data.Vthd_2).ToString("D1"));
-                            si.DataStr.Add(((int)(DateTime[0]) + year).ToString() + "-" + DateTime[1].ToString("D2") + "-" + DateTime[2].ToString("D2"));
+                            si.DataStr.Add((DateTime[0] + year).ToString() + "-" + DateTime[1].ToString("D2") + "-" + DateTime[2].ToString("D2"));
                             si.DataStr.Add(DateTime[3].ToString("D2") + ":" + DateTime[4].ToString("D2") + ":" + DateTime[5].ToString("D2"));
 
                             DataLen = (byte)(SlaveDataStruct.IWSN_9603_T_SERIES_V1_EXT_NONE_M0_DATA_TITLE.Count());
@@ -2019,7 +2019,7 @@ namespace iWSN_Utility
                             int year = nowTime.Year / 10 * 10;
                             if(nowTime.Year % 10 == 0)
                             {
-                                if(DateTime[0]==(byte)9)
+                                if(DateTime[0]==9)
                                 {
                                     year -= 10;
                                 }
@@ -2066,7 +2066,7 @@ namespace iWSN_Utility
                             si.DataStr.Add((data.kWh5).ToString());
                             si.DataStr.Add((data.PF0 / 10000.0).ToString("F2"));
                             si.DataStr.Add((data.V0 / 10.0).ToString("F1"));
-                            si.DataStr.Add(((int)(DateTime[0]) + year).ToString() + "-" + DateTime[1].ToString("D2") + "-" + DateTime[2].ToString("D2"));
+                            si.DataStr.Add((DateTime[0] + year).ToString() + "-" + DateTime[1].ToString("D2") + "-" + DateTime[2].ToString("D2"));
                             si.DataStr.Add(DateTime[3].ToString("D2") + ":" + DateTime[4].ToString("D2") + ":" + DateTime[5].ToString("D2"));
 
                             DataLen = (byte)(SlaveDataStruct.IWSN_9603_1P2W_9601_EXT_NONE_M0_DATA_TITLE.Count());
@@ -2139,7 +2139,7 @@ namespace iWSN_Utility
                             si.DataStr.Add((data.V4 / 10.0).ToString("F1"));
                             si.DataStr.Add((data.V5 / 10.0).ToString("F1"));
                         }
-                        si.DataStr.Add(((int)(data.T0) + 2000).ToString() + "-" + data.T1.ToString("D2") + "-" + data.T2.ToString("D2"));
+                        si.DataStr.Add((data.T0 + 2000).ToString() + "-" + data.T1.ToString("D2") + "-" + data.T2.ToString("D2"));
                         si.DataStr.Add(data.T3.ToString("D2") + ":" + data.T4.ToString("D2") + ":" + data.T5.ToString("D2"));
                         DataLen = (byte)(SlaveDataStruct.IWSN_9603_9601_EXT_NONE_M1_DATA_TITLE.Count());
                         if (IsLogDataToDB)
@@ -2189,7 +2189,7 @@ namespace iWSN_Utility
                             si.DataStr.Add((data.kWh3 / 10000.0).ToString("F4"));
                             si.DataStr.Add((data.kWh4 / 10000.0).ToString("F4"));
                             si.DataStr.Add((data.kWh5 / 10000.0).ToString("F4"));
-                            si.DataStr.Add(((int)(data.T0) + 2000).ToString() + "-" + data.T1.ToString("D2") + "-" + data.T2.ToString("D2"));
+                            si.DataStr.Add((data.T0 + 2000).ToString() + "-" + data.T1.ToString("D2") + "-" + data.T2.ToString("D2"));
                             si.DataStr.Add(data.T3.ToString("D2") + ":" + data.T4.ToString("D2") + ":" + data.T5.ToString("D2"));
                         }
                         else
@@ -2230,7 +2230,7 @@ namespace iWSN_Utility
                             si.DataStr.Add((data.kWh3 / 10000.0).ToString("F4"));
                             si.DataStr.Add((data.kWh4 / 10000.0).ToString("F4"));
                             si.DataStr.Add((data.kWh5 / 10000.0).ToString("F4"));
-                            si.DataStr.Add(((int)(data.T0) + 2000).ToString() + "-" + data.T1.ToString("D2") + "-" + data.T2.ToString("D2"));
+                            si.DataStr.Add((data.T0 + 2000).ToString() + "-" + data.T1.ToString("D2") + "-" + data.T2.ToString("D2"));
                             si.DataStr.Add(data.T3.ToString("D2") + ":" + data.T4.ToString("D2") + ":" + data.T5.ToString("D2"));
                         }
                         DataLen = (byte)(SlaveDataStruct.IWSN_9603_9601_EXT_NONE_M2_DATA_TITLE.Count());
@@ -2268,7 +2268,7 @@ namespace iWSN_Utility
                             si.DataStr.Add((data.PF1 / 10000.0).ToString("F2"));
                             si.DataStr.Add((data.V / 10.0).ToString("F1"));
                             si.DataStr.Add((data.Vthd / 100.0).ToString("F2"));
-                            si.DataStr.Add(((int)(data.T0) + 2000).ToString() + "-" + data.T1.ToString("D2") + "-" + data.T2.ToString("D2"));
+                            si.DataStr.Add((data.T0 + 2000).ToString() + "-" + data.T1.ToString("D2") + "-" + data.T2.ToString("D2"));
                             si.DataStr.Add(data.T3.ToString("D2") + ":" + data.T4.ToString("D2") + ":" + data.T5.ToString("D2"));
                         }
                         else
@@ -2298,7 +2298,7 @@ namespace iWSN_Utility
                             si.DataStr.Add((data.PF1 / 10000.0).ToString("F2"));
                             si.DataStr.Add((data.V / 10.0).ToString("F1"));
                             si.DataStr.Add((data.Vthd / 100.0).ToString("F2"));
-                            si.DataStr.Add(((int)(data.T0) + 2000).ToString() + "-" + data.T1.ToString("D2") + "-" + data.T2.ToString("D2"));
+                            si.DataStr.Add((data.T0 + 2000).ToString() + "-" + data.T1.ToString("D2") + "-" + data.T2.ToString("D2"));
                             si.DataStr.Add(data.T3.ToString("D2") + ":" + data.T4.ToString("D2") + ":" + data.T5.ToString("D2"));
                         }
                         DataLen = (byte)(SlaveDataStruct.IWSN_9603_9601_EXT_NONE_M3_DATA_TITLE.Count());
@@ -2380,7 +2380,7 @@ namespace iWSN_Utility
                             si.DataStr.Add((data.V0 / 10.0).ToString("F1"));
                             si.DataStr.Add((data.V1 / 10.0).ToString("F1"));
                             si.DataStr.Add((data.V2 / 10.0).ToString("F1"));
-                            si.DataStr.Add(((int)(data.T0) + 2000).ToString() + "-" + data.T1.ToString("D2") + "-" + data.T2.ToString("D2"));
+                            si.DataStr.Add((data.T0 + 2000).ToString() + "-" + data.T1.ToString("D2") + "-" + data.T2.ToString("D2"));
                             si.DataStr.Add(data.T3.ToString("D2") + ":" + data.T4.ToString("D2") + ":" + data.T5.ToString("D2"));
 
                             DataLen = (byte)(SlaveDataStruct.IWSN_9603_EXT_NONE_M0_DATA_TITLE.Count());
@@ -2436,7 +2436,7 @@ namespace iWSN_Utility
                             si.DataStr.Add((data.kWh5).ToString());
                             si.DataStr.Add((data.PF0 / 10000.0).ToString("F2"));
                             si.DataStr.Add((data.V0 / 10.0).ToString("F1"));
-                            si.DataStr.Add(((int)(data.T0) + 2000).ToString() + "-" + data.T1.ToString("D2") + "-" + data.T2.ToString("D2"));
+                            si.DataStr.Add((data.T0 + 2000).ToString() + "-" + data.T1.ToString("D2") + "-" + data.T2.ToString("D2"));
                             si.DataStr.Add(data.T3.ToString("D2") + ":" + data.T4.ToString("D2") + ":" + data.T5.ToString("D2"));
 
                             DataLen = (byte)(SlaveDataStruct.IWSN_9603_1P2W_9601_EXT_NONE_M0_DATA_TITLE.Count());
@@ -2508,7 +2508,7 @@ namespace iWSN_Utility
                             si.DataStr.Add((data.V4 / 10.0).ToString("F1"));
                             si.DataStr.Add((data.V5 / 10.0).ToString("F1"));
                         }
-                        si.DataStr.Add(((int)(data.T0) + 2000).ToString() + "-" + data.T1.ToString("D2") + "-" + data.T2.ToString("D2"));
+                        si.DataStr.Add((data.T0 + 2000).ToString() + "-" + data.T1.ToString("D2") + "-" + data.T2.ToString("D2"));
                         si.DataStr.Add(data.T3.ToString("D2") + ":" + data.T4.ToString("D2") + ":" + data.T5.ToString("D2"));
                         DataLen = (byte)(SlaveDataStruct.IWSN_9603_9601_EXT_NONE_M1_DATA_TITLE.Count());
                         if (IsLogDataToDB)
@@ -2556,7 +2556,7 @@ namespace iWSN_Utility
                         si.DataStr.Add((data.kWh3 / 10000.0).ToString("F4"));
                         si.DataStr.Add((data.kWh4 / 10000.0).ToString("F4"));
                         si.DataStr.Add((data.kWh5 / 10000.0).ToString("F4"));
-                        si.DataStr.Add(((int)(data.T0) + 2000).ToString() + "-" + data.T1.ToString("D2") + "-" + data.T2.ToString("D2"));
+                        si.DataStr.Add((data.T0 + 2000).ToString() + "-" + data.T1.ToString("D2") + "-" + data.T2.ToString("D2"));
                         si.DataStr.Add(data.T3.ToString("D2") + ":" + data.T4.ToString("D2") + ":" + data.T5.ToString("D2"));
                         DataLen = (byte)(SlaveDataStruct.IWSN_9603_9601_EXT_NONE_M2_DATA_TITLE.Count());
                         if (IsLogDataToDB)
@@ -2592,7 +2592,7 @@ namespace iWSN_Utility
                         si.DataStr.Add((data.PF1 / 10000.0).ToString("F2"));
                         si.DataStr.Add((data.V / 10.0).ToString("F1"));
                         si.DataStr.Add((data.Vthd / 100.0).ToString("F2"));
-                        si.DataStr.Add(((int)(data.T0) + 2000).ToString() + "-" + data.T1.ToString("D2") + "-" + data.T2.ToString("D2"));
+                        si.DataStr.Add((data.T0 + 2000).ToString() + "-" + data.T1.ToString("D2") + "-" + data.T2.ToString("D2"));
                         si.DataStr.Add(data.T3.ToString("D2") + ":" + data.T4.ToString("D2") + ":" + data.T5.ToString("D2"));
                         DataLen = (byte)(SlaveDataStruct.IWSN_9603_9601_EXT_NONE_M3_DATA_TITLE.Count());
                         if (IsLogDataToDB)
@@ -2688,7 +2688,7 @@ namespace iWSN_Utility
                         si.DataStr.Add((data.kWh5).ToString());
                         si.DataStr.Add((data.PF0 / 10000.0).ToString("F2"));
                         si.DataStr.Add((data.V0 / 10.0).ToString("F2"));
-                        si.DataStr.Add(((int)(data.T0) + 2000).ToString() + "-" + data.T1.ToString("D2") + "-" + data.T2.ToString("D2"));
+                        si.DataStr.Add((data.T0 + 2000).ToString() + "-" + data.T1.ToString("D2") + "-" + data.T2.ToString("D2"));
                         si.DataStr.Add(data.T3.ToString("D2") + ":" + data.T4.ToString("D2") + ":" + data.T5.ToString("D2"));
                         DataLen = (byte)(SlaveDataStruct.IWSN_9603_1P2W_9601_EXT_NONE_M0_DATA_TITLE.Count());
                         if (IsLogDataToDB)
