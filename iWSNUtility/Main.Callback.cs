@@ -32,8 +32,6 @@ namespace iWSN_Utility
             // alarm markers are not updated in that period.
             if (!IsDataCollecting) return;
 
-            byte DataLen;
-
             // Sized from PayloadLen. With PayloadLen 0 this is an empty array, and any later
             // branch that reads Payload[0] would throw.
             byte[] Payload = new byte[PayloadLen];
@@ -1025,7 +1023,6 @@ namespace iWSN_Utility
                                     break;
                             }
                         }
-                        DataLen = (byte)(SlaveDataStruct.IWSN_3020_TC_V30_DATA_TITLE.Count());
                         if (IsLogDataToDB)
                         {
                             strDBData = " (" + string.Join(",", SlaveDataStruct.COMMON_DB_FIELD_NAME) + "," + string.Join(",", SlaveDataStruct.IWSN_3020_TC_V30_DB_FIELD_NAME) + ")";
@@ -1040,7 +1037,6 @@ namespace iWSN_Utility
                         si.DataStr.Add((data.TC_0 / 10.0).ToString("F1"));
                         si.DataStr.Add((data.TC_1 / 10.0).ToString("F1"));
                         si.DataStr.Add((data.CJC / 10.0).ToString("F1"));
-                        DataLen = (byte)(SlaveDataStruct.IWSN_3020_TCF_DATA_TITLE.Count());
                         if (IsLogDataToDB)
                         {
                             strDBData = " (" + string.Join(",", SlaveDataStruct.COMMON_DB_FIELD_NAME) + "," + string.Join(",", SlaveDataStruct.IWSN_3020_TCF_DB_FIELD_NAME) + ")";
@@ -1062,7 +1058,6 @@ namespace iWSN_Utility
                                         // For example, 2537 becomes "25.37".
                                         si.DataStr.Add((data.Temperature / 100.0).ToString("F2"));
                                         si.DataStr.Add((data.RH / 100.0).ToString("F2"));
-                                        DataLen = (byte)(SlaveDataStruct.IWSN_100X_0TH_DATA_TITLE.Count());
                                         if (IsLogDataToDB)
                                         {
                                             strDBData = " (" + string.Join(",", SlaveDataStruct.COMMON_DB_FIELD_NAME) + "," + string.Join(",", SlaveDataStruct.IWSN_100X_0TH_DB_FIELD_NAME) + ")";
@@ -1076,7 +1071,6 @@ namespace iWSN_Utility
                                         si.DataStr.Clear();
                                         si.DataStr.Add(data.CO2e.ToString("D"));
                                         si.DataStr.Add(data.TVOC.ToString("D"));
-                                        DataLen = (byte)(SlaveDataStruct.IWSN_100X_0VC_DATA_TITLE.Count());
                                         if (IsLogDataToDB)
                                         {
                                             strDBData = " (" + string.Join(",", SlaveDataStruct.COMMON_DB_FIELD_NAME) + "," + string.Join(",", SlaveDataStruct.IWSN_100X_0VC_DB_FIELD_NAME) + ")";
@@ -1089,7 +1083,6 @@ namespace iWSN_Utility
                                         data = ByteArrayToStructure<SlaveDataStruct.IWSN_100X_101X_1CX>(Payload.Reverse().ToArray());
                                         si.DataStr.Clear();
                                         si.DataStr.Add(data.CO.ToString("D"));
-                                        DataLen = (byte)(SlaveDataStruct.IWSN_100X_1CX_DATA_TITLE.Count());
                                         if (IsLogDataToDB)
                                         {
                                             strDBData = " (" + string.Join(",", SlaveDataStruct.COMMON_DB_FIELD_NAME) + "," + string.Join(",", SlaveDataStruct.IWSN_100X_1CX_DB_FIELD_NAME) + ")";
@@ -1112,7 +1105,6 @@ namespace iWSN_Utility
                                         si.DataStr.Add((data.VibMaxY / 100.0).ToString("F2"));
                                         si.DataStr.Add((data.VibMaxZ / 100.0).ToString("F2"));
                                         si.DataStr.Add((data.VibVect / 100.0).ToString("F2"));
-                                        DataLen = (byte)(SlaveDataStruct.IWSN_100X_2VB3_DATA_TITLE.Count());
                                         if (IsLogDataToDB)
                                         {
                                             strDBData = " (" + string.Join(",", SlaveDataStruct.COMMON_DB_FIELD_NAME) + "," + string.Join(",", SlaveDataStruct.IWSN_100X_2VB3_DB_FIELD_NAME) + ")";
@@ -1156,7 +1148,6 @@ namespace iWSN_Utility
                                         si.DataStr.Add((data.TemperatureLocal / 10.0).ToString("F1"));
                                         si.DataStr.Add((data.Temperature / 100.0).ToString("F2"));
                                         si.DataStr.Add((data.RH / 100.0).ToString("F2"));
-                                        DataLen = (byte)(SlaveDataStruct.IWSN_101X_0TH_DATA_TITLE.Count());
                                         if (IsLogDataToDB)
                                         {
                                             strDBData = " (" + string.Join(",", SlaveDataStruct.COMMON_DB_FIELD_NAME) + "," + string.Join(",", SlaveDataStruct.IWSN_101X_0TH_DB_FIELD_NAME) + ")";
@@ -1171,7 +1162,6 @@ namespace iWSN_Utility
                                         si.DataStr.Add((data.Temperature / 10.0).ToString("F1"));
                                         si.DataStr.Add(data.CO2e.ToString("D"));
                                         si.DataStr.Add(data.TVOC.ToString("D"));
-                                        DataLen = (byte)(SlaveDataStruct.IWSN_101X_0VC_DATA_TITLE.Count());
                                         if (IsLogDataToDB)
                                         {
                                             strDBData = " (" + string.Join(",", SlaveDataStruct.COMMON_DB_FIELD_NAME) + "," + string.Join(",", SlaveDataStruct.IWSN_101X_0VC_DB_FIELD_NAME) + ")";
@@ -1185,7 +1175,6 @@ namespace iWSN_Utility
                                         si.DataStr.Clear();
                                         si.DataStr.Add((data.Temperature / 10.0).ToString("F1"));
                                         si.DataStr.Add(data.CO.ToString("D"));
-                                        DataLen = (byte)(SlaveDataStruct.IWSN_101X_1CX_DATA_TITLE.Count());
                                         if (IsLogDataToDB)
                                         {
                                             strDBData = " (" + string.Join(",", SlaveDataStruct.COMMON_DB_FIELD_NAME) + "," + string.Join(",", SlaveDataStruct.IWSN_101X_1CX_DB_FIELD_NAME) + ")";
@@ -1209,7 +1198,6 @@ namespace iWSN_Utility
                                         si.DataStr.Add((data.VibMaxY / 100.0).ToString("F2"));
                                         si.DataStr.Add((data.VibMaxZ / 100.0).ToString("F2"));
                                         si.DataStr.Add((data.VibVect / 100.0).ToString("F2"));
-                                        DataLen = (byte)(SlaveDataStruct.IWSN_101X_2VB3_DATA_TITLE.Count());
                                         if (IsLogDataToDB)
                                         {
                                             strDBData = " (" + string.Join(",", SlaveDataStruct.COMMON_DB_FIELD_NAME) + "," + string.Join(",", SlaveDataStruct.IWSN_101X_2VB3_DB_FIELD_NAME) + ")";
@@ -1223,7 +1211,6 @@ namespace iWSN_Utility
                                         data = ByteArrayToStructure<SlaveDataStruct.IWSN_100X_101X_ONLY>(Payload.Reverse().ToArray());
                                         si.DataStr.Clear();
                                         si.DataStr.Add((data.Temperature / 10.0).ToString("F1"));
-                                        DataLen = (byte)(SlaveDataStruct.IWSN_101X_ONLY_DATA_TITLE.Count());
                                         if (IsLogDataToDB)
                                         {
                                             strDBData = " (" + string.Join(",", SlaveDataStruct.COMMON_DB_FIELD_NAME) + "," + string.Join(",", SlaveDataStruct.IWSN_101X_ONLY_DB_FIELD_NAME) + ")";
@@ -1239,7 +1226,6 @@ namespace iWSN_Utility
                             data = ByteArrayToStructure<SlaveDataStruct.IWSN_100X_101X_ONLY>(Payload.Reverse().ToArray());
                             si.DataStr.Clear();
                             si.DataStr.Add((data.Temperature / 10.0).ToString("F1"));
-                            DataLen = (byte)(SlaveDataStruct.IWSN_101X_ONLY_DATA_TITLE.Count());
                             if (IsLogDataToDB)
                             {
                                 strDBData = " (" + string.Join(",", SlaveDataStruct.COMMON_DB_FIELD_NAME) + "," + string.Join(",", SlaveDataStruct.IWSN_101X_ONLY_DB_FIELD_NAME) + ")";
@@ -1273,7 +1259,6 @@ namespace iWSN_Utility
                                 si.DataStr.Add(data.Is_kW.ToString("X1"));
                                 si.DataStr.Add((data.SetVolt / 10.0).ToString("F1"));
                                 si.DataStr.Add((data.SetPF / 100.0).ToString("F2"));
-                                DataLen = (byte)(SlaveDataStruct.IWSN_110X_7CT5_DATA_TITLE_V21_C_MODE.Count());
                                 if (IsLogDataToDB)
                                 {
                                     if (data.Is_kW == 0) strDBData = " (" + string.Join(",", SlaveDataStruct.COMMON_DB_FIELD_NAME) + "," + string.Join(",", SlaveDataStruct.IWSN_110X_7CT5_DB_FIELD_NAME_V21_C_MODE) + ")";
@@ -1305,7 +1290,6 @@ namespace iWSN_Utility
                                 si.DataStr.Add(data.Is_kW.ToString("X1"));
                                 si.DataStr.Add((data.SetVolt / 10.0).ToString("F1"));
                                 si.DataStr.Add((data.SetPF / 100.0).ToString("F2"));
-                                DataLen = (byte)(SlaveDataStruct.IWSN_110X_7CT5TM7_DATA_TITLE_V21_C_MODE.Count());
                                 if (IsLogDataToDB)
                                 {
                                     if (data.Is_kW == 0) strDBData = " (" + string.Join(",", SlaveDataStruct.COMMON_DB_FIELD_NAME) + "," + string.Join(",", SlaveDataStruct.IWSN_110X_7CT5TM7_DB_FIELD_NAME_V21_C_MODE) + ")";
@@ -1322,7 +1306,6 @@ namespace iWSN_Utility
                                 si.DataStr.Add(data.Is_kW.ToString("X1"));
                                 si.DataStr.Add((data.SetVolt / 10.0).ToString("F1"));
                                 si.DataStr.Add((data.SetPF / 100.0).ToString("F2"));
-                                DataLen = (byte)(SlaveDataStruct.IWSN_110X_ONLY_DATA_TITLE_V21_C_MODE.Count());
                                 if (IsLogDataToDB)
                                 {
                                     if (data.Is_kW == 0) strDBData = " (" + string.Join(",", SlaveDataStruct.COMMON_DB_FIELD_NAME) + "," + string.Join(",", SlaveDataStruct.IWSN_110X_ONLY_DB_FIELD_NAME_V21_C_MODE) + ")";
@@ -1340,7 +1323,6 @@ namespace iWSN_Utility
                             si.DataStr.Add(data.Is_kW.ToString("X1"));
                             si.DataStr.Add((data.SetVolt / 10.0).ToString("F1"));
                             si.DataStr.Add((data.SetPF / 100.0).ToString("F2"));
-                            DataLen = (byte)(SlaveDataStruct.IWSN_110X_ONLY_DATA_TITLE_V21_C_MODE.Count());
                             if (IsLogDataToDB)
                             {
                                 if (data.Is_kW == 0) strDBData = " (" + string.Join(",", SlaveDataStruct.COMMON_DB_FIELD_NAME) + "," + string.Join(",", SlaveDataStruct.IWSN_110X_ONLY_DB_FIELD_NAME_V21_C_MODE) + ")";
@@ -1372,7 +1354,6 @@ namespace iWSN_Utility
                                 si.DataStr.Add("0");
                                 si.DataStr.Add("0");
                                 si.DataStr.Add("0");
-                                DataLen = (byte)(SlaveDataStruct.IWSN_110X_7CT5_DATA_TITLE_V21_C_MODE.Count());
                                 if (IsLogDataToDB)
                                 {
                                     strDBData = " (" + string.Join(",", SlaveDataStruct.COMMON_DB_FIELD_NAME) + "," + string.Join(",", SlaveDataStruct.IWSN_110X_7CT5_DB_FIELD_NAME_V21_C_MODE) + ")";
@@ -1403,7 +1384,6 @@ namespace iWSN_Utility
                                 si.DataStr.Add("0");
                                 si.DataStr.Add("0");
                                 si.DataStr.Add("0");
-                                DataLen = (byte)(SlaveDataStruct.IWSN_110X_7CT5TM7_DATA_TITLE_V21_C_MODE.Count());
                                 if (IsLogDataToDB)
                                 {
                                     strDBData = " (" + string.Join(",", SlaveDataStruct.COMMON_DB_FIELD_NAME) + "," + string.Join(",", SlaveDataStruct.IWSN_110X_7CT5TM7_DB_FIELD_NAME_V21_C_MODE) + ")";
@@ -1419,7 +1399,6 @@ namespace iWSN_Utility
                                 si.DataStr.Add("0");
                                 si.DataStr.Add("0");
                                 si.DataStr.Add("0");
-                                DataLen = (byte)(SlaveDataStruct.IWSN_110X_ONLY_DATA_TITLE_V21_C_MODE.Count());
                                 if (IsLogDataToDB)
                                 {
                                     strDBData = " (" + string.Join(",", SlaveDataStruct.COMMON_DB_FIELD_NAME) + "," + string.Join(",", SlaveDataStruct.IWSN_110X_ONLY_DB_FIELD_NAME_V21_C_MODE) + ")";
@@ -1437,7 +1416,6 @@ namespace iWSN_Utility
                             si.DataStr.Add("0");
                             si.DataStr.Add("0");
                             si.DataStr.Add("0");
-                            DataLen = (byte)(SlaveDataStruct.IWSN_110X_ONLY_DATA_TITLE_V21_C_MODE.Count());
                             if (IsLogDataToDB)
                             {
                                 strDBData = " (" + string.Join(",", SlaveDataStruct.COMMON_DB_FIELD_NAME) + "," + string.Join(",", SlaveDataStruct.IWSN_110X_ONLY_DB_FIELD_NAME_V21_C_MODE) + ")";
@@ -1464,7 +1442,6 @@ namespace iWSN_Utility
                         si.DataStr.Add("0");
                         si.DataStr.Add("0");
                         si.DataStr.Add("0");
-                        DataLen = (byte)(SlaveDataStruct.IWSN_1310_AC_DB_FIELD_NAME.Count());
                         if (IsLogDataToDB)
                         {
                             strDBData = " (" + string.Join(",", SlaveDataStruct.COMMON_DB_FIELD_NAME) + "," + string.Join(",", SlaveDataStruct.IWSN_1310_AC_DB_FIELD_NAME) + ")";
@@ -1480,7 +1457,6 @@ namespace iWSN_Utility
                         si.DataStr.Add((data.I1 / 1000.0).ToString("F3"));
                         si.DataStr.Add((data.I2 / 1000.0).ToString("F3"));                        
                         si.DataStr.Add((data.Temperature0 / 10.0).ToString("F1"));                       
-                        DataLen = (byte)(SlaveDataStruct.IWSN_1310_MA_DB_FIELD_NAME.Count());
                         if (IsLogDataToDB)
                         {
                             strDBData = " (" + string.Join(",", SlaveDataStruct.COMMON_DB_FIELD_NAME) + "," + string.Join(",", SlaveDataStruct.IWSN_1310_MA_DB_FIELD_NAME) + ")";
@@ -1503,7 +1479,6 @@ namespace iWSN_Utility
                         si.DataStr.Add((data.Temperature0 / 10.0).ToString("F1"));
                         si.DataStr.Add(data.DINum.ToString("D1"));
                         si.DataStr.Add(data.DIStatus.ToString("X4"));
-                        DataLen = (byte)(SlaveDataStruct.IWSN_121A_DB_FIELD_NAME.Count());
                         if (IsLogDataToDB)
                         {
                             strDBData = " (" + string.Join(",", SlaveDataStruct.COMMON_DB_FIELD_NAME) + "," + string.Join(",", SlaveDataStruct.IWSN_121A_DB_FIELD_NAME) + ")";
@@ -1523,7 +1498,6 @@ namespace iWSN_Utility
                         // 1.
                         if (data.SOSAlarm != 0) data.SOSAlarm = 1;
                         si.DataStr.Add(data.SOSAlarm.ToString("D1"));                       
-                        DataLen = (byte)(SlaveDataStruct.ISOS_100_109_300_309_800_DB_FIELD_NAME.Count());
                         if (IsLogDataToDB)
                         {
                             strDBData = " (" + string.Join(",", SlaveDataStruct.COMMON_DB_FIELD_NAME) + "," + string.Join(",", SlaveDataStruct.ISOS_100_109_300_309_800_DB_FIELD_NAME) + ")";
@@ -1554,7 +1528,6 @@ namespace iWSN_Utility
                         si.DataStr.Add(data.CH2_LK_Dect_ST.ToString("D1"));
                         si.DataStr.Add(data.Relay_ST.ToString("D1"));
                         si.DataStr.Add(data.BUZ_ST.ToString("D1"));
-                        DataLen = (byte)(SlaveDataStruct.IWSN_930R_LK_DATA_TITLE.Count());
                         if (IsLogDataToDB)
                         {
                             strDBData = " (" + string.Join(",", SlaveDataStruct.COMMON_DB_FIELD_NAME) + "," + string.Join(",", SlaveDataStruct.IWSN_930R_LK_DB_FIELD_NAME) + ")";
@@ -1652,7 +1625,6 @@ namespace iWSN_Utility
                         }
                         si.DataStr.Add((DateTime[0] + year).ToString() + "-" + DateTime[1].ToString("D2") + "-" + DateTime[2].ToString("D2"));
                         si.DataStr.Add(DateTime[3].ToString("D2") + ":" + DateTime[4].ToString("D2") + ":" + DateTime[5].ToString("D2"));
-                        DataLen = (byte)(SlaveDataStruct.IWSN_9603_9601_EXT_NONE_M1_DATA_TITLE.Count());
                         if (IsLogDataToDB)
                         {
                             strDBData = " (" + string.Join(",", SlaveDataStruct.COMMON_DB_FIELD_NAME) + "," + string.Join(",", SlaveDataStruct.IWSN_9603_9601_EXT_NONE_M1_DB_FIELD_NAME) + ")";
@@ -1779,7 +1751,6 @@ namespace iWSN_Utility
                             si.DataStr.Add(DateTime[3].ToString("D2") + ":" + DateTime[4].ToString("D2") + ":" + DateTime[5].ToString("D2"));
                         }
 
-                        DataLen = (byte)(SlaveDataStruct.IWSN_9603_9601_EXT_NONE_M2_DATA_TITLE.Count());
                         if (IsLogDataToDB)
                         {
                             strDBData = " (" + string.Join(",", SlaveDataStruct.COMMON_DB_FIELD_NAME) + "," + string.Join(",", SlaveDataStruct.IWSN_9603_9601_EXT_NONE_M2_DB_FIELD_NAME) + ")";
@@ -1879,7 +1850,6 @@ namespace iWSN_Utility
                             si.DataStr.Add(DateTime[3].ToString("D2") + ":" + DateTime[4].ToString("D2") + ":" + DateTime[5].ToString("D2"));
                         }
 
-                        DataLen = (byte)(SlaveDataStruct.IWSN_9603_9601_EXT_NONE_M3_DATA_TITLE.Count());
                         if (IsLogDataToDB)
                         {
                             strDBData = " (" + string.Join(",", SlaveDataStruct.COMMON_DB_FIELD_NAME) + "," + string.Join(",", SlaveDataStruct.IWSN_9603_9601_EXT_NONE_M3_DB_FIELD_NAME) + ")";
@@ -1930,7 +1900,6 @@ namespace iWSN_Utility
                         si.DataStr.Add((data.Vd6 / 10.0).ToString("F1"));
 
                         // This branch has no duplicate check and sets no database column list.
-                        DataLen = (byte)(SlaveDataStruct.IWSN_9603_EXT_NONE_M40_DATA_TITLE.Count());
                     }
                     else
                     {
@@ -1998,7 +1967,6 @@ namespace iWSN_Utility
                             si.DataStr.Add((DateTime[0] + year).ToString() + "-" + DateTime[1].ToString("D2") + "-" + DateTime[2].ToString("D2"));
                             si.DataStr.Add(DateTime[3].ToString("D2") + ":" + DateTime[4].ToString("D2") + ":" + DateTime[5].ToString("D2"));
 
-                            DataLen = (byte)(SlaveDataStruct.IWSN_9603_T_SERIES_V1_EXT_NONE_M0_DATA_TITLE.Count());
                             if (IsLogDataToDB)
                             {
                                 strDBData = " (" + string.Join(",", SlaveDataStruct.COMMON_DB_FIELD_NAME) + "," + string.Join(",", SlaveDataStruct.IWSN_9603_T_SERIES_V1_EXT_NONE_M0_DB_FIELD_NAME) + ")";
@@ -2069,7 +2037,6 @@ namespace iWSN_Utility
                             si.DataStr.Add((DateTime[0] + year).ToString() + "-" + DateTime[1].ToString("D2") + "-" + DateTime[2].ToString("D2"));
                             si.DataStr.Add(DateTime[3].ToString("D2") + ":" + DateTime[4].ToString("D2") + ":" + DateTime[5].ToString("D2"));
 
-                            DataLen = (byte)(SlaveDataStruct.IWSN_9603_1P2W_9601_EXT_NONE_M0_DATA_TITLE.Count());
                             if (IsLogDataToDB)
                             {
                                 strDBData = " (" + string.Join(",", SlaveDataStruct.COMMON_DB_FIELD_NAME) + "," + string.Join(",", SlaveDataStruct.IWSN_9603_1P2W_9601_EXT_NONE_M0_DB_FIELD_NAME) + ")";
@@ -2141,7 +2108,6 @@ namespace iWSN_Utility
                         }
                         si.DataStr.Add((data.T0 + 2000).ToString() + "-" + data.T1.ToString("D2") + "-" + data.T2.ToString("D2"));
                         si.DataStr.Add(data.T3.ToString("D2") + ":" + data.T4.ToString("D2") + ":" + data.T5.ToString("D2"));
-                        DataLen = (byte)(SlaveDataStruct.IWSN_9603_9601_EXT_NONE_M1_DATA_TITLE.Count());
                         if (IsLogDataToDB)
                         {
                             strDBData = " (" + string.Join(",", SlaveDataStruct.COMMON_DB_FIELD_NAME) + "," + string.Join(",", SlaveDataStruct.IWSN_9603_9601_EXT_NONE_M1_DB_FIELD_NAME) + ")";
@@ -2233,7 +2199,6 @@ namespace iWSN_Utility
                             si.DataStr.Add((data.T0 + 2000).ToString() + "-" + data.T1.ToString("D2") + "-" + data.T2.ToString("D2"));
                             si.DataStr.Add(data.T3.ToString("D2") + ":" + data.T4.ToString("D2") + ":" + data.T5.ToString("D2"));
                         }
-                        DataLen = (byte)(SlaveDataStruct.IWSN_9603_9601_EXT_NONE_M2_DATA_TITLE.Count());
                         if (IsLogDataToDB)
                         {
                             strDBData = " (" + string.Join(",", SlaveDataStruct.COMMON_DB_FIELD_NAME) + "," + string.Join(",", SlaveDataStruct.IWSN_9603_9601_EXT_NONE_M2_DB_FIELD_NAME) + ")";
@@ -2301,7 +2266,6 @@ namespace iWSN_Utility
                             si.DataStr.Add((data.T0 + 2000).ToString() + "-" + data.T1.ToString("D2") + "-" + data.T2.ToString("D2"));
                             si.DataStr.Add(data.T3.ToString("D2") + ":" + data.T4.ToString("D2") + ":" + data.T5.ToString("D2"));
                         }
-                        DataLen = (byte)(SlaveDataStruct.IWSN_9603_9601_EXT_NONE_M3_DATA_TITLE.Count());
                         if (IsLogDataToDB)
                         {
                             strDBData = " (" + string.Join(",", SlaveDataStruct.COMMON_DB_FIELD_NAME) + "," + string.Join(",", SlaveDataStruct.IWSN_9603_9601_EXT_NONE_M3_DB_FIELD_NAME) + ")";
@@ -2345,7 +2309,6 @@ namespace iWSN_Utility
                            + ":" + (data.T63 & 0x3f).ToString("D2"));
                         si.DataStr.Add((data.Vd6 / 10.0).ToString("F1"));
 
-                        DataLen = (byte)(SlaveDataStruct.IWSN_9603_EXT_NONE_M40_DATA_TITLE.Count());
                     }
                     else
                     {
@@ -2383,7 +2346,6 @@ namespace iWSN_Utility
                             si.DataStr.Add((data.T0 + 2000).ToString() + "-" + data.T1.ToString("D2") + "-" + data.T2.ToString("D2"));
                             si.DataStr.Add(data.T3.ToString("D2") + ":" + data.T4.ToString("D2") + ":" + data.T5.ToString("D2"));
 
-                            DataLen = (byte)(SlaveDataStruct.IWSN_9603_EXT_NONE_M0_DATA_TITLE.Count());
                             if (IsLogDataToDB)
                             {
                                 strDBData = " (" + string.Join(",", SlaveDataStruct.COMMON_DB_FIELD_NAME) + "," + string.Join(",", SlaveDataStruct.IWSN_9603_EXT_NONE_M0_DB_FIELD_NAME) + ")";
@@ -2439,7 +2401,6 @@ namespace iWSN_Utility
                             si.DataStr.Add((data.T0 + 2000).ToString() + "-" + data.T1.ToString("D2") + "-" + data.T2.ToString("D2"));
                             si.DataStr.Add(data.T3.ToString("D2") + ":" + data.T4.ToString("D2") + ":" + data.T5.ToString("D2"));
 
-                            DataLen = (byte)(SlaveDataStruct.IWSN_9603_1P2W_9601_EXT_NONE_M0_DATA_TITLE.Count());
                             if (IsLogDataToDB)
                             {
                                 strDBData = " (" + string.Join(",", SlaveDataStruct.COMMON_DB_FIELD_NAME) + "," + string.Join(",", SlaveDataStruct.IWSN_9603_1P2W_9601_EXT_NONE_M0_DB_FIELD_NAME) + ")";
@@ -2510,7 +2471,6 @@ namespace iWSN_Utility
                         }
                         si.DataStr.Add((data.T0 + 2000).ToString() + "-" + data.T1.ToString("D2") + "-" + data.T2.ToString("D2"));
                         si.DataStr.Add(data.T3.ToString("D2") + ":" + data.T4.ToString("D2") + ":" + data.T5.ToString("D2"));
-                        DataLen = (byte)(SlaveDataStruct.IWSN_9603_9601_EXT_NONE_M1_DATA_TITLE.Count());
                         if (IsLogDataToDB)
                         {
                             strDBData = " (" + string.Join(",", SlaveDataStruct.COMMON_DB_FIELD_NAME) + "," + string.Join(",", SlaveDataStruct.IWSN_9603_9601_EXT_NONE_M1_DB_FIELD_NAME) + ")";
@@ -2558,7 +2518,6 @@ namespace iWSN_Utility
                         si.DataStr.Add((data.kWh5 / 10000.0).ToString("F4"));
                         si.DataStr.Add((data.T0 + 2000).ToString() + "-" + data.T1.ToString("D2") + "-" + data.T2.ToString("D2"));
                         si.DataStr.Add(data.T3.ToString("D2") + ":" + data.T4.ToString("D2") + ":" + data.T5.ToString("D2"));
-                        DataLen = (byte)(SlaveDataStruct.IWSN_9603_9601_EXT_NONE_M2_DATA_TITLE.Count());
                         if (IsLogDataToDB)
                         {
                             strDBData = " (" + string.Join(",", SlaveDataStruct.COMMON_DB_FIELD_NAME) + "," + string.Join(",", SlaveDataStruct.IWSN_9603_9601_EXT_NONE_M2_DB_FIELD_NAME) + ")";
@@ -2594,7 +2553,6 @@ namespace iWSN_Utility
                         si.DataStr.Add((data.Vthd / 100.0).ToString("F2"));
                         si.DataStr.Add((data.T0 + 2000).ToString() + "-" + data.T1.ToString("D2") + "-" + data.T2.ToString("D2"));
                         si.DataStr.Add(data.T3.ToString("D2") + ":" + data.T4.ToString("D2") + ":" + data.T5.ToString("D2"));
-                        DataLen = (byte)(SlaveDataStruct.IWSN_9603_9601_EXT_NONE_M3_DATA_TITLE.Count());
                         if (IsLogDataToDB)
                         {
                             strDBData = " (" + string.Join(",", SlaveDataStruct.COMMON_DB_FIELD_NAME) + "," + string.Join(",", SlaveDataStruct.IWSN_9603_9601_EXT_NONE_M3_DB_FIELD_NAME) + ")";
@@ -2638,7 +2596,6 @@ namespace iWSN_Utility
                            + ":" + (data.T63 & 0x3f).ToString("D2"));
                         si.DataStr.Add((data.Vd6 / 10.0).ToString("F1"));
 
-                        DataLen = (byte)(SlaveDataStruct.IWSN_9603_EXT_NONE_M40_DATA_TITLE.Count());
                     }
                     else
                     {
@@ -2690,7 +2647,6 @@ namespace iWSN_Utility
                         si.DataStr.Add((data.V0 / 10.0).ToString("F2"));
                         si.DataStr.Add((data.T0 + 2000).ToString() + "-" + data.T1.ToString("D2") + "-" + data.T2.ToString("D2"));
                         si.DataStr.Add(data.T3.ToString("D2") + ":" + data.T4.ToString("D2") + ":" + data.T5.ToString("D2"));
-                        DataLen = (byte)(SlaveDataStruct.IWSN_9603_1P2W_9601_EXT_NONE_M0_DATA_TITLE.Count());
                         if (IsLogDataToDB)
                         {
                             strDBData = " (" + string.Join(",", SlaveDataStruct.COMMON_DB_FIELD_NAME) + "," + string.Join(",", SlaveDataStruct.IWSN_9603_1P2W_9601_EXT_NONE_M0_DB_FIELD_NAME) + ")";
