@@ -36,7 +36,7 @@ namespace iWSN_Utility
             // branch that reads Payload[0] would throw.
             byte[] Payload = new byte[PayloadLen];
 
-            uint tmp_uint, tmp_uint2;
+            uint dataDate, dataTime;
             string strAlias = "";
             string strFileName = "";
             string strData = "", strDBData = "";
@@ -58,7 +58,7 @@ namespace iWSN_Utility
             switch (ifi.Type)
             {
                 case (UInt16)eIFType.UART:
-                    // ArrayIdx indexes COMMList. The bound check keeps a stale interface entry
+                    // ArrayIdx indexes COMList. The bound check keeps a stale interface entry
                     // from throwing after the port list has shrunk.
                     if (ifi.ArrayIdx >= COMList.Count) return;
                     uap = COMList[ifi.ArrayIdx].ChildNode.Find(
@@ -1538,18 +1538,18 @@ namespace iWSN_Utility
                 case (byte)SlaveDataStruct.eIBeaconModel_ID.IWSN_9601:
                     if ((Payload[0] & 0xf) == (byte)SlaveDataStruct.eIBeaconOpMode.IWSN_96X_13X_3P_POWER_HARMONIC_METER_V1_M_1)
                     {
-                        byte[] DateTime = new byte[6];
+                        byte[] meterTime = new byte[6];
                         SlaveDataStruct.IWSN_9603_T_SERIES_V1_EXT_NONE_M1 data;
                         data = ByteArrayToStructure<SlaveDataStruct.IWSN_9603_T_SERIES_V1_EXT_NONE_M1>(Payload.Reverse().ToArray());
                         // The meter's timestamp packs, from the top bit down: the year within the
                         // decade (4 bits), month (4), day (5), hour (5), minute (6) and second
                         // (6).
-                        DateTime[0] = (byte)((data.DateTime >> 28) & 0xF);
-                        DateTime[1] = (byte)((data.DateTime >> 24) & 0xF);
-                        DateTime[2] = (byte)((data.DateTime >> 18) & 0x1F);
-                        DateTime[3] = (byte)((data.DateTime >> 12) & 0x1F);
-                        DateTime[4] = (byte)((data.DateTime >> 6) & 0x3F);
-                        DateTime[5] = (byte)((data.DateTime >> 0) & 0x3F);
+                        meterTime[0] = (byte)((data.DateTime >> 28) & 0xF);
+                        meterTime[1] = (byte)((data.DateTime >> 24) & 0xF);
+                        meterTime[2] = (byte)((data.DateTime >> 18) & 0x1F);
+                        meterTime[3] = (byte)((data.DateTime >> 12) & 0x1F);
+                        meterTime[4] = (byte)((data.DateTime >> 6) & 0x3F);
+                        meterTime[5] = (byte)((data.DateTime >> 0) & 0x3F);
                         System.DateTime nowTime = System.DateTime.Now;
                         // The year is rebuilt from the current decade. In a year ending in 0, the
                         // digit 9 belongs to the decade before. For example, in 2030 the digit 0
@@ -1557,7 +1557,7 @@ namespace iWSN_Utility
                         int year = nowTime.Year / 10 * 10;
                         if(nowTime.Year % 10 == 0)
                         {
-                            if(DateTime[0]==9)
+                            if(meterTime[0]==9)
                             {
                                 year -= 10;
                             }
@@ -1565,13 +1565,13 @@ namespace iWSN_Utility
                         // Date and time are each packed as three bytes into one value for the
                         // duplicate check. For example, year digit 3, month 5, day 17 gives
                         // 0x030511.
-                        tmp_uint = (((uint)(DateTime[0])) << 16) + (((uint)(DateTime[1])) << 8) + ((uint)(DateTime[2]));
-                        tmp_uint2 = (((uint)(DateTime[3])) << 16) + (((uint)(DateTime[4])) << 8) + ((uint)(DateTime[5]));
+                        dataDate = (((uint)(meterTime[0])) << 16) + (((uint)(meterTime[1])) << 8) + ((uint)(meterTime[2]));
+                        dataTime = (((uint)(meterTime[3])) << 16) + (((uint)(meterTime[4])) << 8) + ((uint)(meterTime[5]));
                         // The same device timestamp as the last accepted reading means a repeat.
                         // It returns before the counters, the file and the database are touched.
-                        if ((si.DataDate == tmp_uint) && (si.DataTime == tmp_uint2)) return;
-                        si.DataDate = tmp_uint;
-                        si.DataTime = tmp_uint2;
+                        if ((si.DataDate == dataDate) && (si.DataTime == dataTime)) return;
+                        si.DataDate = dataDate;
+                        si.DataTime = dataTime;
                         si.DataStr.Clear();
                         // The first column shows the status in hex plus a mode tag. NoDB or NoLog
                         // marks readings that the storage stage will skip.
@@ -1623,8 +1623,8 @@ namespace iWSN_Utility
                             si.DataStr.Add((data.V4 / 10.0).ToString("F1"));
                             si.DataStr.Add((data.V5 / 10.0).ToString("F1"));
                         }
-                        si.DataStr.Add((DateTime[0] + year).ToString() + "-" + DateTime[1].ToString("D2") + "-" + DateTime[2].ToString("D2"));
-                        si.DataStr.Add(DateTime[3].ToString("D2") + ":" + DateTime[4].ToString("D2") + ":" + DateTime[5].ToString("D2"));
+                        si.DataStr.Add((meterTime[0] + year).ToString() + "-" + meterTime[1].ToString("D2") + "-" + meterTime[2].ToString("D2"));
+                        si.DataStr.Add(meterTime[3].ToString("D2") + ":" + meterTime[4].ToString("D2") + ":" + meterTime[5].ToString("D2"));
                         if (IsLogDataToDB)
                         {
                             strDBData = " (" + string.Join(",", SlaveDataStruct.COMMON_DB_FIELD_NAME) + "," + string.Join(",", SlaveDataStruct.IWSN_9603_9601_EXT_NONE_M1_DB_FIELD_NAME) + ")";
@@ -1632,33 +1632,33 @@ namespace iWSN_Utility
                     }
                     else if ((Payload[0] & 0xf) == (byte)SlaveDataStruct.eIBeaconOpMode.IWSN_96X_13X_3P_POWER_HARMONIC_METER_V1_M_2)    // loop 2
                     {
-                        byte[] DateTime = new byte[6];
+                        byte[] meterTime = new byte[6];
                         uint[] tmp = new uint[6];
                         if (PwrStatus != (byte)SlaveDataStruct.eIBeaconPwrStatus.IWSN_PWR_STATUS_18650B_1B)
                         {
                             SlaveDataStruct.IWSN_9603_T_SERIES_V1_EXT_NONE_M2 data;
                             data = ByteArrayToStructure<SlaveDataStruct.IWSN_9603_T_SERIES_V1_EXT_NONE_M2>(Payload.Reverse().ToArray());
-                            DateTime[0] = (byte)((data.DateTime >> 28) & 0xF);
-                            DateTime[1] = (byte)((data.DateTime >> 24) & 0xF);
-                            DateTime[2] = (byte)((data.DateTime >> 18) & 0x1F);
-                            DateTime[3] = (byte)((data.DateTime >> 12) & 0x1F);
-                            DateTime[4] = (byte)((data.DateTime >> 6) & 0x3F);
-                            DateTime[5] = (byte)((data.DateTime >> 0) & 0x3F);
+                            meterTime[0] = (byte)((data.DateTime >> 28) & 0xF);
+                            meterTime[1] = (byte)((data.DateTime >> 24) & 0xF);
+                            meterTime[2] = (byte)((data.DateTime >> 18) & 0x1F);
+                            meterTime[3] = (byte)((data.DateTime >> 12) & 0x1F);
+                            meterTime[4] = (byte)((data.DateTime >> 6) & 0x3F);
+                            meterTime[5] = (byte)((data.DateTime >> 0) & 0x3F);
                             System.DateTime nowTime = System.DateTime.Now;
                             int year = nowTime.Year / 10 * 10;
                             if(nowTime.Year % 10 == 0)
                             {
-                                if(DateTime[0]==9)
+                                if(meterTime[0]==9)
                                 {
                                     year -= 10;
                                 }
                             }
 
-                            tmp_uint = (((uint)(DateTime[0])) << 16) + (((uint)(DateTime[1])) << 8) + ((uint)(DateTime[2]));
-                            tmp_uint2 = (((uint)(DateTime[3])) << 16) + (((uint)(DateTime[4])) << 8) + ((uint)(DateTime[5]));
-                            if ((si.DataDate == tmp_uint) && (si.DataTime == tmp_uint2)) return;
-                            si.DataDate = tmp_uint;
-                            si.DataTime = tmp_uint2;
+                            dataDate = (((uint)(meterTime[0])) << 16) + (((uint)(meterTime[1])) << 8) + ((uint)(meterTime[2]));
+                            dataTime = (((uint)(meterTime[3])) << 16) + (((uint)(meterTime[4])) << 8) + ((uint)(meterTime[5]));
+                            if ((si.DataDate == dataDate) && (si.DataTime == dataTime)) return;
+                            si.DataDate = dataDate;
+                            si.DataTime = dataTime;
                             si.DataStr.Clear();
                             // Bit 15 of a kW word marks a coarser scale: the low 15 bits are
                             // multiplied by 100. For example, 0x8005 becomes 500, shown as
@@ -1691,33 +1691,33 @@ namespace iWSN_Utility
                             si.DataStr.Add((data.kWh3 / 10000.0).ToString("F4"));
                             si.DataStr.Add((data.kWh4 / 10000.0).ToString("F4"));
                             si.DataStr.Add((data.kWh5 / 10000.0).ToString("F4"));
-                            si.DataStr.Add((DateTime[0] + year).ToString() + "-" + DateTime[1].ToString("D2") + "-" + DateTime[2].ToString("D2"));
-                            si.DataStr.Add(DateTime[3].ToString("D2") + ":" + DateTime[4].ToString("D2") + ":" + DateTime[5].ToString("D2"));
+                            si.DataStr.Add((meterTime[0] + year).ToString() + "-" + meterTime[1].ToString("D2") + "-" + meterTime[2].ToString("D2"));
+                            si.DataStr.Add(meterTime[3].ToString("D2") + ":" + meterTime[4].ToString("D2") + ":" + meterTime[5].ToString("D2"));
                         }
                         else
                         {
                             SlaveDataStruct.IWSN_9603_T_SERIES_V1_1P2W_EXT_NONE_M2 data;
                             data = ByteArrayToStructure<SlaveDataStruct.IWSN_9603_T_SERIES_V1_1P2W_EXT_NONE_M2>(Payload.Reverse().ToArray());
-                            DateTime[0] = (byte)((data.DateTime >> 28) & 0xF);
-                            DateTime[1] = (byte)((data.DateTime >> 24) & 0xF);
-                            DateTime[2] = (byte)((data.DateTime >> 18) & 0x1F);
-                            DateTime[3] = (byte)((data.DateTime >> 12) & 0x1F);
-                            DateTime[4] = (byte)((data.DateTime >> 6) & 0x3F);
-                            DateTime[5] = (byte)((data.DateTime >> 0) & 0x3F);
+                            meterTime[0] = (byte)((data.DateTime >> 28) & 0xF);
+                            meterTime[1] = (byte)((data.DateTime >> 24) & 0xF);
+                            meterTime[2] = (byte)((data.DateTime >> 18) & 0x1F);
+                            meterTime[3] = (byte)((data.DateTime >> 12) & 0x1F);
+                            meterTime[4] = (byte)((data.DateTime >> 6) & 0x3F);
+                            meterTime[5] = (byte)((data.DateTime >> 0) & 0x3F);
                             System.DateTime nowTime = System.DateTime.Now;
                             int year = nowTime.Year / 10 * 10;
                             if(nowTime.Year % 10 == 0)
                             {
-                                if(DateTime[0]==9)
+                                if(meterTime[0]==9)
                                 {
                                     year -= 10;
                                 }
                             }
-                            tmp_uint = (((uint)(DateTime[0])) << 16) + (((uint)(DateTime[1])) << 8) + ((uint)(DateTime[2]));
-                            tmp_uint2 = (((uint)(DateTime[3])) << 16) + (((uint)(DateTime[4])) << 8) + ((uint)(DateTime[5]));
-                            if ((si.DataDate == tmp_uint) && (si.DataTime == tmp_uint2)) return;
-                            si.DataDate = tmp_uint;
-                            si.DataTime = tmp_uint2;
+                            dataDate = (((uint)(meterTime[0])) << 16) + (((uint)(meterTime[1])) << 8) + ((uint)(meterTime[2]));
+                            dataTime = (((uint)(meterTime[3])) << 16) + (((uint)(meterTime[4])) << 8) + ((uint)(meterTime[5]));
+                            if ((si.DataDate == dataDate) && (si.DataTime == dataTime)) return;
+                            si.DataDate = dataDate;
+                            si.DataTime = dataTime;
                             si.DataStr.Clear();
                             tmp[0] = (data.kW0 & 32767);
                             if (data.kW0 > 32767) tmp[0] = tmp[0] * 100;
@@ -1747,8 +1747,8 @@ namespace iWSN_Utility
                             si.DataStr.Add((data.kWh3 / 10000.0).ToString("F4"));
                             si.DataStr.Add((data.kWh4 / 10000.0).ToString("F4"));
                             si.DataStr.Add((data.kWh5 / 10000.0).ToString("F4"));
-                            si.DataStr.Add((DateTime[0] + year).ToString() + "-" + DateTime[1].ToString("D2") + "-" + DateTime[2].ToString("D2"));
-                            si.DataStr.Add(DateTime[3].ToString("D2") + ":" + DateTime[4].ToString("D2") + ":" + DateTime[5].ToString("D2"));
+                            si.DataStr.Add((meterTime[0] + year).ToString() + "-" + meterTime[1].ToString("D2") + "-" + meterTime[2].ToString("D2"));
+                            si.DataStr.Add(meterTime[3].ToString("D2") + ":" + meterTime[4].ToString("D2") + ":" + meterTime[5].ToString("D2"));
                         }
 
                         if (IsLogDataToDB)
@@ -1758,31 +1758,31 @@ namespace iWSN_Utility
                     }
                     else if ((Payload[0] & 0xf) == (byte)SlaveDataStruct.eIBeaconOpMode.IWSN_96X_13X_3P_POWER_HARMONIC_METER_V1_M_3)    // loop 3
                     {
-                        byte[] DateTime = new byte[6];
+                        byte[] meterTime = new byte[6];
                         if (PwrStatus != (byte)SlaveDataStruct.eIBeaconPwrStatus.IWSN_PWR_STATUS_18650B_1B)
                         {
                             SlaveDataStruct.IWSN_9603_T_SERIES_V1_EXT_NONE_M3 data;
                             data = ByteArrayToStructure<SlaveDataStruct.IWSN_9603_T_SERIES_V1_EXT_NONE_M3>(Payload.Reverse().ToArray());
-                            DateTime[0] = (byte)((data.DateTime >> 28) & 0xF);
-                            DateTime[1] = (byte)((data.DateTime >> 24) & 0xF);
-                            DateTime[2] = (byte)((data.DateTime >> 18) & 0x1F);
-                            DateTime[3] = (byte)((data.DateTime >> 12) & 0x1F);
-                            DateTime[4] = (byte)((data.DateTime >> 6) & 0x3F);
-                            DateTime[5] = (byte)((data.DateTime >> 0) & 0x3F);
+                            meterTime[0] = (byte)((data.DateTime >> 28) & 0xF);
+                            meterTime[1] = (byte)((data.DateTime >> 24) & 0xF);
+                            meterTime[2] = (byte)((data.DateTime >> 18) & 0x1F);
+                            meterTime[3] = (byte)((data.DateTime >> 12) & 0x1F);
+                            meterTime[4] = (byte)((data.DateTime >> 6) & 0x3F);
+                            meterTime[5] = (byte)((data.DateTime >> 0) & 0x3F);
                             System.DateTime nowTime = System.DateTime.Now;
                             int year = nowTime.Year / 10 * 10;
                             if(nowTime.Year % 10 == 0)
                             {
-                                if(DateTime[0]==9)
+                                if(meterTime[0]==9)
                                 {
                                     year -= 10;
                                 }
                             }
-                            tmp_uint = (((uint)(DateTime[0])) << 16) + (((uint)(DateTime[1])) << 8) + ((uint)(DateTime[2]));
-                            tmp_uint2 = (((uint)(DateTime[3])) << 16) + (((uint)(DateTime[4])) << 8) + ((uint)(DateTime[5]));
-                            if ((si.DataDate == tmp_uint) && (si.DataTime == tmp_uint2)) return;
-                            si.DataDate = tmp_uint;
-                            si.DataTime = tmp_uint2;
+                            dataDate = (((uint)(meterTime[0])) << 16) + (((uint)(meterTime[1])) << 8) + ((uint)(meterTime[2]));
+                            dataTime = (((uint)(meterTime[3])) << 16) + (((uint)(meterTime[4])) << 8) + ((uint)(meterTime[5]));
+                            if ((si.DataDate == dataDate) && (si.DataTime == dataTime)) return;
+                            si.DataDate = dataDate;
+                            si.DataTime = dataTime;
                             si.DataStr.Clear();
                             if (IsLogDataToDB && ((si.IsWorkingModeDiff) || (si.IsNotDataLogWorkingMode))) si.DataStr.Add(data.Status.ToString("X4") + "h-Engineer_G" + data.ChNo.ToString() + " (NoDB)");
                             else if(IsLogDataToFile && (si.IsNotDataLogWorkingMode)) si.DataStr.Add(data.Status.ToString("X4") + "h-Engineer_G" + data.ChNo.ToString() + " (NoLog)");
@@ -1801,33 +1801,33 @@ namespace iWSN_Utility
                             si.DataStr.Add((data.PF1 / 10000.0).ToString("F2"));
                             si.DataStr.Add((data.V / 10.0).ToString("F1"));
                             si.DataStr.Add((data.Vthd).ToString("D1"));
-                            si.DataStr.Add((DateTime[0] + year).ToString() + "-" + DateTime[1].ToString("D2") + "-" + DateTime[2].ToString("D2"));
-                            si.DataStr.Add(DateTime[3].ToString("D2") + ":" + DateTime[4].ToString("D2") + ":" + DateTime[5].ToString("D2"));
+                            si.DataStr.Add((meterTime[0] + year).ToString() + "-" + meterTime[1].ToString("D2") + "-" + meterTime[2].ToString("D2"));
+                            si.DataStr.Add(meterTime[3].ToString("D2") + ":" + meterTime[4].ToString("D2") + ":" + meterTime[5].ToString("D2"));
                         }
                         else
                         {
                             SlaveDataStruct.IWSN_9603_T_SERIES_V1_1P2W_EXT_NONE_M3 data;
                             data = ByteArrayToStructure<SlaveDataStruct.IWSN_9603_T_SERIES_V1_1P2W_EXT_NONE_M3>(Payload.Reverse().ToArray());
-                            DateTime[0] = (byte)((data.DateTime >> 28) & 0xF);
-                            DateTime[1] = (byte)((data.DateTime >> 24) & 0xF);
-                            DateTime[2] = (byte)((data.DateTime >> 18) & 0x1F);
-                            DateTime[3] = (byte)((data.DateTime >> 12) & 0x1F);
-                            DateTime[4] = (byte)((data.DateTime >> 6) & 0x3F);
-                            DateTime[5] = (byte)((data.DateTime >> 0) & 0x3F);
+                            meterTime[0] = (byte)((data.DateTime >> 28) & 0xF);
+                            meterTime[1] = (byte)((data.DateTime >> 24) & 0xF);
+                            meterTime[2] = (byte)((data.DateTime >> 18) & 0x1F);
+                            meterTime[3] = (byte)((data.DateTime >> 12) & 0x1F);
+                            meterTime[4] = (byte)((data.DateTime >> 6) & 0x3F);
+                            meterTime[5] = (byte)((data.DateTime >> 0) & 0x3F);
                             System.DateTime nowTime = System.DateTime.Now;
                             int year = nowTime.Year / 10 * 10;
                             if(nowTime.Year % 10 == 0)
                             {
-                                if(DateTime[0]==9)
+                                if(meterTime[0]==9)
                                 {
                                     year -= 10;
                                 }
                             }
-                            tmp_uint = (((uint)(DateTime[0])) << 16) + (((uint)(DateTime[1])) << 8) + ((uint)(DateTime[2]));
-                            tmp_uint2 = (((uint)(DateTime[3])) << 16) + (((uint)(DateTime[4])) << 8) + ((uint)(DateTime[5]));
-                            if ((si.DataDate == tmp_uint) && (si.DataTime == tmp_uint2)) return;
-                            si.DataDate = tmp_uint;
-                            si.DataTime = tmp_uint2;
+                            dataDate = (((uint)(meterTime[0])) << 16) + (((uint)(meterTime[1])) << 8) + ((uint)(meterTime[2]));
+                            dataTime = (((uint)(meterTime[3])) << 16) + (((uint)(meterTime[4])) << 8) + ((uint)(meterTime[5]));
+                            if ((si.DataDate == dataDate) && (si.DataTime == dataTime)) return;
+                            si.DataDate = dataDate;
+                            si.DataTime = dataTime;
                             si.DataStr.Clear();
                             if (IsLogDataToDB && ((si.IsWorkingModeDiff) || (si.IsNotDataLogWorkingMode))) si.DataStr.Add(data.Status.ToString("X4") + "h-Engineer_G" + data.ChNo.ToString() + " (NoDB)");
                             else if(IsLogDataToFile && (si.IsNotDataLogWorkingMode)) si.DataStr.Add(data.Status.ToString("X4") + "h-Engineer_G" + data.ChNo.ToString() + " (NoLog)");
@@ -1846,8 +1846,8 @@ namespace iWSN_Utility
                             si.DataStr.Add((data.PF1 / 10000.0).ToString("F2"));
                             si.DataStr.Add((data.V / 10.0).ToString("F1"));
                             si.DataStr.Add((data.Vthd).ToString("D1"));
-                            si.DataStr.Add((DateTime[0] + year).ToString() + "-" + DateTime[1].ToString("D2") + "-" + DateTime[2].ToString("D2"));
-                            si.DataStr.Add(DateTime[3].ToString("D2") + ":" + DateTime[4].ToString("D2") + ":" + DateTime[5].ToString("D2"));
+                            si.DataStr.Add((meterTime[0] + year).ToString() + "-" + meterTime[1].ToString("D2") + "-" + meterTime[2].ToString("D2"));
+                            si.DataStr.Add(meterTime[3].ToString("D2") + ":" + meterTime[4].ToString("D2") + ":" + meterTime[5].ToString("D2"));
                         }
 
                         if (IsLogDataToDB)
@@ -1903,34 +1903,34 @@ namespace iWSN_Utility
                     }
                     else
                     {
-                        byte[] DateTime = new byte[6];
+                        byte[] meterTime = new byte[6];
                         uint[] tmp = new uint[6];
                         if (PwrStatus != (byte)SlaveDataStruct.eIBeaconPwrStatus.IWSN_PWR_STATUS_18650B_1B)
                         {
                             SlaveDataStruct.IWSN_9603_T_SERIES_V1_EXT_NONE_M0 data;
 
                             data = ByteArrayToStructure<SlaveDataStruct.IWSN_9603_T_SERIES_V1_EXT_NONE_M0>(Payload.Reverse().ToArray());
-                            DateTime[0] = (byte)((data.DateTime >> 28) & 0xF);
-                            DateTime[1] = (byte)((data.DateTime >> 24) & 0xF);
-                            DateTime[2] = (byte)((data.DateTime >> 18) & 0x1F);
-                            DateTime[3] = (byte)((data.DateTime >> 12) & 0x1F);
-                            DateTime[4] = (byte)((data.DateTime >> 6) & 0x3F);
-                            DateTime[5] = (byte)((data.DateTime >> 0) & 0x3F);
+                            meterTime[0] = (byte)((data.DateTime >> 28) & 0xF);
+                            meterTime[1] = (byte)((data.DateTime >> 24) & 0xF);
+                            meterTime[2] = (byte)((data.DateTime >> 18) & 0x1F);
+                            meterTime[3] = (byte)((data.DateTime >> 12) & 0x1F);
+                            meterTime[4] = (byte)((data.DateTime >> 6) & 0x3F);
+                            meterTime[5] = (byte)((data.DateTime >> 0) & 0x3F);
                             System.DateTime nowTime = System.DateTime.Now;
                             int year = nowTime.Year / 10 * 10;
                             if(nowTime.Year % 10 == 0)
                             {
-                                if(DateTime[0]==9)
+                                if(meterTime[0]==9)
                                 {
                                     year -= 10;
                                 }
                             }
 
-                            tmp_uint = (((uint)(DateTime[0])) << 16) + (((uint)(DateTime[1])) << 8) + ((uint)(DateTime[2]));
-                            tmp_uint2 = (((uint)(DateTime[3])) << 16) + (((uint)(DateTime[4])) << 8) + ((uint)(DateTime[5]));
-                            if ((si.DataDate == tmp_uint) && (si.DataTime == tmp_uint2)) return;
-                            si.DataDate = tmp_uint;
-                            si.DataTime = tmp_uint2;
+                            dataDate = (((uint)(meterTime[0])) << 16) + (((uint)(meterTime[1])) << 8) + ((uint)(meterTime[2]));
+                            dataTime = (((uint)(meterTime[3])) << 16) + (((uint)(meterTime[4])) << 8) + ((uint)(meterTime[5]));
+                            if ((si.DataDate == dataDate) && (si.DataTime == dataTime)) return;
+                            si.DataDate = dataDate;
+                            si.DataTime = dataTime;
                             si.DataStr.Clear();
                             if (IsLogDataToDB && ((si.IsWorkingModeDiff) || (si.IsNotDataLogWorkingMode))) si.DataStr.Add(data.Status.ToString("X4") + "h-Normal (NoDB)");
                             else if(IsLogDataToFile && (si.IsNotDataLogWorkingMode)) si.DataStr.Add(data.Status.ToString("X4") + "h-Normal (NoLog)");
@@ -1964,8 +1964,8 @@ namespace iWSN_Utility
                             si.DataStr.Add((data.Vthd_0).ToString("D1"));
                             si.DataStr.Add((data.Vthd_1).ToString("D1"));
                             si.DataStr.Add((data.Vthd_2).ToString("D1"));
-                            si.DataStr.Add((DateTime[0] + year).ToString() + "-" + DateTime[1].ToString("D2") + "-" + DateTime[2].ToString("D2"));
-                            si.DataStr.Add(DateTime[3].ToString("D2") + ":" + DateTime[4].ToString("D2") + ":" + DateTime[5].ToString("D2"));
+                            si.DataStr.Add((meterTime[0] + year).ToString() + "-" + meterTime[1].ToString("D2") + "-" + meterTime[2].ToString("D2"));
+                            si.DataStr.Add(meterTime[3].ToString("D2") + ":" + meterTime[4].ToString("D2") + ":" + meterTime[5].ToString("D2"));
 
                             if (IsLogDataToDB)
                             {
@@ -1977,26 +1977,26 @@ namespace iWSN_Utility
                             SlaveDataStruct.IWSN_9603_T_SERIES_V1_1P2W_EXT_NONE_M0 data;
 
                             data = ByteArrayToStructure<SlaveDataStruct.IWSN_9603_T_SERIES_V1_1P2W_EXT_NONE_M0>(Payload.Reverse().ToArray());
-                            DateTime[0] = (byte)((data.DateTime >> 28) & 0xF);
-                            DateTime[1] = (byte)((data.DateTime >> 24) & 0xF);
-                            DateTime[2] = (byte)((data.DateTime >> 18) & 0x1F);
-                            DateTime[3] = (byte)((data.DateTime >> 12) & 0x1F);
-                            DateTime[4] = (byte)((data.DateTime >> 6) & 0x3F);
-                            DateTime[5] = (byte)((data.DateTime >> 0) & 0x3F);
+                            meterTime[0] = (byte)((data.DateTime >> 28) & 0xF);
+                            meterTime[1] = (byte)((data.DateTime >> 24) & 0xF);
+                            meterTime[2] = (byte)((data.DateTime >> 18) & 0x1F);
+                            meterTime[3] = (byte)((data.DateTime >> 12) & 0x1F);
+                            meterTime[4] = (byte)((data.DateTime >> 6) & 0x3F);
+                            meterTime[5] = (byte)((data.DateTime >> 0) & 0x3F);
                             System.DateTime nowTime = System.DateTime.Now;
                             int year = nowTime.Year / 10 * 10;
                             if(nowTime.Year % 10 == 0)
                             {
-                                if(DateTime[0]==9)
+                                if(meterTime[0]==9)
                                 {
                                     year -= 10;
                                 }
                             }
-                            tmp_uint = (((uint)(DateTime[0])) << 16) + (((uint)(DateTime[1])) << 8) + ((uint)(DateTime[2]));
-                            tmp_uint2 = (((uint)(DateTime[3])) << 16) + (((uint)(DateTime[4])) << 8) + ((uint)(DateTime[5]));
-                            if ((si.DataDate == tmp_uint) && (si.DataTime == tmp_uint2)) return;
-                            si.DataDate = tmp_uint;
-                            si.DataTime = tmp_uint2;
+                            dataDate = (((uint)(meterTime[0])) << 16) + (((uint)(meterTime[1])) << 8) + ((uint)(meterTime[2]));
+                            dataTime = (((uint)(meterTime[3])) << 16) + (((uint)(meterTime[4])) << 8) + ((uint)(meterTime[5]));
+                            if ((si.DataDate == dataDate) && (si.DataTime == dataTime)) return;
+                            si.DataDate = dataDate;
+                            si.DataTime = dataTime;
                             si.DataStr.Clear();
                             tmp[0] = (data.kW0 & 32767);
                             if (data.kW0 > 32767) tmp[0] = tmp[0] * 100;
@@ -2034,8 +2034,8 @@ namespace iWSN_Utility
                             si.DataStr.Add((data.kWh5).ToString());
                             si.DataStr.Add((data.PF0 / 10000.0).ToString("F2"));
                             si.DataStr.Add((data.V0 / 10.0).ToString("F1"));
-                            si.DataStr.Add((DateTime[0] + year).ToString() + "-" + DateTime[1].ToString("D2") + "-" + DateTime[2].ToString("D2"));
-                            si.DataStr.Add(DateTime[3].ToString("D2") + ":" + DateTime[4].ToString("D2") + ":" + DateTime[5].ToString("D2"));
+                            si.DataStr.Add((meterTime[0] + year).ToString() + "-" + meterTime[1].ToString("D2") + "-" + meterTime[2].ToString("D2"));
+                            si.DataStr.Add(meterTime[3].ToString("D2") + ":" + meterTime[4].ToString("D2") + ":" + meterTime[5].ToString("D2"));
 
                             if (IsLogDataToDB)
                             {
@@ -2054,11 +2054,11 @@ namespace iWSN_Utility
                         data = ByteArrayToStructure<SlaveDataStruct.IWSN_9603_9601_EXT_NONE_M1>(Payload.Reverse().ToArray());
                         // These models send the date and time as separate bytes, with the year
                         // counted from 2000. For example, T0 = 24 gives 2024.
-                        tmp_uint = (((uint)(data.T0)) << 16) + (((uint)(data.T1)) << 8) + ((uint)(data.T2));
-                        tmp_uint2 = (((uint)(data.T3)) << 16) + (((uint)(data.T4)) << 8) + ((uint)(data.T5));
-                        if ((si.DataDate == tmp_uint) && (si.DataTime == tmp_uint2)) return;
-                        si.DataDate = tmp_uint;
-                        si.DataTime = tmp_uint2;
+                        dataDate = (((uint)(data.T0)) << 16) + (((uint)(data.T1)) << 8) + ((uint)(data.T2));
+                        dataTime = (((uint)(data.T3)) << 16) + (((uint)(data.T4)) << 8) + ((uint)(data.T5));
+                        if ((si.DataDate == dataDate) && (si.DataTime == dataTime)) return;
+                        si.DataDate = dataDate;
+                        si.DataTime = dataTime;
                         si.DataStr.Clear();
                         if (IsLogDataToDB && ((si.IsWorkingModeDiff) || (si.IsNotDataLogWorkingMode))) si.DataStr.Add(data.Status.ToString("X4") + "h-C_V_PF (NoDB)");
                         else if(IsLogDataToFile && (si.IsNotDataLogWorkingMode)) si.DataStr.Add(data.Status.ToString("X4") + "h-C_V_PF (NoLog)");
@@ -2121,11 +2121,11 @@ namespace iWSN_Utility
                         {
                             SlaveDataStruct.IWSN_9603_EXT_NONE_M2 data;
                             data = ByteArrayToStructure<SlaveDataStruct.IWSN_9603_EXT_NONE_M2>(Payload.Reverse().ToArray());
-                            tmp_uint = (((uint)(data.T0)) << 16) + (((uint)(data.T1)) << 8) + ((uint)(data.T2));
-                            tmp_uint2 = (((uint)(data.T3)) << 16) + (((uint)(data.T4)) << 8) + ((uint)(data.T5));
-                            if ((si.DataDate == tmp_uint) && (si.DataTime == tmp_uint2)) return;
-                            si.DataDate = tmp_uint;
-                            si.DataTime = tmp_uint2;
+                            dataDate = (((uint)(data.T0)) << 16) + (((uint)(data.T1)) << 8) + ((uint)(data.T2));
+                            dataTime = (((uint)(data.T3)) << 16) + (((uint)(data.T4)) << 8) + ((uint)(data.T5));
+                            if ((si.DataDate == dataDate) && (si.DataTime == dataTime)) return;
+                            si.DataDate = dataDate;
+                            si.DataTime = dataTime;
                             si.DataStr.Clear();
                             tmp[0] = (data.kW0 & 32767);
                             if (data.kW0 > 32767) tmp[0] = tmp[0] * 100;
@@ -2162,11 +2162,11 @@ namespace iWSN_Utility
                         {
                             SlaveDataStruct.IWSN_9603_1P2W_9601_EXT_NONE_M2 data;
                             data = ByteArrayToStructure<SlaveDataStruct.IWSN_9603_1P2W_9601_EXT_NONE_M2>(Payload.Reverse().ToArray());
-                            tmp_uint = (((uint)(data.T0)) << 16) + (((uint)(data.T1)) << 8) + ((uint)(data.T2));
-                            tmp_uint2 = (((uint)(data.T3)) << 16) + (((uint)(data.T4)) << 8) + ((uint)(data.T5));
-                            if ((si.DataDate == tmp_uint) && (si.DataTime == tmp_uint2)) return;
-                            si.DataDate = tmp_uint;
-                            si.DataTime = tmp_uint2;
+                            dataDate = (((uint)(data.T0)) << 16) + (((uint)(data.T1)) << 8) + ((uint)(data.T2));
+                            dataTime = (((uint)(data.T3)) << 16) + (((uint)(data.T4)) << 8) + ((uint)(data.T5));
+                            if ((si.DataDate == dataDate) && (si.DataTime == dataTime)) return;
+                            si.DataDate = dataDate;
+                            si.DataTime = dataTime;
                             si.DataStr.Clear();
                             tmp[0] = (data.kW0 & 32767);
                             if (data.kW0 > 32767) tmp[0] = tmp[0] * 100;
@@ -2210,11 +2210,11 @@ namespace iWSN_Utility
                         {
                             SlaveDataStruct.IWSN_9603_EXT_NONE_M3 data;
                             data = ByteArrayToStructure<SlaveDataStruct.IWSN_9603_EXT_NONE_M3>(Payload.Reverse().ToArray());
-                            tmp_uint = (((uint)(data.T0)) << 16) + (((uint)(data.T1)) << 8) + ((uint)(data.T2));
-                            tmp_uint2 = (((uint)(data.T3)) << 16) + (((uint)(data.T4)) << 8) + ((uint)(data.T5));
-                            if ((si.DataDate == tmp_uint) && (si.DataTime == tmp_uint2)) return;
-                            si.DataDate = tmp_uint;
-                            si.DataTime = tmp_uint2;
+                            dataDate = (((uint)(data.T0)) << 16) + (((uint)(data.T1)) << 8) + ((uint)(data.T2));
+                            dataTime = (((uint)(data.T3)) << 16) + (((uint)(data.T4)) << 8) + ((uint)(data.T5));
+                            if ((si.DataDate == dataDate) && (si.DataTime == dataTime)) return;
+                            si.DataDate = dataDate;
+                            si.DataTime = dataTime;
                             si.DataStr.Clear();
                             if (IsLogDataToDB && ((si.IsWorkingModeDiff) || (si.IsNotDataLogWorkingMode))) si.DataStr.Add(data.Status.ToString("X4") + "h-Engineer_G" + data.ChNo.ToString() + " (NoDB)");
                             else if(IsLogDataToFile && (si.IsNotDataLogWorkingMode)) si.DataStr.Add(data.Status.ToString("X4") + "h-Engineer_G" + data.ChNo.ToString() + " (NoLog)");
@@ -2240,11 +2240,11 @@ namespace iWSN_Utility
                         {
                             SlaveDataStruct.IWSN_9603_1P2W_9601_EXT_NONE_M3 data;
                             data = ByteArrayToStructure<SlaveDataStruct.IWSN_9603_1P2W_9601_EXT_NONE_M3>(Payload.Reverse().ToArray());
-                            tmp_uint = (((uint)(data.T0)) << 16) + (((uint)(data.T1)) << 8) + ((uint)(data.T2));
-                            tmp_uint2 = (((uint)(data.T3)) << 16) + (((uint)(data.T4)) << 8) + ((uint)(data.T5));
-                            if ((si.DataDate == tmp_uint) && (si.DataTime == tmp_uint2)) return;
-                            si.DataDate = tmp_uint;
-                            si.DataTime = tmp_uint2;
+                            dataDate = (((uint)(data.T0)) << 16) + (((uint)(data.T1)) << 8) + ((uint)(data.T2));
+                            dataTime = (((uint)(data.T3)) << 16) + (((uint)(data.T4)) << 8) + ((uint)(data.T5));
+                            if ((si.DataDate == dataDate) && (si.DataTime == dataTime)) return;
+                            si.DataDate = dataDate;
+                            si.DataTime = dataTime;
                             si.DataStr.Clear();
                             if (IsLogDataToDB && ((si.IsWorkingModeDiff) || (si.IsNotDataLogWorkingMode))) si.DataStr.Add(data.Status.ToString("X4") + "h-Engineer_G" + data.ChNo.ToString() + " (NoDB)");
                             else if(IsLogDataToFile && (si.IsNotDataLogWorkingMode)) si.DataStr.Add(data.Status.ToString("X4") + "h-Engineer_G" + data.ChNo.ToString() + " (NoLog)");
@@ -2318,11 +2318,11 @@ namespace iWSN_Utility
                             SlaveDataStruct.IWSN_9603_EXT_NONE_M0 data;
 
                             data = ByteArrayToStructure<SlaveDataStruct.IWSN_9603_EXT_NONE_M0>(Payload.Reverse().ToArray());
-                            tmp_uint = (((uint)(data.T0)) << 16) + (((uint)(data.T1)) << 8) + ((uint)(data.T2));
-                            tmp_uint2 = (((uint)(data.T3)) << 16) + (((uint)(data.T4)) << 8) + ((uint)(data.T5));
-                            if ((si.DataDate == tmp_uint) && (si.DataTime == tmp_uint2)) return;
-                            si.DataDate = tmp_uint;
-                            si.DataTime = tmp_uint2;
+                            dataDate = (((uint)(data.T0)) << 16) + (((uint)(data.T1)) << 8) + ((uint)(data.T2));
+                            dataTime = (((uint)(data.T3)) << 16) + (((uint)(data.T4)) << 8) + ((uint)(data.T5));
+                            if ((si.DataDate == dataDate) && (si.DataTime == dataTime)) return;
+                            si.DataDate = dataDate;
+                            si.DataTime = dataTime;
                             si.DataStr.Clear();
                             if (IsLogDataToDB && ((si.IsWorkingModeDiff) || (si.IsNotDataLogWorkingMode))) si.DataStr.Add(data.Status.ToString("X4") + "h-Normal (NoDB)");
                             else if(IsLogDataToFile && (si.IsNotDataLogWorkingMode)) si.DataStr.Add(data.Status.ToString("X4") + "h-Normal (NoLog)");
@@ -2356,11 +2356,11 @@ namespace iWSN_Utility
                             SlaveDataStruct.IWSN_9603_1P2W_9601_EXT_NONE_M0 data;
 
                             data = ByteArrayToStructure<SlaveDataStruct.IWSN_9603_1P2W_9601_EXT_NONE_M0>(Payload.Reverse().ToArray());
-                            tmp_uint = (((uint)(data.T0)) << 16) + (((uint)(data.T1)) << 8) + ((uint)(data.T2));
-                            tmp_uint2 = (((uint)(data.T3)) << 16) + (((uint)(data.T4)) << 8) + ((uint)(data.T5));
-                            if ((si.DataDate == tmp_uint) && (si.DataTime == tmp_uint2)) return;
-                            si.DataDate = tmp_uint;
-                            si.DataTime = tmp_uint2;
+                            dataDate = (((uint)(data.T0)) << 16) + (((uint)(data.T1)) << 8) + ((uint)(data.T2));
+                            dataTime = (((uint)(data.T3)) << 16) + (((uint)(data.T4)) << 8) + ((uint)(data.T5));
+                            if ((si.DataDate == dataDate) && (si.DataTime == dataTime)) return;
+                            si.DataDate = dataDate;
+                            si.DataTime = dataTime;
                             si.DataStr.Clear();
                             tmp[0] = (data.kW0 & 32767);
                             if (data.kW0 > 32767) tmp[0] = tmp[0] * 100;
@@ -2417,11 +2417,11 @@ namespace iWSN_Utility
                         SlaveDataStruct.IWSN_9603_9601_EXT_NONE_M1 data;
 
                         data = ByteArrayToStructure<SlaveDataStruct.IWSN_9603_9601_EXT_NONE_M1>(Payload.Reverse().ToArray());
-                        tmp_uint = (((uint)(data.T0)) << 16) + (((uint)(data.T1)) << 8) + ((uint)(data.T2));
-                        tmp_uint2 = (((uint)(data.T3)) << 16) + (((uint)(data.T4)) << 8) + ((uint)(data.T5));
-                        if ((si.DataDate == tmp_uint) && (si.DataTime == tmp_uint2)) return;
-                        si.DataDate = tmp_uint;
-                        si.DataTime = tmp_uint2;
+                        dataDate = (((uint)(data.T0)) << 16) + (((uint)(data.T1)) << 8) + ((uint)(data.T2));
+                        dataTime = (((uint)(data.T3)) << 16) + (((uint)(data.T4)) << 8) + ((uint)(data.T5));
+                        if ((si.DataDate == dataDate) && (si.DataTime == dataTime)) return;
+                        si.DataDate = dataDate;
+                        si.DataTime = dataTime;
                         si.DataStr.Clear();
                         if (IsLogDataToDB && ((si.IsWorkingModeDiff) || (si.IsNotDataLogWorkingMode))) si.DataStr.Add(data.Status.ToString("X4") + "h-C_V_PF (NoDB)");
                         else if(IsLogDataToFile && (si.IsNotDataLogWorkingMode)) si.DataStr.Add(data.Status.ToString("X4") + "h-C_V_PF (NoLog)");
@@ -2482,11 +2482,11 @@ namespace iWSN_Utility
                         uint[] tmp = new uint[6];
                         SlaveDataStruct.IWSN_9603_1P2W_9601_EXT_NONE_M2 data;
                         data = ByteArrayToStructure<SlaveDataStruct.IWSN_9603_1P2W_9601_EXT_NONE_M2>(Payload.Reverse().ToArray());
-                        tmp_uint = (((uint)(data.T0)) << 16) + (((uint)(data.T1)) << 8) + ((uint)(data.T2));
-                        tmp_uint2 = (((uint)(data.T3)) << 16) + (((uint)(data.T4)) << 8) + ((uint)(data.T5));
-                        if ((si.DataDate == tmp_uint) && (si.DataTime == tmp_uint2)) return;
-                        si.DataDate = tmp_uint;
-                        si.DataTime = tmp_uint2;
+                        dataDate = (((uint)(data.T0)) << 16) + (((uint)(data.T1)) << 8) + ((uint)(data.T2));
+                        dataTime = (((uint)(data.T3)) << 16) + (((uint)(data.T4)) << 8) + ((uint)(data.T5));
+                        if ((si.DataDate == dataDate) && (si.DataTime == dataTime)) return;
+                        si.DataDate = dataDate;
+                        si.DataTime = dataTime;
                         si.DataStr.Clear();
                         tmp[0] = (data.kW0 & 32767);
                         if (data.kW0 > 32767) tmp[0] = tmp[0] * 100;
@@ -2528,11 +2528,11 @@ namespace iWSN_Utility
                         SlaveDataStruct.IWSN_9603_1P2W_9601_EXT_NONE_M3 data;
 
                         data = ByteArrayToStructure<SlaveDataStruct.IWSN_9603_1P2W_9601_EXT_NONE_M3>(Payload.Reverse().ToArray());
-                        tmp_uint = (((uint)(data.T0)) << 16) + (((uint)(data.T1)) << 8) + ((uint)(data.T2));
-                        tmp_uint2 = (((uint)(data.T3)) << 16) + (((uint)(data.T4)) << 8) + ((uint)(data.T5));
-                        if ((si.DataDate == tmp_uint) && (si.DataTime == tmp_uint2)) return;
-                        si.DataDate = tmp_uint;
-                        si.DataTime = tmp_uint2;
+                        dataDate = (((uint)(data.T0)) << 16) + (((uint)(data.T1)) << 8) + ((uint)(data.T2));
+                        dataTime = (((uint)(data.T3)) << 16) + (((uint)(data.T4)) << 8) + ((uint)(data.T5));
+                        if ((si.DataDate == dataDate) && (si.DataTime == dataTime)) return;
+                        si.DataDate = dataDate;
+                        si.DataTime = dataTime;
                         si.DataStr.Clear();
                         if (IsLogDataToDB && ((si.IsWorkingModeDiff) || (si.IsNotDataLogWorkingMode))) si.DataStr.Add(data.Status.ToString("X4") + "h-Engineer_G" + data.ChNo.ToString() + " (NoDB)");
                         else if(IsLogDataToFile && (si.IsNotDataLogWorkingMode)) si.DataStr.Add(data.Status.ToString("X4") + "h-Engineer_G" + data.ChNo.ToString() + " (NoLog)");
@@ -2603,11 +2603,11 @@ namespace iWSN_Utility
                         SlaveDataStruct.IWSN_9603_1P2W_9601_EXT_NONE_M0 data;
 
                         data = ByteArrayToStructure<SlaveDataStruct.IWSN_9603_1P2W_9601_EXT_NONE_M0>(Payload.Reverse().ToArray());
-                        tmp_uint = (((uint)(data.T0)) << 16) + (((uint)(data.T1)) << 8) + ((uint)(data.T2));
-                        tmp_uint2 = (((uint)(data.T3)) << 16) + (((uint)(data.T4)) << 8) + ((uint)(data.T5));
-                        if ((si.DataDate == tmp_uint) && (si.DataTime == tmp_uint2)) return;
-                        si.DataDate = tmp_uint;
-                        si.DataTime = tmp_uint2;
+                        dataDate = (((uint)(data.T0)) << 16) + (((uint)(data.T1)) << 8) + ((uint)(data.T2));
+                        dataTime = (((uint)(data.T3)) << 16) + (((uint)(data.T4)) << 8) + ((uint)(data.T5));
+                        if ((si.DataDate == dataDate) && (si.DataTime == dataTime)) return;
+                        si.DataDate = dataDate;
+                        si.DataTime = dataTime;
                         si.DataStr.Clear();
                         tmp[0] = (data.kW0 & 32767);
                         if (data.kW0 > 32767) tmp[0] = tmp[0] * 100;
